@@ -1,0 +1,18 @@
+using System.Text.Json.Serialization;
+
+namespace Eldatec.Platform.Contracts.Common;
+
+/// <summary>
+/// Exception is excluded from JSON, so only message and errorType reach the client.
+/// </summary>
+public record Error(string message, ErrorType errorType = ErrorType.GeneralError, Exception? exception = null)
+{
+    [JsonPropertyName("message")]
+    public string Message { get; init; } = message;
+
+    [JsonPropertyName("errorType")]
+    public ErrorType ErrorType { get; init; } = errorType;
+    
+    [JsonIgnore]
+    public Exception? Exception { get; init; } = exception;
+}

@@ -1,0 +1,14 @@
+namespace Eldatec.Pos.Data;
+
+/// <summary>
+/// Ordered from least to most severe.
+/// </summary>
+public enum EventLogLevel
+{
+    Trace,
+    Debug,
+    Information,
+    Warning,
+    Error,
+    Critical
+}

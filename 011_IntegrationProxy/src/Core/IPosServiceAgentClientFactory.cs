@@ -1,0 +1,22 @@
+using Eldatec.Pos.Agent.Client;
+
+namespace IntegrationProxy.Core
+{
+    /// <summary>
+    /// Builds an agent client for the given base address; the authorization token may be left out.
+    /// </summary>
+    public interface IPosServiceAgentClientFactory
+    {
+        PosServiceAgentClient Create(Uri baseUri, string authorizationToken = null);
+    }
+
+    /// <summary>
+    /// Shared status codes and retry count for proxy web calls.
+    /// </summary>
+    public static class ProxyWebConstants
+    {
+        public const int SUCCESS_CODE = 0;
+        public const int ERROR_CODE = 1;
+        public const int NUM_RETRIES = 3;
+    }
+}

@@ -1,0 +1,34 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+
+using schemas.micros.com.RESPOS;
+
+#pragma warning disable 1591
+
+
+namespace Pos.Adapter.Domain
+{
+    [DebuggerStepThroughAttribute()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [DataContractAttribute(Namespace="http://schemas.micros.com/RESPOS")]
+    public class LockDispatchRequestBody {
+        
+        [DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public schemas.micros.com.RESPOS.ResPosAPI_GuestCheck pGuestCheck;
+        
+        [DataMemberAttribute(Order=1)]
+        public bool bLock;
+        
+        public LockDispatchRequestBody() {
+        }
+        
+        public LockDispatchRequestBody(schemas.micros.com.RESPOS.ResPosAPI_GuestCheck pGuestCheck, bool bLock) {
+            this.pGuestCheck = pGuestCheck;
+            this.bLock = bLock;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.micros.com/RESPOS")]
+public class SetActivityStatusResponseBody {
+    
+    [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+    public schemas.micros.com.RESPOS.ResPosAPI_ActivityStatus pActivity;
+    
+    public SetActivityStatusResponseBody() {
+    }
+    
+    public SetActivityStatusResponseBody(schemas.micros.com.RESPOS.ResPosAPI_ActivityStatus pActivity) {
+        this.pActivity = pActivity;
+    }
+}

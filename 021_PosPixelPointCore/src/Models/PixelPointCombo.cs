@@ -1,0 +1,17 @@
+using System;
+
+namespace Pos.PixelPoint.Core.Models
+{
+    public class PixelPointCombo
+    {
+        public int ProductComboId { get; set; }
+        public int ProdLinkNum { get; set; }
+        public int ProdNum { get; set; }
+        public int OptionIndex { get; set; }
+        public int PriceMode { get; set; }
+        /// <summary>
+        /// Nullable, so a missing fixed price stays distinct from a price of zero.
+        /// </summary>
+        public Nullable<decimal> FixedPrice { get; set; }
+    }
+}

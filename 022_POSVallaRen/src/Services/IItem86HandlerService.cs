@@ -1,0 +1,13 @@
+using System.Threading.Tasks;
+using Itme86Outage = POS.VallaRen.Models.Item86MessageOutageMessage;
+
+namespace POS.VallaRen.Services
+{
+    public interface IItem86HandlerService
+    {
+        /// <summary>
+        /// Receives both the raw text and the parsed outage for an out-of-stock notice.
+        /// </summary>
+        Task HandleItem86Message(string rawMessage, Itme86Outage item86Message);
+    }
+}
