@@ -10,5 +10,6 @@ public enum EventLogLevel
     Information,
     Warning,
     Error,
-    Critical
+    Critical,
+    Info = Information
 }

@@ -8,5 +8,6 @@ public enum HealthDeviceType
     UnknownType,
     Kiosk,
     Kds,
-    Agent
+    Agent,
+    Proxy = Agent
 }

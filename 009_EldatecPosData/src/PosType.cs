@@ -13,5 +13,8 @@ public enum PosType
     PixelPoint,
     NCRInStore,
     SimphonyGen2,
-    Mulesoft
+    Mulesoft,
+    SyreBex = VallaRen,
+    EvraVik = Semnox,
+    InStore = NCRInStore
 }

@@ -7,5 +7,6 @@ public enum ProxyHealthDataType
 {
     SelfHealthReport,
     Connectivity,
-    SolicitedHealthReport
+    SolicitedHealthReport,
+    Heartbeat = SelfHealthReport
 }

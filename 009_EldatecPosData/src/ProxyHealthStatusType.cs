@@ -20,5 +20,6 @@ public enum ProxyHealthStatusType
     LowOnCards,
     OutOfCards,
     Disabled,
-    IPL
+    IPL,
+    Good = Ok
 }

@@ -9,5 +9,6 @@ public enum WebhookEventType
     Order = 1,
     Menu = 2,
     Item86 = 3,
-    Payment = 4
+    Payment = 4,
+    OrderStatusChanged = 5
 }
