@@ -1,0 +1,20 @@
+// Stand-in for the cloud side of the on-site agent: builds the host that serves the agent API,
+// the NGE probe (GET /) and the Pusher Channels websocket server on one address.
+namespace AgentCloud;
+
+public static class AgentCloudHost
+{
+    public static WebApplication Build(string[] args)
+    {
+        var builder = WebApplication.CreateBuilder(args);
+        var dataFolder = builder.Configuration["AgentCloud:DataFolder"] ?? Path.Combine(Path.GetTempPath(), "agent-cloud");
+        builder.Services.AddSingleton(new AgentApi(dataFolder));
+        builder.Services.AddSingleton<PusherServer>();
+        var app = builder.Build();
+        app.UseWebSockets();
+        app.MapGet("/", () => "ok");
+        app.Services.GetRequiredService<AgentApi>().Map(app);
+        app.Services.GetRequiredService<PusherServer>().Map(app);
+        return app;
+    }
+}
