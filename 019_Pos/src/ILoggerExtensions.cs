@@ -8,7 +8,7 @@ public static class ILoggerExtensions
     /// Logs the message with the data as JSON; a serialization failure is logged as an error
     /// instead of thrown.
     /// </summary>
-    public static void TryDebug(this ILogger logger, string message, object messageData)
+    public static void TryDebug(this Serilog.ILogger logger, string message, object messageData)
     {
         var methodName = nameof(TryDebug);
         try

@@ -17,7 +17,7 @@ namespace Pos.Oracle.Micros3700
 
         public string SqlAnywhereVersion { get; set; } = "SQL Anywhere 16";
 
-        public string Micros3700PosApiAddress { get; set; } = "127.0.0.1/ResPosApiWeb/ResPosApiWeb.asmx";
+        public string Micros3700PosApiAddress { get; set; } = "http://127.0.0.1/ResPosApiWeb/ResPosApiWeb.asmx";
 
         /// <summary>
         /// Inventory checks stay off unless enabled; the interval and threshold below are nullable

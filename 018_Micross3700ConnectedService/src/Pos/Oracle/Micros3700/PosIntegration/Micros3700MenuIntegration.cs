@@ -1,10 +1,11 @@
 using Azure.Storage.Blobs.Models;
 using Pos.Oracle.Micros3700.Shared;
 using Pos.Oracle.Micros3700.ProxyIntegration;
-using Pos.Oracle.Micros3700.Shared.ServiceChargeParser;
+using static Pos.Oracle.Micros3700.Shared.ServiceChargeParser;
 using Pos.Sdk;
 using Pos.Sdk.PosIntegration;
 using Pos.Sdk.Protos;
+using System.IO.Compression;
 
 namespace Pos.Oracle.Micros3700.PosIntegration;
 
@@ -173,5 +174,61 @@ public class Micros3700MenuIntegration : IMenuPosIntegration
     public Task<UpsellConfiguration> GetUpsells(PosIntegrationConfig posIntegrationConfig)
     {
         return Task.FromResult(new UpsellConfiguration());
+    }
+
+    public Task<PosConcessionDetails?> GetConcessionDetails(PosIntegrationConfig posIntegrationConfig, string concessionId)
+    {
+        return Task.FromResult<PosConcessionDetails?>(new PosConcessionDetails());
+    }
+
+    public Task<List<PosConcession>> GetConcessions(PosIntegrationConfig posIntegrationConfig)
+    {
+        return Task.FromResult(new List<PosConcession>());
+    }
+
+    public Task<GetMenuReply> GetMenuForConcession(PosIntegrationConfig posIntegrationConfig, string concessionId)
+    {
+        throw new NotSupportedException();
+    }
+
+    /// <summary>
+    /// Zips every non-empty exported file of the location, one entry per file name.
+    /// </summary>
+    public async Task<RawFile> GetMenuRaw(PosIntegrationConfig posIntegrationConfig)
+    {
+        var blobClient = new AzureBlobClient(posIntegrationConfig.PosContext.LocationId, posIntegrationConfig.PosContext.BlobSasTokenUri);
+        var blobs = blobClient.EnumerateBlobItems().Where(f => !f.Deleted && f.Properties.ContentLength.GetValueOrDefault() > 0).ToList();
+        if ( blobs.Count == 0 )
+        {
+            throw new Exception("Raw menu data has not been exported yet for location " + posIntegrationConfig.PosContext.LocationId + ".");
+        }
+
+        using var zipStream = new MemoryStream();
+        using (var zipArchive = new ZipArchive(zipStream, ZipArchiveMode.Create))
+        {
+            foreach (var blobItem in blobs)
+            {
+                var bytes = await blobClient.DownloadAsync(blobItem);
+                var entry = zipArchive.CreateEntry(Path.GetFileName(blobItem.Name), CompressionLevel.Optimal);
+                using var entryStream = entry.Open();
+                await entryStream.WriteAsync(bytes);
+            }
+        }
+
+        return new RawFile
+        {
+            FileName = "data-" + DateTime.UtcNow.ToString("yyyy-MM-dd-mm-ss-f") + ".zip",
+            Data = Google.Protobuf.ByteString.CopyFrom(zipStream.ToArray())
+        };
+    }
+
+    public Task<LightMenuCatalog> GetLightMenuCatalog(PosIntegrationConfig posIntegrationConfig)
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<RawFile> GetFilteredMenuRaw(PosIntegrationConfig posIntegrationConfig)
+    {
+        throw new NotSupportedException();
     }
 }

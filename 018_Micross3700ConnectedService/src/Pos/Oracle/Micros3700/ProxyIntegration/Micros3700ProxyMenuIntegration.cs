@@ -74,11 +74,9 @@ namespace Pos.Oracle.Micros3700.ProxyIntegration
             };
 
 
-            foreach (var tableName in tableList)
+            foreach (var tableName in tableList.Distinct())
             {
-                // The names already start with "micros.", and this prefix is added again in front
-                // of them.
-                var sql = "select * from micros." + tableName;
+                var sql = "select * from " + tableName;
 
                 DataTable? menugroupload = null;
                 try

@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Menu = Pos.Sdk.Protos.Menu;
-using Pos.Oracle.Simphony.Gen1.ProxyIntegrations.Workarounds;
 using Serilog;
 using Pos.Interface.GEM;
 

@@ -1,6 +1,6 @@
 using System.ServiceModel;
 using System.Xml;
-using Pos.Oracle.Simphony.Gen1.ProxyIntegrations.SimphonyPosApiWeb;
+using SimphonyPosApiWeb;
 
 namespace Pos.Oracle.Simphony.Gen1.ProxyIntegrations;
 

@@ -4,7 +4,7 @@ using Pos.Common;
 using Pos.Common.Extensions;
 using Pos.Interface.GEM;
 using Pos.Sdk.Exceptions;
-using Pos.Oracle.Simphony.Gen1.ProxyIntegrations.SimphonyPosApiWeb;
+using SimphonyPosApiWeb;
 using System.Xml;
 
 namespace Pos.Oracle.Simphony.Gen1.ProxyIntegrations;

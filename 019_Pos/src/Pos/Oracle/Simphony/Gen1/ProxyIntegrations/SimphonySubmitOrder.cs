@@ -35,7 +35,7 @@ public class SimphonySubmitOrder
     {
         // orderIdentity is dereferenced here without a null check, so the later ?. checks do not
         // protect against a null identity.
-        var checkNum = CustomerIdentityMapper.MapCustomerIdentity(orderIdentity.Name, orderIdentity.TableTent, orderIdentity.TableTentFieldMapping, includeRoomNo: false)?.FullName;
+        var checkNum = CustomerIdentityMapper.MapCustomerIdentity(orderIdentity.Name, orderIdentity.TableTent, orderIdentity.TableTentFieldMapping, false, false)?.FullName;
 
         if (string.IsNullOrEmpty(checkNum))
         {
@@ -87,7 +87,7 @@ public class SimphonySubmitOrder
             var simphonyPosApiTmedDetailItemEx = simphonyOrderMapper.MapPayments(payments?.FirstOrDefault(), order.DefaultPaymentTender);
             var totalsResponse = new SimphonyPosApi_TotalsResponse();
             // Tip amount is fixed at 0 in this branch; only the tip tender is passed through.
-            var serviceChargeItem = simphonyOrderMapper.MapTip(0, tip.Tender);
+            var serviceChargeItem = simphonyOrderMapper.MapTip(0, tip?.Tender);
             var request = new PostTransactionExRequest(string.Empty, guestCheck, menuItem, combomenuItem, serviceChargeItem, discountItem, simphonyPosApiTmedDetailItemEx, totalsResponse, Array.Empty<string>(), Array.Empty<string>());
             PostTransactionExResponse response = null;
 
@@ -229,7 +229,7 @@ public class SimphonySubmitOrder
             var simphonyPosApiTmedDetailItemEx = simphonyOrderMapper.MapPayments(payment, order.DefaultPaymentTender);
             // The tip is taken from each payment, so with two payments carrying tips of 2 and 3
             // the check gets two service charges, 2 and 3, each with the order's tip tender.
-            var serviceChargeItem = simphonyOrderMapper.MapTip(payment.Tip, tip.Tender);
+            var serviceChargeItem = simphonyOrderMapper.MapTip(payment.Tip, tip?.Tender);
             var request = new PostTransactionExRequest(string.Empty, guestCheck, menuItem, combomenuItem, serviceChargeItem, discountItem, simphonyPosApiTmedDetailItemEx, new SimphonyPosApi_TotalsResponse(), Array.Empty<string>(), Array.Empty<string>());
             PostTransactionExResponse response = null;
 

@@ -1,4 +1,4 @@
-using Pos.Oracle.Simphony.Gen1.ProxyIntegrations.SimphonyPosApiWeb;
+using SimphonyPosApiWeb;
 
 namespace Pos.Oracle.Simphony.Gen1.ProxyIntegrations;
 

@@ -144,11 +144,9 @@ public class SimphonyOrderMapper
         IEnumerable<OrderReward> orderRewards
     )
     {
-        if (discounts != null && discounts.Count() > 0)
+        if (discounts != null && discounts.Any((d) => d.Level == OrderDiscount.Types.RewardLevel.Order))
         {
-            // Only order-level discounts count here, but the outer check looks at all discounts,
-            // so a list with only item discounts leaves validDiscount null and the next statement
-            // throws.
+            // Only order-level discounts count here; item discounts travel with their items.
             var disc = discounts.Where((d) => d.Level == OrderDiscount.Types.RewardLevel.Order);
             var validDiscount = disc.FirstOrDefault();
             // Amounts from all order-level discounts are summed into one POS discount carrying the
