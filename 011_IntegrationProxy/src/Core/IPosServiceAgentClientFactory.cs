@@ -19,4 +19,21 @@ namespace IntegrationProxy.Core
         public const int ERROR_CODE = 1;
         public const int NUM_RETRIES = 3;
     }
+
+    /// <summary>
+    /// Where the agent keeps its files: under the user's application-data folder (on Linux
+    /// $XDG_CONFIG_HOME or ~/.config), so a run or test can place it.
+    /// </summary>
+    public static class ProxyConstants
+    {
+        public static readonly string ROOT_FOLDER = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Eldatec", "IntegrationProxy");
+    }
+
+    /// <summary>
+    /// The body of the /version reply.
+    /// </summary>
+    public class Result<T>(T data)
+    {
+        public T Data { get; } = data;
+    }
 }

@@ -61,7 +61,7 @@ namespace IntegrationProxy.Core
             {
                 var healthProxy = integrationFactory.GetHealthProxyIntegration();
                 var result = await healthProxy.IsPosConnectionHealthy(config);
-                return result.HealthStatus == HealthStatus.Ok
+                return result.HealthStatus == HealthStatus.Healthy
                     ? ConnectionHealthResult.HealthyResult()
                     : ConnectionHealthResult.UnHealthyResult(result.Message ?? "Connection failed.");
             }
@@ -110,7 +110,7 @@ namespace IntegrationProxy.Core
             syncService.Dispose();
             await StartSyncs();
             Log.Logger.Information("Registered");
-            return new Dashboard(config, history, OperationStatus.Running.ToString(), identityService.Read());
+            return new Dashboard(config, history, ProxyStatus.Running.ToString(), identityService.Read());
         }
 
         public Dashboard Login()
@@ -124,7 +124,7 @@ namespace IntegrationProxy.Core
 
             var history = syncHistory.Read();
             Log.Logger.Information("Logged In");
-            return new Dashboard(config, history, OperationStatus.Running.ToString(), identityService.Read());
+            return new Dashboard(config, history, ProxyStatus.Running.ToString(), identityService.Read());
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace IntegrationProxy.Core
         public Dashboard GetDashboard()
         {
             if (identityService.IsAuthenticated() && configurationService.IsValidConfig())
-                return new Dashboard(configurationService.Read(), syncHistory.Read(), OperationStatus.Running.ToString(), identityService.Read());
+                return new Dashboard(configurationService.Read(), syncHistory.Read(), ProxyStatus.Running.ToString(), identityService.Read());
 
             return null;
         }

@@ -111,12 +111,16 @@ namespace IntegrationProxy.Core.Services
         }
 
         /// <summary>
-        /// A new client is built on every call from the currently stored host and access token, so
-        /// a refreshed token takes effect on the next call.
+        /// A new client is built on every call from the currently stored host and access token. A
+        /// registered agent whose token is empty or expiring renews it first, and raises
+        /// UnauthorizedEvent when that fails.
         /// </summary>
         public async Task<IPosServiceAgentClient> GetClient()
         {
             var identity = identityService.Read();
+            if (!string.IsNullOrEmpty(identity.RefreshToken) && (string.IsNullOrEmpty(identity.AccessToken) || IsTokenExpired(identity.AccessToken))
+                && !await RefreshAccessToken())
+                EmitUnauthorizedEvent(new UnAuthorizedArgs());
             return new PosServiceAgentClient(new Uri(identity.EldatecHost + "/agent/"), identity.AccessToken);
         }
 

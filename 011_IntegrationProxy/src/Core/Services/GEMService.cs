@@ -16,6 +16,7 @@ namespace IntegrationProxy.Core.Services
         private readonly IdentityService _identityService;
         private readonly ConcurrentQueue<EventData> eventQueue = new ConcurrentQueue<EventData>();
         private readonly CancellationTokenSource cts = new CancellationTokenSource();
+        private int processing;
 
         public GEMService(EventService eventService, IdentityService identityService)
         {
@@ -89,10 +90,12 @@ namespace IntegrationProxy.Core.Services
 
         /// <summary>
         /// Runs until StopProcessing; events go out in FIFO order, with one reachability probe
-        /// before each.
+        /// before each. A call while a loop is already running returns at once.
         /// </summary>
         public async Task ProcessQueueAsync()
         {
+            if (Interlocked.Exchange(ref processing, 1) == 1)
+                return;
             Log.Logger.Information("Starting queue processing service.");
 
             // Continue processing while the service is running
@@ -151,6 +154,7 @@ namespace IntegrationProxy.Core.Services
             }
 
             Log.Logger.Information("Queue processing service stopped.");
+            processing = 0;
         }
 
         public void StopProcessing()

@@ -36,12 +36,12 @@ public class ProxyIntegration : IProxyIntegration, IMenuProxyIntegration
     }
 
     public async Task<IEnumerable<string>> ExportItem86List(ProxyConfiguration configuration,
-        ProxyIdentity proxyIdentity)
+        PosProxy.Config.Protos.ProxyIdentity proxyIdentity)
     {
         return await this.RetryAsync(() => this.menuIntegration.ExportItem86List(configuration, proxyIdentity));
     }
 
-    public async Task ExportMenu(ProxyConfiguration configuration, ProxyIdentity proxyIdentity)
+    public async Task ExportMenu(ProxyConfiguration configuration, PosProxy.Config.Protos.ProxyIdentity proxyIdentity)
     {
         await this.RetryAsync(() => this.menuIntegration.ExportMenu(configuration, proxyIdentity));
     }

@@ -167,12 +167,11 @@ public class SyncHistoryService : ISyncHistoryService
     }
 
     /// <summary>
-    /// Removes proxy-identity.json, not sync-history.json, and resets only the in-memory history.
-    /// The file on disk stays until the next Write.
+    /// Removes sync-history.json and resets the in-memory history.
     /// </summary>
     public void Delete()
     {
-        this.localDiskService.DeleteFile("proxy-identity.json");
+        this.localDiskService.DeleteFile("sync-history.json");
         this.SyncHistory = new SyncHistory();
     }
 }

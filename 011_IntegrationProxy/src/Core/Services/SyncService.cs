@@ -5,7 +5,6 @@ using Eldatec.Pos.Data;
 using IntegrationProxy.Core.Core;
 using IntegrationProxy.Core.Models;
 using IntegrationProxy.Core.Workers;
-using IntegrationProxy.Core.Utils;
 using PosProxy.Config.Protos;
 using Pos.Sdk.ProxyIntegration;
 using Sentry;
@@ -282,7 +281,7 @@ namespace IntegrationProxy.Core.Services
 
                 if (item86_enabled)
                 {
-                    syncHistoryService.WriteItem86Synced(null, enabled: false);
+                    syncHistoryService.WriteItem86Synced(null, is86SyncEnabled: false);
                     // Returning leaves a timer with no interval set and no handler. Start then
                     // fires nothing useful, but the disabled state is recorded first.
                     return;
@@ -313,7 +312,7 @@ namespace IntegrationProxy.Core.Services
                         Log.Logger.Information("[SCHEDULED] Item86 export started.");
                         Log.Logger.Information($"Elapsed Item86 NextSync: {clock.Now.AddMinutes(elapsedTime.TotalMinutes)}. Minutes: {elapsedTime.TotalMinutes}");
                         await SyncItem86();
-                        syncHistoryService.WriteItem86Synced(clock.Now.AddMinutes(elapsedTime.TotalMinutes), enabled: true);
+                        syncHistoryService.WriteItem86Synced(clock.Now.AddMinutes(elapsedTime.TotalMinutes), is86SyncEnabled: true);
                         Log.Logger.Information("[SCHEDULED] Item86 export completed.");
                     }
                     catch (Exception ex)
@@ -455,15 +454,15 @@ namespace IntegrationProxy.Core.Services
                 };
                 
                 Log.Logger.Information($"Menu Export Started....");
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, message: "Menu Export Started"));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, summary: "Menu Export Started"));
                 await menuIntegration.ExportMenu(config, proxyIdentity);
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, message: "Menu Export Completed"));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, summary: "Menu Export Completed"));
                 Log.Logger.Information("Menu Exported");
 
                 Log.Logger.Information("Item86 Export started...");
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, message: "Item86 Export Started"));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, summary: "Item86 Export Started"));
                 await menuIntegration.ExportItem86List(config, proxyIdentity);
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, message: "Item86 Export Completed"));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Information, sessionId: sessionId, summary: "Item86 Export Completed"));
                 Log.Logger.Information("Item86 Exported");
 
                 Log.Logger.Information("Notifying Server started...");
@@ -478,7 +477,7 @@ namespace IntegrationProxy.Core.Services
             }
             catch (Exception ex)
             {
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Error, exception: ex, sessionId: sessionId));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Menu, EventType.Sync, EventSeverity.Error, data: ex, sessionId: sessionId));
             }
             finally
             {
@@ -525,7 +524,7 @@ namespace IntegrationProxy.Core.Services
             }
             catch (Exception ex)
             {
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Logs, EventType.Sync, EventSeverity.Error, exception: ex, sessionId: sessionId));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Logs, EventType.Sync, EventSeverity.Error, data: ex, sessionId: sessionId));
 
                 if (NetworkErrors.IsTransient(ex))
                 {
@@ -580,7 +579,7 @@ namespace IntegrationProxy.Core.Services
                 var item86List = new Item86List(items);
                 await actionService.Item86SyncFinished(items);
 
-                syncHistoryService.WriteItem86Synced(enabled: true);
+                syncHistoryService.WriteItem86Synced(is86SyncEnabled: true);
                 notificationService.RaiseSyncHistoryChanged();
 
                 // Forces a full collection after each run.
@@ -590,7 +589,7 @@ namespace IntegrationProxy.Core.Services
             }
             catch (Exception ex)
             {
-                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Item86, EventType.Sync, EventSeverity.Error, exception: ex, sessionId: sessionId));
+                eventsBatch.Add(EventService.CreateEventLog(EventCategory.Item86, EventType.Sync, EventSeverity.Error, data: ex, sessionId: sessionId));
 
                 if (NetworkErrors.IsTransient(ex))
                 {

@@ -5,6 +5,7 @@ using Sentry;
 using Serilog;
 using System;
 using System.Timers;
+using Timer = System.Timers.Timer;
 
 namespace IntegrationProxy.Core.Workers
 {

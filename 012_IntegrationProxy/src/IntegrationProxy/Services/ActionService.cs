@@ -16,7 +16,7 @@ namespace IntegrationProxy.Services
         }
 
         /// <summary>
-        /// Reports healthy only when the till status is exactly Ok; every other status counts as
+        /// Reports healthy only when the till status is exactly Healthy; every other status counts as
         /// unhealthy and the message carries the detail.
         /// </summary>
         public override async Task<PosConnectivityTestResult> TestPosConnectivity(EmptyRequest request, ServerCallContext context)
@@ -25,7 +25,7 @@ namespace IntegrationProxy.Services
 
             return new PosConnectivityTestResult()
             {
-                Healthy = result.HealthStatus == Pos.Sdk.ProxyIntegration.HealthStatus.Ok,
+                Healthy = result.HealthStatus == Pos.Sdk.ProxyIntegration.HealthStatus.Healthy,
                 Message = result.Message ?? ""
             };
         }

@@ -204,7 +204,7 @@ namespace Microsoft.Extensions.DependencyInjection
                             .RequireCors("signalrPolicy");
 
                         // Map gRPC services
-                        endpoints.MapGrpcService<ActionService>()
+                        endpoints.MapGrpcService<IntegrationProxy.Services.ActionService>()
                                  .RequireCors(c => c.AllowAnyMethod()
                                      .WithOrigins(AllowedOrigins)
                                  .SetIsOriginAllowedToAllowWildcardSubdomains()
