@@ -1,4 +1,4 @@
-using Eldatec.Pos.Client.Common;
+using Eldatec.Pos.Agent.Client.Common;
 using Eldatec.Pos.Client.Models;
 using Eldatec.Pos.Service.Client.Models;
 using Eldatec.Pos.Data;

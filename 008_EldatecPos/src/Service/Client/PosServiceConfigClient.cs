@@ -1,5 +1,5 @@
 using System.Text.Json;
-using Eldatec.Pos.Client.Common.Extensions;
+using Eldatec.Pos.Agent.Client.Common.Extensions;
 using Eldatec.Pos.Data;
 using Eldatec.Pos.Service.Client.Models;
 

@@ -1,5 +1,5 @@
 using Eldatec.Pos.Data;
-using Eldatec.Pos.Client.Common.Extensions;
+using Eldatec.Pos.Agent.Client.Common.Extensions;
 
 namespace Eldatec.Pos.Service.Client
 {

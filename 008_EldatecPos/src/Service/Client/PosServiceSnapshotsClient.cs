@@ -1,5 +1,5 @@
-using Eldatec.Pos.Client.Common.Extensions;
-using Eldatec.Pos.Client.Common;
+using Eldatec.Pos.Agent.Client.Common.Extensions;
+using Eldatec.Pos.Agent.Client.Common;
 using Eldatec.Pos.Data;
 using Eldatec.Pos.Service.Client.Models;
 using System.Text.Json;
@@ -126,7 +126,7 @@ namespace Eldatec.Pos.Service.Client
             };
         }
 
-        public async Task<TendersArtifact> GetLatestTendersArtifactAsync(string posConnectorConfigurationId)
+        public async Task<TendersArtifact?> GetLatestTendersArtifactAsync(string posConnectorConfigurationId)
         {
             SnapshotArtifactDto? dto;
             try

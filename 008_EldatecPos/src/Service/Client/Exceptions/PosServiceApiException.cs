@@ -1,4 +1,4 @@
-using Eldatec.Pos.Service.Client.Models;
+using Eldatec.Pos.Agent.Client.Models;
 using System;
 using System.Net;
 
