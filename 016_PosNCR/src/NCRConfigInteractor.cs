@@ -101,9 +101,9 @@ namespace Pos.NCR
                 if (ncrConfig.IsMenuNameDefined())
                 {
                     // If a menu name has been defined, verify there is a menu that matches the name
-                    if (!menus.Any(m => m.Name == ncrConfig.MenuName))
+                    if (!menus.Any(m => m.DisplayName == ncrConfig.MenuName))
                     {
-                        errors.Add($"No menu named '{ncrConfig.MenuName}' found. Options are {string.Join(", ", menus.Select(m => m.Name))}");
+                        errors.Add($"No menu named '{ncrConfig.MenuName}' found. Options are {string.Join(", ", menus.Select(m => m.DisplayName))}");
                     }
                 }
                 else
@@ -111,7 +111,7 @@ namespace Pos.NCR
                     // If no menu name has been defined, verify that only 1 menu is available
                     if (menus.Count > 1)
                     {
-                        errors.Add($"No Menu Name defined, but multiple menus have been found. Options are {string.Join(", ", menus.Select(m => m.Name))}");
+                        errors.Add($"No Menu Name defined, but multiple menus have been found. Options are {string.Join(", ", menus.Select(m => m.DisplayName))}");
                     }
                 }
 
@@ -606,9 +606,10 @@ namespace Pos.NCR
         public async Task<GetServiceHealthResponse> GetServiceHealthStatus()
         {
             //get eldatec integration status 
-            Eldatec.Platform.Core.Health.HealthCheckResponse resp = new Eldatec.Platform.Core.Health.HealthCheckResponse();
-
-            resp.HealthReport = await healthCheck.CheckHealthAsync().ConfigureAwait(false);
+            Eldatec.Platform.Core.Health.HealthCheckResponse resp = new Eldatec.Platform.Core.Health.HealthCheckResponse
+            {
+                HealthReport = await healthCheck.CheckHealthAsync().ConfigureAwait(false)
+            };
             var out1 = resp;
 
             var options = new JsonSerializerOptions

@@ -88,8 +88,10 @@ namespace Pos.NCR
         /// </summary>
         public bool isAgentV2 { get; set; }
 
-        // this is to be hardcoded on Production
-        public string BaseUrl { get => "https://api.ncr.com"; }
+        /// <summary>
+        /// NCR's public host unless the "baseUrl" option names another one.
+        /// </summary>
+        public string BaseUrl { get; set; } = "https://api.ncr.com";
 
         /// <summary>
         /// Used as the visible key id in the authorization header, before the colon.

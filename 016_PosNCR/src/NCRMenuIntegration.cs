@@ -12,12 +12,11 @@ using Google.Protobuf.Collections;
 using Newtonsoft.Json;
 using Pos.Interface.GEM;
 using Pos.Interface.GEM.EventDefinition;
-using Pos.Interface.GEM.PosEvents;
+using static Pos.Interface.GEM.PosEvents;
 using Pos.NCR.Models;
 using Pos.Sdk.Exceptions;
 using Pos.Sdk.PosIntegration;
 using Pos.Sdk.Protos;
-using Pos.Sdk.Protos.Catalog;
 using DayOfWeek = Pos.Sdk.Protos.DayOfWeek;
 
 namespace Pos.NCR;

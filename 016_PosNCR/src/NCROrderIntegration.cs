@@ -1,14 +1,11 @@
 using Eldatec.Platform.Core;
 using Eldatec.Pos.Data.Exceptions;
 using Microsoft.Extensions.Configuration;
-using Pos.Common.Extensions;
 using Pos.Interface.GEM;
-using Pos.Interface.Helpers;
 using Pos.NCR.Models;
 using Pos.NCR.Models.Mappers;
 using Pos.Sdk;
 using Pos.Sdk.Exceptions;
-using Pos.Sdk.Models.Menu;
 using Pos.Sdk.PosIntegration;
 using Pos.Sdk.Protos;
 using Pos.SdkUtils;
@@ -29,6 +26,17 @@ namespace Pos.NCR
             this.posEventWorker = posEventWorker;
             this.client = client;
         }
+
+        public Task<InitiateOrderReply> InitiateOrder(PosIntegrationConfig integrationConfig, string sessionId)
+        {
+            return Task.FromResult(new InitiateOrderReply());
+        }
+
+        public Task<CouponReply> ApplyCoupon(PosIntegrationConfig integrationConfig, string orderId, string couponCode, string sessionId, PosReadOnlyMenu menu, PosOrder order, IEnumerable<OrderDiscount> discounts)
+            => throw new NotSupportedException("ApplyCoupon is not supported by this connector.");
+
+        public Task<PaymentIntentStatusResponse> GetPaymentIntentStatus(PosIntegrationConfig integrationConfig, string trackingParam, OrderIdentity identity, string sessionId)
+            => throw new NotSupportedException("GetPaymentIntentStatus is not supported by this connector.");
 
         public async Task<ValidateOrderReply> ValidateOrder(string orderId, PosOrder order, OrderTip tip
             , int? charityAmount, OrderIdentity identity, PosReadOnlyMenu menu, PosIntegrationConfig integrationConfig, IEnumerable<OrderDiscount> discounts, PayForOrderLoyaltyInfo loyaltyInfo, string sessionId)
@@ -281,7 +289,7 @@ namespace Pos.NCR
         {
             // Validation runs again with no discounts, loyalty info or session id, so update
             // events aren't tied to a session.
-            var data = await ValidateOrder(orderId, order, tip, null, identity, menu, integrationConfig, null, null, string.Empty);
+            var data = await ValidateOrder(orderId, order, tip, null, identity, menu, integrationConfig, Enumerable.Empty<OrderDiscount>(), null, string.Empty);
             return new UpdateOrderReply()
             {
                 OrderId = orderId,

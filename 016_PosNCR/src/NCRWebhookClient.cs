@@ -73,11 +73,11 @@ namespace Pos.NCR
                 using var requestord = createRequest(requestordurl, HttpMethod.Post, ncrCredentials, JsonConvert.SerializeObject(ncrOrdDataObj));
                 // The item request is sent only after this call returns. If this call throws, the
                 // item subscription is never attempted.
-                var respow = await send<NCRItemAvailabilityResponse>(requestord, $"Subscribe Order Webhook", suppressErrorLogging: false, noEventLog: true);
+                var respow = await send<NCRItemAvailabilityResponse>(requestord, $"Subscribe Order Webhook", logToGem: false);
 
                 //for item subscribe webhoohk
                 using var request = createRequest(nexturl, HttpMethod.Post, ncrCredentials, JsonConvert.SerializeObject(ncrItemDataObj));
-                var respi = await send<NCRItemAvailabilityResponse>(request, $"Subscribe Item Availability Webhook", suppressErrorLogging: false, noEventLog: true);
+                var respi = await send<NCRItemAvailabilityResponse>(request, $"Subscribe Item Availability Webhook", logToGem: false);
 
                 return (respow, respi);
 
@@ -103,13 +103,13 @@ namespace Pos.NCR
                 var requesturl = new Uri($"{ncrCredentials.BaseUrl}/order/v3/subscriptions/{subscriptionName}");
 
                 using var requestord = createRequest(requesturl, HttpMethod.Delete, ncrCredentials, "");
-                var respow = await send<object>(requestord, $"Unsubscribe Order Webhook", suppressErrorLogging: false, noEventLog: true);
+                var respow = await send<object>(requestord, $"Unsubscribe Order Webhook", logToGem: false);
 
                 subscriptionName = $"ncr_item_change_event_subscription_{subscribeWebhookName}_000";
                 requesturl = new Uri($"{ncrCredentials.BaseUrl}/ias/v1/item-availability/subscriptions/{subscriptionName}");
 
                 using var request = createRequest(requesturl, HttpMethod.Delete, ncrCredentials, "");
-                var respi = await send<object>(request, $"Unsubscribe Item Availability Webhook", suppressErrorLogging: false, noEventLog: true);
+                var respi = await send<object>(request, $"Unsubscribe Item Availability Webhook", logToGem: false);
 
             }
             catch (Exception e)

@@ -1,5 +1,4 @@
 using Google.Protobuf.Collections;
-using Eldatec.Platform.Core.Identity.CIS;
 using Newtonsoft.Json;
 using Pos.Common.Services;
 using Pos.Sdk.PosIntegration;
