@@ -12,6 +12,7 @@ using Eldatec.Platform.Contracts.Ecm;
 using Eldatec.Platform.Contracts.Gas;
 using Eldatec.Platform.Contracts.Gcs;
 using Eldatec.Platform.Contracts.Gem;
+using Gem.Data;
 using Eldatec.Platform.Contracts.Gms;
 using Eldatec.Platform.Contracts.Prinolor;
 using Eldatec.Platform.Contracts.Gsh;

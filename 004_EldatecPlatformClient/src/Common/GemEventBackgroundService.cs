@@ -1,7 +1,7 @@
 using System.Diagnostics;
 
 using Eldatec.Platform.Client.Configuration;
-using Eldatec.Platform.Contracts.Gem;
+using Gem.Data;
 
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;

@@ -1,7 +1,7 @@
 using System.Threading.Channels;
 
 using Eldatec.Platform.Client.Configuration;
-using Eldatec.Platform.Contracts.Gem;
+using Gem.Data;
 
 namespace Eldatec.Platform.Client.Common;
 

@@ -9,7 +9,6 @@ using Eldatec.Platform.Client.Gms;
 using Eldatec.Platform.Client.Prinolor;
 using Eldatec.Platform.Client.Gsh;
 using Eldatec.Platform.Client.Nge;
-using Eldatec.Platform.Client.Rpms;
 using Eldatec.Platform.Core.Common.Extensions;
 using Eldatec.Platform.Core.Exceptions;
 using Microsoft.Extensions.Configuration;
@@ -25,7 +24,7 @@ public static class ConfigurationExtensions
     // Resilience defaults for NGE and GMS. These requests wait on a peer function,
     // so a generous timeout is used and retries are disabled.
     static readonly ResilienceSettings DatasetFetchResilienceDefaults = new(
-        TimeoutSeconds: 90, // per attempt
+        AttemptTimeoutSeconds: 90, // per attempt
         MaxRetryAttempts: 0,
         RetryDelaySeconds: 2,
         TotalTimeoutSeconds: 360,
@@ -77,7 +76,7 @@ public static class ConfigurationExtensions
             keyPrefix: "gem",
             configuration: configuration,
             perClientDefaults: new ResilienceSettings(
-                TimeoutSeconds: 3,
+                AttemptTimeoutSeconds: 3,
                 MaxRetryAttempts: 0,
                 RetryDelaySeconds: 1,
                 TotalTimeoutSeconds: 45,
@@ -288,14 +287,14 @@ public static class ConfigurationExtensions
     {
         // An unparsable value, for example "abc" or "1.5", falls back to the default instead of
         // throwing.
-        return int.TryParse(configuration[configName], out var value) ? value : defaultValue;
+        return int.TryParse(configuration?[configName], out var value) ? value : defaultValue;
     }
 
     public static double GetDoubleValue(this IConfiguration configuration, string configName, double defaultValue = 0)
     {
         // double.TryParse uses the current culture, so "0.5" may not parse, and fall back to the
         // default, under a culture that uses a comma as the decimal separator.
-        return double.TryParse(configuration[configName], out var value) ? value : defaultValue;
+        return double.TryParse(configuration?[configName], out var value) ? value : defaultValue;
     }
 }
 

@@ -3,6 +3,7 @@ using Eldatec.Platform.Client.Common.Http;
 using Eldatec.Platform.Client.Configuration;
 using Eldatec.Platform.Contracts.Common;
 using Eldatec.Platform.Contracts.Gem;
+using Gem.Data;
 using Eldatec.Platform.Core.Common.Extensions;
 using Microsoft.Extensions.Logging;
 

@@ -1,5 +1,6 @@
 using Eldatec.Platform.Contracts.Common;
 using Eldatec.Platform.Contracts.Gem;
+using Gem.Data;
 
 namespace Eldatec.Platform.Client.Gem;
 

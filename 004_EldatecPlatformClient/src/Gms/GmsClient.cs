@@ -26,7 +26,7 @@ internal class GmsClient : IGmsClient, ICacheClient
     public async Task<Result<string?>> GetMenuDatasetAsync(string datasetId, string locationId)
     {
         //Resolve the organization 
-        var organizationResult = await prinolorClient.GetOrganizationParentAsync(locationId, OrganizationType.Company).ConfigureAwait(false);
+        var organizationResult = await prinolorClient.GetOrganizationParentAsync(locationId, OrganizationType.Organization).ConfigureAwait(false);
         // A failed organization lookup throws rather than returning an error result, so callers of
         // this method see an exception with status 400 instead of a failed Result.
         if (!organizationResult.IsSuccess)

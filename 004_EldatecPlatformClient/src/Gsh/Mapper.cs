@@ -21,7 +21,7 @@ internal static class Mapper
             string.Empty,
             request.IpAddress,
             request.CurrentVersion,
-            DeviceState.Pending,
+            DeviceState.Unknown,
             default,
             default,
             default,

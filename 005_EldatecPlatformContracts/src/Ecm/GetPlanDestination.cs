@@ -1,5 +1,4 @@
 using System;
-using Eldatec.Platform.Contracts.Kiosk;
 
 namespace Eldatec.Platform.Contracts.Ecm;
 

@@ -15,7 +15,7 @@ namespace Eldatec.Platform.Contracts.Ecm
         /// <summary>
         /// Gets or sets the deployment schedule type: Immediate or Scheduled.
         /// </summary>
-        public PlanDeploymentType DeploymentScheduleType { get; init; } = PlanDeploymentType.Immediate;
+        public PlanDeploymentType DeploymentScheduleType { get; init; } = PlanDeploymentType.Asap;
 
         /// <summary>
         /// Gets or sets the scheduled date and time for deployment.
@@ -36,7 +36,7 @@ namespace Eldatec.Platform.Contracts.Ecm
         /// <summary>
         /// Gets or sets the status of the plan: Incomplete, Ready, Archived.
         /// </summary>
-        public PlanStatus Status { get; init; } = PlanStatus.Incomplete;
+        public PlanStatus Status { get; init; } = PlanStatus.Draft;
 
         /// <summary>
         /// Gets or sets the datasets assigned to the deployment

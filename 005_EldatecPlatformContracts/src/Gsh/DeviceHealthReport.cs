@@ -9,7 +9,7 @@ namespace Eldatec.Platform.Contracts.Gsh;
 /// </summary>
 public record DeviceHealthReport : IValidatableObject
 {
-    public HealthDataType HealthDataType { get; init; } = HealthDataType.DeviceHealth;
+    public HealthDataType HealthDataType { get; init; } = HealthDataType.SelfHealthReport;
     /// <summary>
     /// The default is captured at construction, so an unset time records when the object was built,
     /// not when it was sent.

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Eldatec.Platform.Contracts.Prinolor.Bases;
 
 namespace Eldatec.Platform.Contracts.Gsh;
 

@@ -1,5 +1,3 @@
-using Eldatec.Platform.Core.Enums;
-
 namespace Eldatec.Platform.Contracts.Prinolor;
 
 public record DistributionItem

@@ -8,6 +8,18 @@ public enum SettingDataType
 }
 
 /// <summary>
+/// The value of one setting of an organization; DataType tells which of the two values is used.
+/// </summary>
+public record OrganizationSetting
+{
+    public string OrganizationId { get; init; } = string.Empty;
+    public string SettingId { get; init; } = string.Empty;
+    public SettingDataType DataType { get; init; }
+    public string? StringValue { get; init; }
+    public bool? BooleanValue { get; init; }
+}
+
+/// <summary>
 /// Each constant is a setting identifier looked up by value, so the strings must not change.
 /// </summary>
 public static class SystemOrganizationSettings

@@ -34,5 +34,5 @@ public record SearchOrganizationItem
     /// <summary>
     /// Never null by default, but an empty config carries no currency or locale values.
     /// </summary>
-    public OrganizationLocaleConfig LocaleConfig { get; init; } = new();
+    public OrganizationLocaleConfig LocaleConfig { get; init; } = new() { CurrencyCode = "", CurrencySymbol = "", CurrencyPlacement = default, DecimalSeparator = "", ThousandsSeparator = "", DecimalDigits = 0, LocaleCode = "" };
 }

@@ -104,11 +104,11 @@ internal class HttpRequest
         }
         catch (BrokenCircuitException ex)
         {
-            return Result<T>.AsError("The service is temporarily unavailable. Please try again later.", ErrorType.Default, ex);
+            return Result<T>.AsError("The service is temporarily unavailable. Please try again later.", ErrorType.GeneralError, ex);
         }
         catch (HttpRequestException ex)
         {
-            return Result<T>.AsError(ex.Message, ErrorType.Default, ex);
+            return Result<T>.AsError(ex.Message, ErrorType.GeneralError, ex);
         }
 
         // Read before the status check so the same text is available to the success path, the
@@ -130,7 +130,7 @@ internal class HttpRequest
         }
         catch (Exception ex)
         {
-            return Result<T>.AsError(content, ErrorType.Default, ex);
+            return Result<T>.AsError(content, ErrorType.GeneralError, ex);
         }
     }
 
@@ -166,7 +166,7 @@ internal class HttpRequest
             {
                 var message = problem.Detail.HasValue() ? problem.Detail : problem.Title;
                 // A positive status in the body overrides the HTTP status, e.g. a 400 response
-                // carrying status 404 maps to NotFound.
+                // carrying status 404 maps to ResourceNotFound.
                 var resolvedStatusCode = problem.Status > 0 ? (HttpStatusCode)problem.Status : statusCode;
                 return Result<T>.AsError(message, MapStatusCodeToErrorType(resolvedStatusCode));
             }
@@ -180,16 +180,16 @@ internal class HttpRequest
     }
 
     /// <summary>
-    /// Statuses not listed, including all 5xx, map to Default.
+    /// Statuses not listed, including all 5xx, map to GeneralError.
     /// </summary>
     private static ErrorType MapStatusCodeToErrorType(HttpStatusCode statusCode) => statusCode switch
     {
-        HttpStatusCode.NotFound => ErrorType.NotFound,
-        HttpStatusCode.BadRequest => ErrorType.BadRequest,
-        HttpStatusCode.UnprocessableEntity => ErrorType.BadRequest,
-        HttpStatusCode.Unauthorized => ErrorType.Unauthorized,
-        HttpStatusCode.Forbidden => ErrorType.Forbidden,
-        _ => ErrorType.Default,
+        HttpStatusCode.NotFound => ErrorType.ResourceNotFound,
+        HttpStatusCode.BadRequest => ErrorType.InvalidRequest,
+        HttpStatusCode.UnprocessableEntity => ErrorType.InvalidRequest,
+        HttpStatusCode.Unauthorized => ErrorType.UnauthenticatedUser,
+        HttpStatusCode.Forbidden => ErrorType.UnauthorizedUser,
+        _ => ErrorType.GeneralError,
     };
 
     private void Validate()
@@ -207,7 +207,7 @@ internal class HttpRequest
 
     private static bool IsUserCancellation(TaskCanceledException ex) => ex.CancellationToken.IsCancellationRequested;
 
-    private static Result<T> AsTimeoutError<T>(Exception ex) => Result<T>.AsError("The request timed out before a response was received.", ErrorType.Default, ex);
+    private static Result<T> AsTimeoutError<T>(Exception ex) => Result<T>.AsError("The request timed out before a response was received.", ErrorType.GeneralError, ex);
 
     private sealed record ProblemDetailsResponse
     {

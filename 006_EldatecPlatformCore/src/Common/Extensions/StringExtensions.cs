@@ -42,6 +42,18 @@ namespace Eldatec.Platform.Core.Common.Extensions
 			=> JsonSerializer.Deserialize<T?>(Convert.FromBase64String(value));
 
 		/// <summary>
+		/// 	Serializes an object to a JSON string.
+		/// </summary>
+		public static string Serialize<T>(this T obj, JsonSerializerOptions? options = null)
+			=> JsonSerializer.Serialize(obj, options);
+
+		/// <summary>
+		/// 	Deserializes a JSON string to an object of type <typeparamref name="T"/>.
+		/// </summary>
+		public static T? Deserialize<T>(this string value, JsonSerializerOptions? options = null)
+			=> JsonSerializer.Deserialize<T>(value, options);
+
+		/// <summary>
 		/// 	Determines whether a string is null or empty.
 		/// </summary>
 		/// <param name="value">The string to check.</param>
