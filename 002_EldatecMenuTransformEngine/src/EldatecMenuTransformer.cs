@@ -1,20 +1,20 @@
 namespace Eldatec.MenuTransformEngine
 {
     using Eldatec.RuleEngineUtils;
-    using Newtonsoft.Json;
     using RulesEngine.ExpressionBuilders;
     using RulesEngine.Models;
+    using System.Text.Json;
 
     public record EldatecMenuTransformerConfig
     {
         private readonly EldatecWorkflowCollection WorkflowCollection; 
         /// <summary>
         /// Throws if the JSON deserializes to null, for example the literal "null"; malformed JSON
-        /// throws from JsonConvert itself.
+        /// throws from JsonSerializer itself.
         /// </summary>
         public EldatecMenuTransformerConfig(string workflowJson)
         {
-            var potentialWorkflow = JsonConvert.DeserializeObject<EldatecWorkflowCollection>(workflowJson);
+            var potentialWorkflow = JsonSerializer.Deserialize<EldatecWorkflowCollection>(workflowJson, new JsonSerializerOptions { IncludeFields = true, PropertyNameCaseInsensitive = true });
             if(potentialWorkflow == null)
             {
                 throw new Exception("Invalid workflow configuration object");

@@ -8,6 +8,8 @@ namespace Eldatec.RuleEngineUtils
 	{
 		public static dynamic GetMetadataValue(dynamic obj, string key)
 		{
+			// Rule metadata is an ExpandoObject, whose members are dictionary entries, not properties.
+			if (obj is ExpandoObject) return ((IDictionary<string, object>)obj)[key];
 			// Reflection reads only public instance properties; a missing key makes GetProperty
 			// return null, so GetValue then throws.
 			return obj.GetType().GetProperty(key).GetValue(obj, null);
