@@ -76,7 +76,7 @@ public class AgentClientTests
 
         var ex = await Assert.ThrowsAsync<PosServiceApiException>(() => client.MenuSyncFinishedAsync(new PosProxyRequest()));
 
-        Assert.Equal((int)ex.StatusCode, status);
+        Assert.Equal(status, (int)ex.StatusCode);
         Assert.Equal(message, ex.Message);
     }
 
