@@ -1,4 +1,3 @@
-using Pos.EvraVik.Model;
 using Pos.Sdk.ProxyIntegration;
 using Eldatec.Pos.Agent.Client;
 using PosProxy.Config.Protos;

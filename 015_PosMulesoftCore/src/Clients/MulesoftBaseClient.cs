@@ -1,7 +1,6 @@
 using Eldatec.Pos.Data.Exceptions;
 using Newtonsoft.Json;
 using Pos.Interface.GEM;
-using Pos.Interface.GEM.PosEvents;
 using Pos.Mulesoft.Core.Models;
 using PosProxy.Config.Protos;
 using System.Net;

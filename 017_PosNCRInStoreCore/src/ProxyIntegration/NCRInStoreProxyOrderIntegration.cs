@@ -69,6 +69,7 @@ namespace Pos.NCR.InStore.Core.ProxyIntegration
                 {
                     var orderResponseFailed = new PosEvents.OrderValidateFailed(
                         new Exception("Order Calculate failed : " + orderCalculate.ErrorDescription), order, orderCalculate, null, null);
+                    await posEventWorker.Send(config.CompanyId, config.LocationId, orderResponseFailed);
                     throw new SdkException(orderCalculate.ErrorDescription);
                 }
 
@@ -177,6 +178,7 @@ namespace Pos.NCR.InStore.Core.ProxyIntegration
             {
                 var orderResponseFailed = new PosEvents.OrderValidateFailed(e, order, orderCalculate, sessionId,
                     Prefix + " Order Validate Response " + orderCalculate?.Status);
+                await posEventWorker.Send(config.CompanyId, config.LocationId, orderResponseFailed);
                 throw new SdkException(e.Message);
             }
         }

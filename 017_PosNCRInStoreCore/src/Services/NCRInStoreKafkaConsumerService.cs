@@ -27,7 +27,7 @@ namespace Pos.NCR.InStore.Core.Services
 
         public async Task StartKafkaConsumer()
         {
-            var kafkaConfig = new KafkaConfiguration();
+            var kafkaConfig = proxy.PosConfig.ToObject<KafkaConfiguration>();
 
             var discoveredBrokers = await DiscoverKafkaBrokersAsync(kafkaConfig);
 

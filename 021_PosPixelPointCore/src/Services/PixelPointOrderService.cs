@@ -1,12 +1,10 @@
 using Google.Protobuf.Collections;
-using Eldatec.Pos.Data.Entities;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using Pos.Common.Services;
 using Pos.Interface;
 using Pos.Interface.GEM;
 using Pos.PixelPoint.Core.Clients;
-using Pos.PixelPoint.Core.Interfaces;
 using Pos.PixelPoint.Core.Models;
 using Pos.Sdk.Protos;
 using System;

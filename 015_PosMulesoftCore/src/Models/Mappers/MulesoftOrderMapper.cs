@@ -600,8 +600,8 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 				identity.Name,
 				identity.TableTent,
 				identity.TableTentFieldMapping,
-				useLastNameFallback: true,
-				useFullNameFallback: true);
+				hasDedicatedTableTentField: true,
+				hasSingleParameter: true);
 
 			// The prefix applies only to the table tent or token part, never to the name part.
 			string prefix = identity.OrderIdPrefix ?? "";

@@ -29,7 +29,7 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
                 {
                     Email = idn.Email,
                     ExternalIds = null,
-                    FirstName = idn.TableTent ?? idn.OrderIdPrefix + idn.OrderToken,
+                    FirstName = string.IsNullOrEmpty(idn.TableTent) ? idn.OrderIdPrefix + idn.OrderToken : idn.TableTent,
                     Id = "",
                     LastName = string.IsNullOrEmpty(idn.Name) ? "Guest" : idn.Name,
                     Name = string.IsNullOrEmpty(idn.Name) ? "Guest" : idn.Name,

@@ -3,7 +3,6 @@ using System.Linq;
 using Newtonsoft.Json;
 using Pos.Common.Services;
 using Pos.Oracle.Simphony.Gen2.Core.Models.OrderRequestResponse;
-using Pos.Oracle.Simphony.Gen2.Core.Services.Mappers;
 using Pos.Sdk.Protos;
 
 namespace Pos.Oracle.Simphony.Gen2.Core.Models.Mappers;
