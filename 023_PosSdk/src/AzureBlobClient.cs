@@ -59,7 +59,7 @@ namespace Pos.Sdk
         /// uploaded later, even through this instance, never show up in EnumerateBlobItems or the
         /// filename lookups.
         /// </summary>
-        private List<BlobItem> BlobItems => blobItems ?? (blobItems = container.GetBlobs(prefix: this.blobFolder).ToList());
+        private List<BlobItem> BlobItems => blobItems ?? (blobItems = container.GetBlobs(new GetBlobsOptions { Prefix = this.blobFolder }).ToList());
 
         public List<BlobItem> EnumerateBlobItems()
         {

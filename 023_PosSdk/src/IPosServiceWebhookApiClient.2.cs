@@ -1,10 +1,7 @@
 using Google.Protobuf;
 using Eldatec.Pos.Data;
-using Eldatec.Pos.Interface.Interfaces;
 using Eldatec.Pos.Service.Client;
 using Eldatec.Pos.Service.Client.Models;
-using Eldatec.Pos.Service.Client.Models.Dtos;
-using Eldatec.Pos.Service.Client.Models.Requests;
 using Newtonsoft.Json;
 using Pos.Sdk.Protos;
 using Pos.Sdk.Shared;

@@ -4,7 +4,7 @@ using Pos.Sdk.Protos;
 
 namespace Pos.SdkUtils
 {
-    public class PosEventContextLogger
+    public class PosEventContextLogger : IPosEventContextLogger
     {
         private readonly IPosEventWorker posEventWorker;
         private readonly PosContext posContext;

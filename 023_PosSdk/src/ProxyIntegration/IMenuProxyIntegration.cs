@@ -1,4 +1,3 @@
-using Pos.Sdk.Attributes;
 using PosProxy.Config.Protos;
 using System.Collections.Generic;
 using System.Threading.Tasks;

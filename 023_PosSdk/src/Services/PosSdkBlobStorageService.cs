@@ -34,7 +34,7 @@ public class PosSdkBlobStorageService : IPosSdkBlobStorageService
         var prefix = $"{id}/{folderName}";
         // Lists the whole prefix synchronously before matching; returns null rather than throwing
         // when nothing matches.
-        var existingFileBlobItem = _agentContainerClient.GetBlobs(prefix: prefix).ToList()
+        var existingFileBlobItem = _agentContainerClient.GetBlobs(new GetBlobsOptions { Prefix = prefix }).ToList()
             .FirstOrDefault(b => b.Name.EndsWith(filename));
         if (existingFileBlobItem is null)
         {
@@ -59,7 +59,7 @@ public class PosSdkBlobStorageService : IPosSdkBlobStorageService
     public async Task<T?> DeserializeAgentJsonAsync<T>(string id, string folderName, string filename) where T : class?
     { 
         var prefix = $"{id}/{folderName}";
-        var existingFileBlobItem = _agentContainerClient.GetBlobs(prefix: prefix).ToList()
+        var existingFileBlobItem = _agentContainerClient.GetBlobs(new GetBlobsOptions { Prefix = prefix }).ToList()
             .FirstOrDefault(b => b.Name.EndsWith(filename));
         if (existingFileBlobItem is null)
         {
@@ -103,7 +103,7 @@ public class PosSdkBlobStorageService : IPosSdkBlobStorageService
     {
         var prefix = $"{id}/{folderName}";
         var blobItems = new List<BlobItem>();
-        await foreach (var blobItem in _agentContainerClient.GetBlobsAsync(prefix: prefix))
+        await foreach (var blobItem in _agentContainerClient.GetBlobsAsync(new GetBlobsOptions { Prefix = prefix }))
         {
             blobItems.Add(blobItem);
         }
@@ -123,7 +123,7 @@ public class PosSdkBlobStorageService : IPosSdkBlobStorageService
     {
         var prefix = $"{id}/{folderName}";
         var blobItems = new List<BlobItem>();
-        await foreach (var blobItem in _posContainerClient.GetBlobsAsync(prefix: prefix))
+        await foreach (var blobItem in _posContainerClient.GetBlobsAsync(new GetBlobsOptions { Prefix = prefix }))
         {
             blobItems.Add(blobItem);
         }

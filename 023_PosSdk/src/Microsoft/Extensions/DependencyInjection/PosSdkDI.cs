@@ -3,11 +3,8 @@ using Azure.Storage.Blobs.Models;
 using Grpc.AspNetCore.Server;
 using Eldatec.Pos.Client.DependencyInjection;
 using Eldatec.Pos.Data;
-using Eldatec.Pos.Interface.Interfaces;
 using Eldatec.Pos.Service.Client;
 using Eldatec.Pos.Service.Client.Models;
-using Eldatec.Pos.Service.Client.Models.Requests;
-using Eldatec.Pos.Service.Client.Models.Results;
 using Eldatec.Platform.Client.Configuration;
 using Eldatec.Platform.Core.Common.Extensions;
 using Microsoft.ApplicationInsights;
@@ -28,7 +25,6 @@ using Pos.Interface.GEM;
 using Pos.Interface.Models;
 using Pos.Interface.Services.Notification.PosEvent;
 using Pos.Sdk;
-using Pos.Sdk.Attributes;
 using Pos.Sdk.Exceptions;
 using Pos.Sdk.Logging;
 using Pos.Sdk.PosIntegration;
@@ -42,7 +38,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
-using Eldatec.Pos.Service.Client.Models.Dtos;
 
 namespace Microsoft.Extensions.DependencyInjection;
 
