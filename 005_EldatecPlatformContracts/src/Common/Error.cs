@@ -5,7 +5,7 @@ namespace Eldatec.Platform.Contracts.Common;
 /// <summary>
 /// Exception is excluded from JSON, so only message and errorType reach the client.
 /// </summary>
-public record Error(string message, ErrorType errorType = ErrorType.GeneralError, Exception? exception = null)
+public record Error([property: JsonIgnore] string message, [property: JsonIgnore] ErrorType errorType = ErrorType.GeneralError, [property: JsonIgnore] Exception? exception = null)
 {
     [JsonPropertyName("message")]
     public string Message { get; init; } = message;
