@@ -21,7 +21,7 @@ namespace Pos.Sdk
 {
     /// <summary>
     /// HTTP client for the connector service; base and snapshot calls append "/api/..." themselves,
-    /// while config calls use configApiUrl exactly as given.
+    /// while config calls append to configApiUrl without its trailing slash.
     /// </summary>
     public class PosServiceWebhookApiClient : IPosServiceWebhookApiClient
     {
@@ -54,9 +54,9 @@ namespace Pos.Sdk
                 }
             };
             this.baseApiUrl = Regex.Replace(baseApiUrl, @"/api/?$", "", RegexOptions.IgnoreCase);
-            // Not normalised, so this URL must already include any path prefix the config routes
-            // need.
-            this.configApiUrl = configApiUrl;
+            // Must already include any path prefix the config routes need; a trailing slash (which
+            // the 008 clients need on the same setting) is cut, as the routes add their own.
+            this.configApiUrl = configApiUrl.TrimEnd('/');
             this.snapshotApiUrl = Regex.Replace(snapshotApiUrl, @"/api/?$", "", RegexOptions.IgnoreCase);
         }
 

@@ -453,7 +453,7 @@ namespace Pos.Sdk
 
         public async Task<WebhookOrderStatusReply> GetWebhookOrderRecordStatusAsync(WebhookOrderStatusRequest request)
         {
-            return await posServiceWebhookApiClient.GetOrderWebhook(new PosConnectorOrderWebhookSearchBody(request.WebhookOrderId, request.LocationId, request.PosTypeId));
+            return await posServiceWebhookApiClient.GetOrderWebhook(new PosConnectorOrderWebhookSearchBody(request.WebhookOrderId, request.PosConnectorConfigurationId, request.PosTypeId));
         }
 
         public async Task Item86StatusChanged(Item86StatusChangeRequest request)
