@@ -14,6 +14,7 @@ using Pos.Interface.GEM;
 using Pos.Interface.GEM.EventDefinition;
 using static Pos.Interface.GEM.PosEvents;
 using Pos.NCR.Models;
+using Pos.Sdk;
 using Pos.Sdk.Exceptions;
 using Pos.Sdk.PosIntegration;
 using Pos.Sdk.Protos;
