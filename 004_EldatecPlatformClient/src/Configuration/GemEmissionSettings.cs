@@ -52,7 +52,7 @@ internal static class GemEmissionSettingsResolver
             // meets the minimum.
             logger?.LogWarning(
                 "GEM emission setting '{Key}'={Value} is below the minimum {Min}; coercing to {Min}.",
-                key, value, min);
+                key, value, min, min);
 
             return min;
         }
