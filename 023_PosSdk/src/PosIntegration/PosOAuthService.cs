@@ -16,7 +16,7 @@ internal class PosOAuthService : PosOauthIntegrationService.PosOauthIntegrationS
 	/// Unlike the other services, a null interactor is accepted here, so connectors without OAuth
 	/// can still start.
 	/// </summary>
-	public PosOAuthService(IPosOAuthInteractor oAuthInteractor)
+	public PosOAuthService(IPosOAuthInteractor oAuthInteractor = null)
 	{
 		this.oAuthInteractor = oAuthInteractor;
 	}
