@@ -16,7 +16,7 @@ using Eldatec.Platform.Contracts.Nge;
 using Eldatec.Platform.Contracts.Prinolor;
 using Gem.Data;
 
-var builder = WebApplication.CreateBuilder(args);
+var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.Converters.Add(new JsonStringEnumConverter()));
 var app = builder.Build();
 
