@@ -1,4 +1,5 @@
 using PosProxy.Config.Protos;
+using ProxyConfiguration = PosProxy.Config.Protos.ProxyConfiguration;
 using System.Data;
 using System.Text;
 using Eldatec.Pos.Agent.Client;

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Pos.Oracle.Simphony.Gen1.Models;
+using Pos.Oracle.Simphony.Gen1.ProxyIntegrations;
 using Pos.Sdk.Protos;
 using System.Collections.Generic;
 using System;

@@ -3,6 +3,7 @@ using Google.Protobuf.WellKnownTypes;
 using Newtonsoft.Json;
 using Pos.Oracle.Simphony.Gen1.Core.Extensions;
 using Pos.Oracle.Simphony.Gen1.Models;
+using Pos.Oracle.Simphony.Gen1.ProxyIntegrations;
 using Pos.Sdk;
 using Pos.Sdk.Exceptions;
 using Pos.Sdk.PosIntegration;

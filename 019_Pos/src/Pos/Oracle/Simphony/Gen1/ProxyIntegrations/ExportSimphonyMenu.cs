@@ -1,5 +1,6 @@
 using Eldatec.Pos.Data;
 using PosProxy.Config.Protos;
+using BlobConfig = PosProxy.Config.Protos.BlobConfig;
 using Pos.Sdk.Protos;
 using SimphonyPosApiWeb;
 using System;

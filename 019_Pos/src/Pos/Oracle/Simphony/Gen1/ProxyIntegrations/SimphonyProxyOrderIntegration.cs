@@ -4,6 +4,7 @@ using Pos.Sdk.Exceptions;
 using Pos.Sdk.ProxyIntegration;
 using Pos.Sdk.Protos;
 using PosProxy.Config.Protos;
+using ProxyConfiguration = PosProxy.Config.Protos.ProxyConfiguration;
 using Eldatec.Pos.Data;
 using System;
 using System.Collections.Generic;

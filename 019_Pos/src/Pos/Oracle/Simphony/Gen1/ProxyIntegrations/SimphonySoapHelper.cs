@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using Pos.Common;
-using Pos.Common.Extensions;
 using Pos.Interface.GEM;
 using Pos.Sdk.Exceptions;
 using SimphonyPosApiWeb;
