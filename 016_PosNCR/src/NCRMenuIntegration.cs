@@ -472,7 +472,7 @@ public class NCRMenuIntegration(NCRMenuClient menuClient, IPosEventWorker eventW
                 {
                     Name = item.Name,
                     Id = item.Id,
-                    ImagePath = item.ImageUrl,
+                    ImagePath = item.ImageUrl ?? string.Empty,
                     DisplayName = string.IsNullOrWhiteSpace(item.DisplayName) ? string.Empty : item.DisplayName,
                     Description = item.Description ?? string.Empty,
                     MenuItemIds = { GetMenuItemIds(SubMenus, item) ?? Enumerable.Empty<string>() },
