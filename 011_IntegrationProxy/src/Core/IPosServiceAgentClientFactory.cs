@@ -26,7 +26,7 @@ namespace IntegrationProxy.Core
     /// </summary>
     public static class ProxyConstants
     {
-        public static readonly string ROOT_FOLDER = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Eldatec", "IntegrationProxy");
+        public static readonly string ROOT_FOLDER = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "Eldatec", "IntegrationProxy");
     }
 
     /// <summary>

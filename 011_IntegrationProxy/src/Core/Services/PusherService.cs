@@ -48,7 +48,9 @@ public class PusherService : IPusherService
             var eventConfigChangedName = "agentConfigChanged";
 
             // Each call creates a new Pusher instance and replaces the field, so ConnectAsync and
-            // Unsubscribe act only on the latest one.
+            // Unsubscribe act only on the latest one; the previous one is unsubscribed first so its
+            // events don't run the jobs a second time.
+            await this.Unsubscribe();
             this.pusher = new Pusher(pusherAppKey, new PusherOptions() { Cluster = pusherCluster });
             this.pusher.Error += (sender, error) =>
             {
