@@ -4,6 +4,7 @@ using PosProxy.Config.Protos;
 using Pos.Sdk;
 using System.Text;
 using Eldatec.Pos.Data;
+using ProxyConfiguration = PosProxy.Config.Protos.ProxyConfiguration;
 using Semnox.Sdk;
 using Semnox.Sdk.Models;
 using Pos.EvraVik.Core.Models;

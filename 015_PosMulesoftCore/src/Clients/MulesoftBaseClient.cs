@@ -205,7 +205,7 @@ namespace Pos.Mulesoft.Core.Clients
         /// </summary>
         private async void EventLogForGEM(string category, object Data, string summary, ProxyConfiguration config)
         {
-            Pos.Interface.GEM.PosEvents.Generic eventObj = new Pos.Interface.GEM.PosEvents.Generic(category, "API Request", Data, summary, "", EventLogLevel.Performance);
+            Pos.Interface.GEM.PosEvents.Generic eventObj = new Pos.Interface.GEM.PosEvents.Generic(category, "API Request", Data, summary, "", Pos.Interface.GEM.EventLogLevel.Performance);
             eventObj.Device = config.DeviceId;
             eventObj.DeviceName = config.DeviceName;
             await _eventWorker.Send(config.CompanyId, config.LocationId, eventObj);

@@ -12,7 +12,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using Eldatec.Pos.Agent.Client;
-using Eldatec.Pos.Data;
 
 namespace Pos.PixelPoint.Core.ProxyIntegration
 {

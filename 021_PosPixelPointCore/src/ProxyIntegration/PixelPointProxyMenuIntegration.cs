@@ -1,5 +1,6 @@
 using Eldatec.Pos.Agent.Client;
 using Eldatec.Pos.Data;
+using ProxyConfiguration = PosProxy.Config.Protos.ProxyConfiguration;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using Pos.Interface.GEM;

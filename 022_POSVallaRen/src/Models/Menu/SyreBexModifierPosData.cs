@@ -9,9 +9,9 @@ namespace POS.VallaRen.Models.Menu;
 /// </summary>
 public record SyreBexModifierPosData(
     VallaRenToppRecord? ToppingRecord,
-    VallaRenBaseRecord? BaseRecord,
-    VallaRenSizeRecord? SizeRecord,
-    List<VallaRenModifierRecord> ModifierRecord)
+    VallaRenBaseRecord? BaseRecord = null,
+    VallaRenSizeRecord? SizeRecord = null,
+    List<VallaRenModifierRecord> ModifierRecord = null)
     : SyreBexMenuOrModifierPosData
 {
     /// <summary>
