@@ -1,0 +1,55 @@
+using Pos.NCR.InStore.Core.Models.Mappers;
+using Pos.Sdk.Protos;
+
+namespace ConnectorTests;
+
+public class NcrInStoreMapperTests
+{
+    [Fact]
+    public void Cart_splits_units_drops_recipe_defaults_and_numbers_lines_and_promotions_together()
+    {
+        var item = new ProductChoice
+        {
+            ItemId = "I1", Quantity = 2, FinalPrice = 1250, SpecialRequests = "no ice",
+            PosData = "{\"ProductId\":\"P1\",\"DefaultOptions\":[{\"linkGroupId\":\"G1\",\"salesItemId\":\"M1\",\"defaultReason\":\"RECIPE\"}]}",
+        };
+        item.Discounts.Add(new OrderDiscount { DiscountId = "D1" });
+        item.OptionChoices.Add(new OptionChoice { ItemId = "M1", OptionGroupId = "G1", Quantity = 1 });
+        item.OptionChoices.Add(new OptionChoice
+        {
+            ItemId = "M2", OptionGroupId = "G1", Quantity = 1,
+            PosData = "{\"ProductId\":\"P2\",\"SourceLinkGroupCode\":\"LG\"}",
+            ModifierCodeSelection = new OptionChoiceModifierCode { ModifierCodeId = "EXTRA" },
+        });
+        var order = new PosOrder { ExternalOrderType = "Pickup" };
+        order.Items.Add(item);
+
+        var cart = NCROrderMapper.MapNCRCart(order, "ReadyForValidation", "OPEN1",
+            new OrderIdentity { OrderIdPrefix = "K", OrderToken = "77" }, [new OrderDiscount { DiscountId = "C9" }]);
+
+        Assert.Equal(("K77", "Guest", "Pickup", "ReadyForValidation"), (cart.customer.FirstName, cart.customer.LastName, cart.fulfillment.Type, cart.Status));
+        Assert.Equal(["orderline-1", "orderline-3", "orderline-4", "orderline-6"], cart.OrderLines.Select(l => l.LineId));
+        var parent = cart.OrderLines[0];
+        Assert.Equal(("P1", 12.5, "no ice", (string)null), (parent.ProductId.Value, parent.UnitPrice, parent.Notes.Single().value, parent.ParentLineId));
+        var modifier = cart.OrderLines[1];
+        Assert.Equal(("P2", "orderline-1", "LG", "EXTRA", 0d), (modifier.ProductId.Value, modifier.ParentLineId, modifier.LinkGroupCode, modifier.ModifierCode, modifier.UnitPrice));
+        Assert.Equal(["D1/ITEM/orderline-1", "D1/ITEM/orderline-4", "C9/ORDER/"],
+            cart.Promotions.Select(p => $"{p.ReferenceId}/{p.Adjustment.Level}/{string.Join(",", p.OrderLineGroups.Single().OrderLineIds)}"));
+        Assert.Equal(["orderline-2", "orderline-5", "orderline-7"], cart.Promotions.Select(p => p.LineId));
+    }
+
+    [Fact]
+    public void Payments_leave_out_cash_and_counter_and_carry_the_order_tip()
+    {
+        var payments = new[]
+        {
+            new OrderPayment { PaymentIntegrationId = "payment-integration-cash", PreTipTotal = 500 },
+            new OrderPayment { PaymentIntegrationId = "card", PreTipTotal = 2050, Tip = 100, TransactionId = "T1" },
+        };
+
+        var mapped = Assert.Single(NCROrderMapper.OrderPayments(payments, new OrderTip { Amount = 300 }, ""));
+
+        Assert.Equal((20.5, 3.0, "T1", "Prepaid"), (mapped.Amount, mapped.Gratuity, mapped.ReferenceId, mapped.SubType));
+        Assert.Null(NCROrderMapper.OrderPayments(payments.Take(1), new OrderTip(), "EXT"));
+    }
+}
