@@ -47,7 +47,7 @@ public sealed class AgentFixture : IDisposable
     public T Get<T>() where T : notnull => Agent.Services.GetRequiredService<T>();
 
     /// <summary>The configuration the stand-in serves: a VallaRen site, whose health connector needs no POS.</summary>
-    public void WriteConfiguration(string locationName, string syncVersion)
+    public void WriteConfiguration(string locationName, string syncVersion, JsonObject? posConfig = null)
     {
         Directory.CreateDirectory(Path.Combine(Root, "cloud"));
         File.WriteAllText(Path.Combine(Root, "cloud", "configurations.json"), new JsonObject
@@ -55,7 +55,7 @@ public sealed class AgentFixture : IDisposable
             [ConfigurationId] = new JsonObject
             {
                 ["posType"] = 3, ["companyId"] = "company-1", ["locationId"] = "location-1", ["locationName"] = locationName, ["posAccessToken"] = "",
-                ["posConnectorConfigurationId"] = ConfigurationId, ["posConfig"] = new JsonObject { ["StoreID"] = "7" },
+                ["posConnectorConfigurationId"] = ConfigurationId, ["posConfig"] = posConfig ?? new JsonObject { ["StoreID"] = "7" },
                 ["blobConfig"] = new JsonObject { ["container"] = "menus", ["folder"] = "location-1", ["sasUri"] = "http://127.0.0.1/menus" },
                 ["inventoryCheckConfig"] = new JsonObject { ["enabled"] = false, ["threshold"] = 0, ["intervalMinutes"] = 15 },
                 ["menuSyncConfig"] = new JsonObject { ["syncTimes"] = new JsonArray() },

@@ -3,6 +3,8 @@ using IntegrationProxy.Core;
 using IntegrationProxy.Core.Services;
 using IntegrationProxy.Proto.Protos;
 using System.IdentityModel.Tokens.Jwt;
+using System.Net;
+using System.Net.Sockets;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 
@@ -175,5 +177,42 @@ public class AgentTests(AgentFixture fixture) : IClassFixture<AgentFixture>
 
         Assert.Equal(1, unauthorized);
         Assert.Equal(IntegrationProxy.Core.Models.ProxyStatus.Stopped, fixture.Get<SyncService>().SyncStatus);
+    }
+
+    [Fact]
+    public async Task KioskOpenOrdersRoute_AsksThePosAndReturnsItsOpenOrders()
+    {
+        using var pos = new TcpListener(IPAddress.Loopback, 0);
+        pos.Start();
+        var detail = Enumerable.Repeat("", 44).ToArray();
+        (detail[0], detail[19], detail[22], detail[23]) = ("ticket-1", "1250", "Ann", "12");
+        var asked = Task.Run(async () =>
+        {
+            using var client = await pos.AcceptTcpClientAsync();
+            var stream = client.GetStream();
+            var reader = new StreamReader(stream);
+            var request = await reader.ReadLineAsync();
+            while (await reader.ReadLineAsync() != "END") { }
+            await stream.WriteAsync(System.Text.Encoding.UTF8.GetBytes("MSGTYPE|OpenOrdersList!ORDERDETAIL|" + string.Join("|", detail) + "!\n"));
+            return request;
+        });
+        fixture.WriteConfiguration("Main Street", "1", new JsonObject { ["SusIp"] = "127.0.0.1", ["SusPort"] = ((IPEndPoint)pos.LocalEndpoint).Port.ToString(), ["StoreID"] = "7" });
+        try
+        {
+            await Register();
+
+            var reply = await (await fixture.Agent.CreateClient().PostAsJsonAsync("/api/order/open", new { })).Content.ReadFromJsonAsync<JsonObject>();
+
+            Assert.StartsWith("MSGTYPE|GetOpenOrdersList", await asked);
+            var order = reply!["orders"]![0]!;
+            Assert.Equal("ticket-1", (string)order["orderDetails"]!["orderId"]!);
+            Assert.Equal(1250, (int)order["orderDetails"]!["total"]!);
+            Assert.Equal("Ann", (string)order["orderIdentity"]!["name"]!);
+            Assert.Equal("12", (string)order["orderIdentity"]!["tableTent"]!);
+        }
+        finally
+        {
+            fixture.WriteConfiguration("Main Street", "1");
+        }
     }
 }
