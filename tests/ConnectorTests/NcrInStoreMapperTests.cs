@@ -1,5 +1,7 @@
 using Pos.NCR.InStore.Core.Models.Mappers;
+using Pos.NCR.InStore.Core.ProxyIntegration;
 using Pos.Sdk.Protos;
+using PosProxy.Config.Protos;
 
 namespace ConnectorTests;
 
@@ -51,5 +53,31 @@ public class NcrInStoreMapperTests
 
         Assert.Equal((20.5, 3.0, "T1", "Prepaid"), (mapped.Amount, mapped.Gratuity, mapped.ReferenceId, mapped.SubType));
         Assert.Null(NCROrderMapper.OrderPayments(payments.Take(1), new OrderTip(), "EXT"));
+    }
+
+    [Fact]
+    public async Task Validate_posts_a_signed_order_and_counts_matched_discounts_apart_from_rewards()
+    {
+        using var server = new FakePosServer(_ => (200,
+            "{\"Taxes\":[{\"amount\":1.60}],\"Totals\":[{\"Type\":\"Net\",\"Value\":20.00}],\"fees\":[{\"type\":\"Delivery\",\"amount\":1.00}]," +
+            "\"Promotions\":[{\"ReferenceId\":\"C9\",\"Amount\":2.00,\"SupportingData\":\"\"},{\"ReferenceId\":\"X\",\"Amount\":3.00,\"SupportingData\":\"\"}]," +
+            "\"AdditionalReferenceIds\":{\"alohaCheckId\":\"CHK1\"}}"));
+        var config = new ProxyConfiguration();
+        foreach (var (key, value) in new[] { ("Organization", "org"), ("EnterpriseUnit", "eu"), ("SharedKey", "shared"), ("SecretKey", "secret"),
+                     ("authenticationBaseUrl", server.BaseUrl), ("handlerId", "h1"), ("orderBaseUrl", server.BaseUrl) })
+            config.PosConfig.Add(key, value);
+        var order = new PosOrder { ExternalOrderType = "Pickup" };
+        order.Items.Add(new ProductChoice { ItemId = "I1", Quantity = 1, FinalPrice = 2000, PosData = "{\"ProductId\":\"P1\"}" });
+        order.Discounts.Add(new OrderDiscount { DiscountId = "C9", Flat = 200 });
+
+        var reply = await new NCRInStoreProxyOrderIntegration(new RecordingEventWorker())
+            .ValidateOrder(order, new OrderIdentity(), config, order.Discounts, "s1");
+
+        var request = Assert.Single(server.Requests);
+        Assert.Equal(("POST", "/orders", "org", "eu"), (request.Method, request.PathAndQuery, request.Headers["nep-organization"], request.Headers["nep-enterprise-unit"]));
+        Assert.StartsWith("AccessKey shared:", request.Headers["authorization"]);
+        Assert.Equal("CHK1", reply.OrderId);
+        Assert.Equal((160, 2000, 200, 300, 100, 2240),
+            (reply.Totals.Tax, reply.Totals.Total, reply.Totals.Discounts, reply.Totals.Rewards, reply.Totals.ServiceCharge, reply.Totals.Subtotal));
     }
 }
