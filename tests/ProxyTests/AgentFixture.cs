@@ -80,6 +80,6 @@ public sealed class AgentFixture : IDisposable
     {
         Agent.Dispose();
         Cloud.DisposeAsync().AsTask().Wait();
-        Directory.Delete(Root, true);
+        try { Directory.Delete(Root, true); } catch (IOException) { } // a late log line may still be written
     }
 }
