@@ -120,7 +120,7 @@ public static class SimphonyOrderMapper
                         mappedcomboItem.ComboItem = combomeal;
                         foreach (var selection in item.ComoboComponentSelection)
                         {
-                            if (selection.ItemsSelection is not null)
+                            if (selection.ItemsSelection.Count > 0)
                             {
                                 foreach (var subItem in selection.ItemsSelection)
                                 {
@@ -187,7 +187,7 @@ public static class SimphonyOrderMapper
                             {
                                 // A component holds either a list of selections or a single
                                 // selection. The list is checked first and the single selection is
-                                // used only when the list is null.
+                                // used only when the list is empty.
                                 if (mappedcomboItem?.MainItem is null)
                                 {
                                     var mappedSubItem = MapItem(selection.ItemSelection.ItemId, (item.Quantity * selection.ItemSelection.Quantity), selection.ItemSelection.SpecialRequests, definition.For(selection.ItemSelection.PosData));
