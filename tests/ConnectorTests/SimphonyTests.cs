@@ -98,6 +98,25 @@ public class SimphonyTests
     }
 
     [Fact]
+    public async Task Gen2_validate_sends_a_combo_with_single_item_components_as_main_and_side()
+    {
+        using var server = Server("{}");
+        var combo = new ComboSelection { ComboId = "900", PosData = "900", Quantity = 2 };
+        combo.ComoboComponentSelection.Add(new ComboComponentSelection { ItemSelection = new ProductChoice { ItemId = "101", Quantity = 1 } });
+        combo.ComoboComponentSelection.Add(new ComboComponentSelection { ItemSelection = new ProductChoice { ItemId = "102", Quantity = 1 } });
+        var order = new PosOrder { ExternalOrderType = "3" };
+        order.ComboSelections.Add(combo);
+
+        await new SimphonyProxyOrderIntegration(new RecordingEventWorker())
+            .ValidateOrder(order, new OrderIdentity(), Config(server.BaseUrl), [], "s1");
+
+        var meal = JObject.Parse(server.Requests.Single(r => r.PathAndQuery == "/checks/calculator").Body)["ComboMeals"]![0]!;
+        Assert.Equal(900, (int)meal["ComboMealId"]!);
+        Assert.Equal((101, 2), ((int)meal["MainItem"]!["MenuItemId"]!, (int)meal["MainItem"]!["Quantity"]!));
+        Assert.Equal(102, (int)meal["SideItems"]![0]!["MenuItemId"]!);
+    }
+
+    [Fact]
     public async Task Gen2_validate_passes_the_pos_error_body_through()
     {
         using var server = new FakePosServer(r => r.Method == "HEAD" ? (200, "") : (400, "menu item 101 not found"));
