@@ -30,7 +30,7 @@ namespace IntegrationProxy.Services
         {
             var sessionId = request.Order.SessionId;
             await Report(EventType.OrderValidateRequest, request, sessionId);
-            var reply = await integrationFactory.GetOrderProxyIntegration().ValidateOrder(ToPosOrder(request.Order), As<Sdk.OrderIdentity>(request.Order.OrderIdentity),
+            var reply = await integrationFactory.GetOrderProxyIntegration().ValidateOrder(ToPosOrder(request.Order, request.Discounts), As<Sdk.OrderIdentity>(request.Order.OrderIdentity),
                 configurationService.Read(), request.Discounts.Select(As<Sdk.OrderDiscount>), sessionId);
             await Report(EventType.OrderValidateResponse, reply, sessionId);
 
@@ -52,7 +52,7 @@ namespace IntegrationProxy.Services
         {
             var sessionId = request.Order.SessionId;
             await Report(EventType.OrderSubmitRequest, request, sessionId);
-            var reply = await integrationFactory.GetOrderProxyIntegration().PayForOrder(request.Details?.OrderId ?? "", ToPosOrder(request.Order),
+            var reply = await integrationFactory.GetOrderProxyIntegration().PayForOrder(request.Details?.OrderId ?? "", ToPosOrder(request.Order, request.Discounts),
                 new Sdk.OrderTip { Amount = request.Details?.Tip ?? 0, Tender = request.TipTender }, As<Sdk.OrderIdentity>(request.Order.OrderIdentity),
                 request.Payments.Select(ToPayment), configurationService.Read(), request.Discounts.Select(As<Sdk.OrderDiscount>), sessionId);
             await Report(EventType.OrderSubmitResponse, reply, sessionId);
@@ -117,11 +117,15 @@ namespace IntegrationProxy.Services
             return twin;
         }
 
-        private static Sdk.PosOrder ToPosOrder(MenuOrder order)
+        /// <summary>
+        /// The request's discounts travel on the order too, where connectors such as NCR read them.
+        /// </summary>
+        private static Sdk.PosOrder ToPosOrder(MenuOrder order, IEnumerable<OrderDiscount> discounts = null)
         {
             return new Sdk.PosOrder
             {
                 Items = { order.Items.Select(ToChoice) },
+                Discounts = { discounts?.Select(As<Sdk.OrderDiscount>) ?? [] },
                 ExternalOrderType = order.ExternalOrderTypeId,
                 ExternalOrderTypeLabel = order.ExternalOrderTypeLabel,
                 DefaultPaymentTender = order.DefaultPaymentTender,
