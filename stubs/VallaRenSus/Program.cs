@@ -2,7 +2,7 @@
 // Each connection carries one message, "MSGTYPE|<Type>!LABEL|v|v|…|!…" ended by an "END" line, and gets one line
 // back. It answers GetStatus with the public half of an RSA key pair made at start, prices PriceOrder items from
 // data.json (a product price per class/size/product code plus a price per topping slot, one tax rate), keeps the
-// orders that AddOrder stores (the order must have been priced here, with the signature issued then), decrypts the
+// orders that AddOrder stores (its DIGSIGNATURE must match the order and items as priced here), decrypts the
 // card data of PAYMENT elements with its private key, and answers GetSingleOrderDetail, GetOpenOrdersList, GetOrder,
 // UpdateOrder and UpdateOrderStatus from those orders (in memory). Run:
 //   dotnet run --project stubs/VallaRenSus -- --Port 5090 [--DataFile data.json]
@@ -16,7 +16,7 @@ string Arg(string name, string fallback) => Array.IndexOf(args, "--" + name) is 
 var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, Arg("DataFile", "data.json"))))!;
 var rsa = RSA.Create(2048);
 var publicKey = Convert.ToBase64String(rsa.ExportSubjectPublicKeyInfo());
-var signatures = new Dictionary<string, string>();
+var signingKey = RandomNumberGenerator.GetBytes(32);
 var orders = new List<StoredOrder>();
 
 var listener = new TcpListener(IPAddress.Parse(Arg("Address", "127.0.0.1")), int.Parse(Arg("Port", "5090")));
@@ -61,10 +61,10 @@ string Answer(string message)
         case "AddOrder":
         {
             var order = One("ORDER")[..60];
-            if (!signatures.TryGetValue(order[2], out var signature)) return Status("-1", $"Order {order[2]} was not priced");
-            if (One("DIGSIGNATURE")[0] != signature) return Status("-1", $"Order {order[2]} does not match its priced signature");
+            var items = All("ITEM").Select(i => i[..46]).ToList();
+            if (One("DIGSIGNATURE")[0] != Checksum(order, items)) return Status("-1", $"Order {order[2]} does not match an order priced here");
             if (Find(order[2]) != null) return Status("-1", $"Order {order[2]} already exists");
-            var stored = new StoredOrder(orders.Count + 1, order, All("ITEM").Select(i => i[..46]).ToList(), One("CUST"), DateTime.Now.ToString("HHmm"));
+            var stored = new StoredOrder(orders.Count + 1, order, items, One("CUST"), DateTime.Now.ToString("HHmm"));
             if (Pay(stored, All("PAYMENT")) is { } error) return Status("-1", error);
             orders.Add(stored);
             return Status("0", $"Order {stored.Seq} accepted");
@@ -101,7 +101,7 @@ string Answer(string message)
 }
 
 // Prices each ITEM: Topping is a run of 4-character slots; the first slot of each half is the product code, the rest
-// are toppings ("+X" = one more of topping X…, "-X" = removed, free). A half item's toppings cost half.
+// are toppings ("+X" = one more of topping X…, "-X" = removed, free). The toppings of a half item cost half.
 string Price(string[] order, string[][] items)
 {
     var rate = (double)data["taxRate"]!;
@@ -114,13 +114,13 @@ string Price(string[] order, string[][] items)
         var product = data["products"]!.AsArray().FirstOrDefault(p => (string?)p!["class"] == item[2].Trim() && (string?)p["size"] == item[3].Trim()
             && (string?)p["product"] == slots.FirstOrDefault()?.Trim());
         var toppingPrices = halves.SelectMany(h => h.Skip(1)).Select(s => s.Trim())
-            .Select(s => s == "" || s.StartsWith('-') ? 0 : TryTopping(s.TrimStart('+')) is { } p ? p / halves.Length : -1).ToList();
+            .Select(s => s == "" || s.StartsWith('-') ? 0 : TryTopping(s.TrimStart('+')) ?? -1).ToList();
         if (product == null || toppingPrices.Contains(-1) || !int.TryParse(item[0], out var qty))
         {
             (item[14], item[15]) = ("-1", "0");
             continue;
         }
-        var line = ((int)product["price"]! + toppingPrices.Sum()) * qty;
+        var line = ((int)product["price"]! + toppingPrices.Sum() / halves.Length) * qty;
         var lineTax = (int)Math.Round(line * rate);
         (item[14], item[15], item[16]) = (line.ToString(), line.ToString(), lineTax.ToString());
         for (var t = 17; t <= 21; t++) item[t] = "0";
@@ -130,11 +130,14 @@ string Price(string[] order, string[][] items)
     var due = TimeSpan.FromMinutes(int.Parse(order[13]) / 100 * 60 + int.Parse(order[13]) % 100 + (int)data["prepMinutes"]!);
     (order[15], order[20], order[26]) = ($"{due.Hours:D2}{due.Minutes:D2}", tax.ToString(), (subtotal + tax).ToString());
     for (var t = 21; t <= 25; t++) order[t] = "0";
-    var checksum = BitConverter.ToUInt16(SHA256.HashData(Encoding.UTF8.GetBytes(string.Join("|", order) + string.Concat(items.SelectMany(i => i))))).ToString();
-    signatures[order[2]] = checksum;
+    var checksum = Checksum(order, items);
     return "MSGTYPE|PricedOrder" + Element("ORDER", order) + Element("DIGSIGNATURE", [checksum, DateTime.Now.ToString("HHmm"), DateTime.Now.ToString("yyyyMMdd")])
         + string.Concat(items.Select(i => Element("ITEM", i))) + "!";
 }
+
+// The signature covers the ticket, taxes, total and items (not the Instructions, to which the connector adds " - Paid").
+string Checksum(string[] order, IEnumerable<string[]> items) => BitConverter.ToUInt16(HMACSHA256.HashData(signingKey,
+    Encoding.UTF8.GetBytes(string.Join("|", order[2..3].Concat(order[20..27]).Concat(items.SelectMany(i => i)))))).ToString();
 
 int? TryTopping(string code) => data["toppings"]!.AsObject().FirstOrDefault(t => t.Key.StartsWith(code)) is { Value: { } price } ? (int)price : null;
 
