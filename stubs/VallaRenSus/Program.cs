@@ -4,7 +4,8 @@
 // data.json (a product price per class/size/product code plus a price per topping slot, one tax rate), keeps the
 // orders that AddOrder stores (its DIGSIGNATURE must match the order and items as priced here), decrypts the
 // card data of PAYMENT elements with its private key, and answers GetSingleOrderDetail, GetOpenOrdersList, GetOrder,
-// UpdateOrder and UpdateOrderStatus from those orders (in memory). Run:
+// UpdateOrder and UpdateOrderStatus from those orders (in memory). The menu file that the connector fetches by SFTP
+// (mmsmenu.mnu, compressed) is served by sftp.sh beside this file. Run:
 //   dotnet run --project stubs/VallaRenSus -- --Port 5090 [--DataFile data.json]
 using System.Net;
 using System.Net.Sockets;
