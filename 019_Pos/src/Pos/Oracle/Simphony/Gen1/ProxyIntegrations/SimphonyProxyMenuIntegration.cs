@@ -5,7 +5,6 @@ using Pos.Interface.GEM;
 using Pos.Sdk;
 using Pos.Sdk.ProxyIntegration;
 using PosProxy.Config.Protos;
-using BlobConfig = PosProxy.Config.Protos.BlobConfig;
 using ProxyConfiguration = PosProxy.Config.Protos.ProxyConfiguration;
 using SimphonyPosApiWeb;
 using System;
