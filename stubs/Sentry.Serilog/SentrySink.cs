@@ -1,6 +1,5 @@
 // Stands in for the Sentry.Serilog package (not served here): the WriteTo.Sentry(...) sink, with
 // only the members Pos.Sdk calls. Log events are handed to the served Sentry SDK.
-using Sentry;
 using Sentry.Serilog;
 using Serilog.Configuration;
 using Serilog.Core;
