@@ -639,26 +639,6 @@ namespace IntegrationProxy.Proto.Protos
         pbr::MessageDescriptor pb::IMessage.Descriptor {
             get { return Descriptor; }
         }
-
-        /// <summary>
-        /// Copies only the company, location, POS type, POS settings and menu transformation from
-        /// the model. Every other field keeps its default or stays null.
-        /// </summary>
-        public ProxyConfigurationVM(PosProxy.Config.Protos.ProxyConfiguration model)
-        {
-            CompanyId = model.CompanyId;
-            LocationId = model.LocationId;
-            LocationName = model.LocationName;
-            PosType = model.PosType;
-            // The map starts empty here, so every key from the model is added once. MapField
-            // rejects null keys or values.
-            PosConfig.Add(model.PosConfig);
-            // Left null when the model has none, so field 10 is then not written.
-            if(model.MenuTransformation != null)
-            {
-                MenuTransformation = new MenuTransformationVM(model.MenuTransformation);
-            }
-        }
     }
     public sealed partial class SyncHistoryVM : pb::IMessage<SyncHistoryVM>
         , pb::IBufferMessage
@@ -680,18 +660,6 @@ namespace IntegrationProxy.Proto.Protos
 
         public const int LogSyncFieldNumber = 4;
         private global::IntegrationProxy.Proto.Protos.SyncDetailVM logSync_;
-
-        /// <summary>
-        /// All four sync details are always created, so a message built this way always writes all
-        /// four fields, even when their contents are at defaults.
-        /// </summary>
-        public SyncHistoryVM(global::IntegrationProxy.Core.Models.SyncHistory model)
-        {
-            ConfigSync = new global::IntegrationProxy.Proto.Protos.SyncDetailVM(model.ConfigSync);
-            MenuSync = new global::IntegrationProxy.Proto.Protos.SyncDetailVM(model.MenuSync);
-            LogSync = new global::IntegrationProxy.Proto.Protos.SyncDetailVM(model.LogSync);
-            Item86Sync = new global::IntegrationProxy.Proto.Protos.SyncDetailVM(model.Item86Sync);
-        }
 
         [global::System.Diagnostics.DebuggerNonUserCode]
         [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
