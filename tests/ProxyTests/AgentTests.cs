@@ -92,19 +92,27 @@ public class AgentTests(AgentFixture fixture) : IClassFixture<AgentFixture>
     }
 
     [Fact]
-    public async Task ExportLog_UploadsTheDaysLogFiles()
+    public async Task ExportLog_UploadsTheDaysLogFiles_ForAPosTypeWithoutAMenuConnector()
     {
-        await Register();
-        var day = DateTime.Now.ToString("yyyyMMdd");
-        Directory.CreateDirectory(Path.Combine(fixture.AgentFolder, "logs"));
-        File.WriteAllText(Path.Combine(fixture.AgentFolder, "logs", $"eldatec-desktop-app-{day}.txt"), "desktop app line");
+        fixture.WriteConfiguration("Main Street", "1", posType: 7); // Simphony Gen2
+        try
+        {
+            await Register();
+            var day = DateTime.Now.ToString("yyyyMMdd");
+            Directory.CreateDirectory(Path.Combine(fixture.AgentFolder, "logs"));
+            File.WriteAllText(Path.Combine(fixture.AgentFolder, "logs", $"eldatec-desktop-app-{day}.txt"), "desktop app line");
 
-        var history = await fixture.Call<EmptyRequest, SyncHistoryVM>("ExportLog", new EmptyRequest());
+            var history = await fixture.Call<EmptyRequest, SyncHistoryVM>("ExportLog", new EmptyRequest());
 
-        var uploads = Path.Combine(fixture.Root, "cloud", "uploads", AgentFixture.ConfigurationId, "logs");
-        Assert.Equal("desktop app line", File.ReadAllText(Path.Combine(uploads, $"eldatec-desktop-app-{day}.txt")));
-        Assert.Contains("Registered", File.ReadAllText(Path.Combine(uploads, $"eldatec-windows-service-log-{day}.txt")));
-        Assert.NotNull(history.LogSync.LastSync);
+            var uploads = Path.Combine(fixture.Root, "cloud", "uploads", AgentFixture.ConfigurationId, "logs");
+            Assert.Equal("desktop app line", File.ReadAllText(Path.Combine(uploads, $"eldatec-desktop-app-{day}.txt")));
+            Assert.Contains("Registered", File.ReadAllText(Path.Combine(uploads, $"eldatec-windows-service-log-{day}.txt")));
+            Assert.NotNull(history.LogSync.LastSync);
+        }
+        finally
+        {
+            fixture.WriteConfiguration("Main Street", "1");
+        }
     }
 
     [Fact]
@@ -112,7 +120,7 @@ public class AgentTests(AgentFixture fixture) : IClassFixture<AgentFixture>
     {
         await Register();
         var uploaded = Path.Combine(fixture.Root, "cloud", "uploads", AgentFixture.ConfigurationId, "logs", $"eldatec-desktop-app-{DateTime.Now:yyyyMMdd}.txt");
-        File.Delete(uploaded);
+        if (File.Exists(uploaded)) File.Delete(uploaded); // no upload folder before the first export
 
         JsonObject? sent = null;
         await WaitFor(async () => (int)(sent = await (await fixture.CloudClient.PostAsJsonAsync("/apps/app-key/events", new { name = "agentLogs", channel = "location-1", data = "{}" }))

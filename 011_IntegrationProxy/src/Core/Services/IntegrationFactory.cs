@@ -40,9 +40,9 @@ namespace IntegrationProxy.Core.Services
 
         public IProxyIntegration GetProxyIntegration()
         {
-            // Proxy and menu integrations both wrap the same menu connector, so both throw for POS
-            // types that have no menu connector.
-            return new ProxyIntegration(GetMenuProxyIntegration(), _configService, _identityService, _actionService);
+            // Log uploads need no menu connector, so POS types without one get none here; the menu
+            // integration below still throws for them.
+            return new ProxyIntegration(SupportsLocalMenuSync() ? GetMenuProxyIntegration() : null, _configService, _identityService, _actionService);
         }
 
         public IMenuProxyIntegration GetMenuIntegration()
