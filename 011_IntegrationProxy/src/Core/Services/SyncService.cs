@@ -6,6 +6,9 @@ using IntegrationProxy.Core.Core;
 using IntegrationProxy.Core.Models;
 using IntegrationProxy.Core.Workers;
 using PosProxy.Config.Protos;
+using Pos.NCR.InStore.Core.Models;
+using Pos.NCR.InStore.Core.Services;
+using Pos.Sdk;
 using Pos.Sdk.ProxyIntegration;
 using Sentry;
 using Serilog;
@@ -34,6 +37,7 @@ namespace IntegrationProxy.Core.Services
         private readonly IClock clock;
         private readonly IPusherService pusherService;
         private readonly IMenuSyncScheduler menuScheduler;
+        private Google.Protobuf.Collections.MapField<string, string>? kafkaPosConfig;
         public ProxyStatus SyncStatus { get; private set; }
 
         public SyncService(IntegrationFactory integrationFactory,
@@ -105,6 +109,24 @@ namespace IntegrationProxy.Core.Services
 
             SyncStatus = ProxyStatus.Running;
             Log.Logger.Information("Sync Service Started");
+            StartKafkaConsumer();
+        }
+
+        /// <summary>
+        /// NCR in-store with inStoreOrdering on consumes restaurant events in the background, once
+        /// per POS config: a restart with the same POS config starts no second consumer.
+        /// </summary>
+        private void StartKafkaConsumer()
+        {
+            var config = configurationService.Read();
+            if (config?.PosType != PosProxy.Config.Protos.PosType.NcrSelect || config.PosConfig.Equals(kafkaPosConfig))
+                return;
+            kafkaPosConfig = config.PosConfig.Clone();
+            _ = Task.Run(async () =>
+            {
+                if (config.PosConfig.ToObject<NCRInStoreIntegrationConfiguration>().inStoreOrdering == true)
+                    await new NCRInStoreKafkaConsumerService(config).StartKafkaConsumer();
+            }).ContinueWith(t => Log.Logger.Error(t.Exception, "Kafka consumer stopped"), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
