@@ -1,14 +1,25 @@
 // Stand-in for the POS service HTTP APIs that 023 Pos.Sdk (IPosServiceWebhookApiClient) and the 008 clients
-// call. Webhook API: order webhook records are kept in memory as they are sent (pos-webhook-info/{id}/update)
-// and found again by their webhook order id. Every request must carry the configured FunctionKey in
-// x-functions-key, as the function apps require. Run:
+// (IPosServiceConfigClient, IPosServiceOrdersClient, IPosServiceSnapshotsClient) call, all under /api/.
+// Webhook API: order webhook records are kept in memory as they are sent (pos-webhook-info/{id}/update) and
+// found again by their webhook order id. Config API: connector configurations are kept in memory under issued
+// ids, for the integration definitions in data.json. Orders API: orders are kept under issued ids and priced
+// from the definition's items and tax rate in data.json. Snapshot API: a snapshot request stores a group with
+// one artifact per requested type, taken from the definition's snapshot content in data.json. Every request
+// must carry the configured FunctionKey in x-functions-key, as the function apps require. Run:
 //   dotnet run --project stubs/PosService -- --urls http://127.0.0.1:5099
 using System.Collections.Concurrent;
 using System.Text.Json.Nodes;
+using Eldatec.Pos.Data;
+using Eldatec.Pos.Service.Client.Models;
 
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 var app = builder.Build();
+var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, app.Configuration["DataFile"]!)))!;
 var orderRecords = new ConcurrentDictionary<string, JsonObject>();
+var configurations = new ConcurrentDictionary<string, PosConnectorConfigurationDto>();
+var orders = new ConcurrentDictionary<string, Order>();
+var snapshotGroups = new ConcurrentQueue<SnapshotGroupFullDto>();
+var checkNumber = 1000;
 
 app.Use(async (context, next) =>
 {
@@ -17,7 +28,8 @@ app.Use(async (context, next) =>
         context.Response.StatusCode = StatusCodes.Status401Unauthorized;
         return;
     }
-    await next();
+    try { await next(); }
+    catch (ArgumentException e) { await Results.Problem(e.Message, statusCode: StatusCodes.Status400BadRequest).ExecuteAsync(context); }
 });
 
 // Webhook API: an order's webhook record (its status attributes), as the order path polls it.
@@ -43,7 +55,118 @@ app.MapPost("/api/pos-webhook-order-record/search", (OrderRecordSearch body) =>
             ? Results.Text(record.ToJsonString(), "application/json") : Results.NoContent();
 });
 
+// Config API: connector configurations of the integration definitions in data.json.
+JsonNode Definition(string id) => data["integrationDefinitions"]?[id] ?? throw new ArgumentException($"Unknown integration definition '{id}'.");
+app.MapPost("/api/pos-connector-configuration/create", (PosConnectorConfigurationCreateDto body) =>
+{
+    Definition(body.IntegrationDefinitionId);
+    var configuration = new PosConnectorConfigurationDto
+    {
+        Id = Guid.NewGuid().ToString(), IntegrationDefinitionId = body.IntegrationDefinitionId, ConfigurationName = body.ConfigurationName,
+        CompanyId = body.CompanyId, LocationId = body.LocationId, ConfigFields = body.ConfigFields
+    };
+    return Results.Ok(configurations[configuration.Id] = configuration);
+});
+app.MapGet("/api/pos-connector-configuration/{id}/get", (string id) =>
+    configurations.TryGetValue(id, out var configuration) ? Results.Ok(configuration) : Results.NotFound());
+app.MapGet("/api/pos-connector-configuration/list", (string? integrationDefinitionId) =>
+    configurations.Values.Where(c => integrationDefinitionId is null || c.IntegrationDefinitionId == integrationDefinitionId).OrderBy(c => c.ConfigurationName));
+
+// Orders API: InitiateOrder issues the id, CreateOrder prices the cart, SubmitOrder places it (once) when paid.
+(JsonNode Definition, int TaxPercent) Pricing(string pccId)
+{
+    var definition = Definition(configurations[pccId].IntegrationDefinitionId);
+    return (definition, (int)definition["taxPercent"]!);
+}
+(string Name, int Price) Item(JsonNode definition, string? id) => definition["items"]?[id ?? ""] is JsonObject item
+    ? ((string)item["name"]!, (int)item["price"]!) : throw new ArgumentException($"Item '{id}' is not on the menu.");
+ValidatedCartModifierDto Modifier(JsonNode definition, OptionChoiceDto choice)
+{
+    var (name, price) = Item(definition, choice.ItemId);
+    var nested = choice.NestedChoices.Select(c => Modifier(definition, c)).ToList();
+    return new() { ModifierId = choice.ItemId, ModifierName = name, Quantity = choice.Quantity, UnitPrice = price,
+        LineTotal = (price + nested.Sum(m => m.LineTotal)) * choice.Quantity, Modifiers = nested };
+}
+List<ValidatedCartItemDto> Price(JsonNode definition, PosOrderDto? order) => (order?.Items ?? []).Select((product, index) =>
+{
+    var (name, price) = Item(definition, product.ItemId);
+    var modifiers = product.OptionChoices.Select(c => Modifier(definition, c)).ToList();
+    return new ValidatedCartItemDto { ItemId = product.ItemId, CartItemId = product.CartItemId ?? $"{index + 1}", ItemName = name, Quantity = product.Quantity,
+        UnitPrice = price, LineTotal = (price + modifiers.Sum(m => m.LineTotal)) * product.Quantity, Modifiers = modifiers };
+}).ToList();
+Order? Find(string pccId, string? orderId) => orders.TryGetValue(orderId ?? "", out var order) && order.PccId == pccId ? order : null;
+
+app.MapPost("/api/integration/{pccId}/InitiateOrder", (string pccId, InitiateOrderRequestBody body) =>
+{
+    if (!configurations.ContainsKey(pccId)) return Results.NotFound();
+    var id = Guid.NewGuid().ToString();
+    orders[id] = new Order(pccId, body.SessionId);
+    return Results.Ok(new InitiateOrderReplyDto { OrderId = id });
+});
+app.MapPost("/api/integration/{pccId}/CreateOrder", (string pccId, CreateOrderRequestBody body) =>
+{
+    if (Find(pccId, body.OrderId) is not { } order) return Results.NotFound();
+    var (definition, taxPercent) = Pricing(pccId);
+    var items = Price(definition, body.Order);
+    var subtotal = items.Sum(i => i.LineTotal!.Value);
+    var tax = (subtotal * taxPercent + 50) / 100;
+    var tip = body.Tip?.Amount ?? 0;
+    order.Total = subtotal + tax + tip + (body.CharityAmount ?? 0);
+    return Results.Ok(new CreateOrderReplyDto { OrderId = body.OrderId, CartItems = items, Totals = new()
+    {
+        Subtotal = subtotal, Tax = tax, Taxes = [new() { TaxId = "tax", Label = $"Sales tax {taxPercent}%", Amount = tax }],
+        Tip = tip, CharityAmount = body.CharityAmount ?? 0, Total = order.Total.Value
+    } });
+});
+app.MapPost("/api/integration/{pccId}/SubmitOrder", (string pccId, SubmitOrderRequestBody body) =>
+{
+    if (Find(pccId, body.OrderId) is not { } order) return Results.NotFound();
+    var paid = body.Payments?.Sum(p => p.TotalPaid ?? 0) ?? 0;
+    lock (order)
+    {
+        if (order.Total is not { } total) return Results.Problem($"Order {body.OrderId} has not been created.", statusCode: StatusCodes.Status409Conflict);
+        if (order.Token is not null) return Results.Problem($"Order {body.OrderId} was already submitted as {order.Token}.", statusCode: StatusCodes.Status409Conflict);
+        if (paid < total) return Results.Problem($"Payments of {paid} do not cover the order total of {total}.", statusCode: StatusCodes.Status400BadRequest);
+        order.Token = Interlocked.Increment(ref checkNumber).ToString();
+    }
+    var (definition, taxPercent) = Pricing(pccId);
+    return Results.Ok(new SubmitOrderReplyDto
+    {
+        OrderId = body.OrderId, PosOrderToken = order.Token,
+        Eta = new() { EstimatedEta = DateTime.UtcNow.AddMinutes((int)definition["prepMinutes"]!).ToString("O") },
+        LineItems = Price(definition, body.Order).Select((item, index) => new OrderItemsLineItemDto
+        {
+            LineItemId = $"{order.Token}-{index + 1}", ItemId = item.ItemId!, ItemName = item.ItemName!,
+            Taxes = [new() { TaxId = "tax", Label = $"Sales tax {taxPercent}%", Amount = (item.LineTotal!.Value * taxPercent + 50) / 100 }]
+        }).ToList()
+    });
+});
+
+// Snapshot API: groups taken at request time from the definition's snapshot content in data.json.
+app.MapPost("/api/pos-connector-configuration/{pccId}/snapshots/create-request", (string pccId, CreateSnapshotDto body) =>
+{
+    if (!configurations.TryGetValue(pccId, out var configuration)) return Results.NotFound();
+    var content = Definition(configuration.IntegrationDefinitionId)["snapshots"]!.AsObject();
+    var types = body.SnapshotTypes ?? content.Select(p => Enum.Parse<PosSnapshotType>(p.Key)).ToList();
+    var group = new SnapshotGroupFullDto { Id = Guid.NewGuid().ToString(), PosConnectorConfigurationId = pccId, SnapshotTypes = types, CreatedOn = DateTime.UtcNow };
+    group.Snapshots = types.Where(t => content.ContainsKey(t.ToString())).Select(t => new SnapshotArtifactDto
+        { Id = Guid.NewGuid().ToString(), BlobPath = $"{group.Id}/{t}.json", Snapshot = content[t.ToString()]!.ToJsonString() }).ToList();
+    group.Status = group.Snapshots.Count == types.Count ? SnapshotStatus.Success : SnapshotStatus.Failed;
+    snapshotGroups.Enqueue(group);
+    return Results.Ok(group);
+});
+app.MapGet("/api/pos-connector-configuration/{pccId}/snapshots/latest", (string pccId) =>
+    snapshotGroups.LastOrDefault(g => g.PosConnectorConfigurationId == pccId) is { } group ? Results.Ok(group) : Results.NotFound());
+app.MapGet("/api/pos-connector-configuration/{pccId}/latest-channels", (string pccId) =>
+    snapshotGroups.Where(g => g.PosConnectorConfigurationId == pccId).SelectMany(g => g.Snapshots)
+        .LastOrDefault(s => s.BlobPath.EndsWith($"/{PosSnapshotType.Channels}.json")) is { } artifact ? Results.Ok(artifact) : Results.NotFound());
+
 app.Run();
 
 record UpdateOrderWebhookRecord(string? WebhookOrderId, string? ReferenceId, string? PosTypeId, Dictionary<string, string>? Attributes);
 record OrderRecordSearch(string? webhookOrderId, string? posConnectorConfigurationId, string? posTypeId);
+record Order(string PccId, string? SessionId)
+{
+    public int? Total { get; set; }
+    public string? Token { get; set; }
+}
