@@ -10,7 +10,7 @@ set -e
 USER_NAME=${1:-sus}; PASSWORD=${2:-sus}; ROOT=/srv/vallaren-sus; CONF=/srv/vallaren-sus-sshd; HERE=$(cd "$(dirname "$0")" && pwd)
 if [ ! -x /usr/sbin/sshd ] || ! command -v compress > /dev/null; then
   mkdir -p /etc/ssh && touch /etc/ssh/sshd_not_to_be_run
-  DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends openssh-server ncompress
+  apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends openssh-server ncompress
 fi
 id "$USER_NAME" > /dev/null 2>&1 || useradd --no-create-home --home-dir / --shell /usr/sbin/nologin "$USER_NAME"
 echo "$USER_NAME:$PASSWORD" | chpasswd
