@@ -9,7 +9,7 @@ using System.IO.Compression;
 
 namespace Pos.Oracle.Micros3700.PosIntegration;
 
-public class Micros3700MenuIntegration : IMenuPosIntegration
+public class Micros3700MenuIntegration : IMenuPosIntegration, IPosIntegrationConfigInteractor
 {
     /// <summary>
     /// Item names listed in the exported unavailable-items file; duplicates collapse into one entry
@@ -228,6 +228,44 @@ public class Micros3700MenuIntegration : IMenuPosIntegration
     }
 
     public Task<RawFile> GetFilteredMenuRaw(PosIntegrationConfig posIntegrationConfig)
+    {
+        throw new NotSupportedException();
+    }
+
+    /// <summary>
+    /// This point-of-sale has no logic for the other config interactor calls, so they are unsupported.
+    /// </summary>
+    public Task<IntegrationManifest> GetIntegrationManifest()
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<GetHealthStatusResponse> GetHealthStatus(PosIntegrationConfig posIntegrationConfig)
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<SubscribeToWebhooksReply> SubscribeToWebhooks(PosIntegrationConfig posIntegrationConfig)
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<UnsubscribeToWebhooksReply> UnsubscribeToWebhooks(PosIntegrationConfig posIntegrationConfig)
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<GetLogFilesReply> GetLogFileList(PosIntegrationConfig posIntegrationConfig, DateTime startDate, DateTime endDate, int maxCount)
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<GetLogFileReply> GetLogFile(PosIntegrationConfig posIntegrationConfig, string id)
+    {
+        throw new NotSupportedException();
+    }
+
+    public Task<GetServiceHealthResponse> GetServiceHealthStatus()
     {
         throw new NotSupportedException();
     }

@@ -29,10 +29,15 @@ namespace Pos.Oracle.Micros3700.ProxyIntegration
 
             var dataSet = await MicrosPosClient.ExecuteOdbcQuery(posConfig, sql);
 
-            // Only the first column is read; null or empty values are dropped.
-            return dataSet.AsEnumerable()
+            // Only the first column is read; null or empty values are dropped. The list is
+            // uploaded as menu/item86List.json, the JSON array the cloud side reads.
+            var items = dataSet.AsEnumerable()
                 .Select(a => a[0]?.ToString() ?? string.Empty)
-                .Where(i => !string.IsNullOrEmpty(i));
+                .Where(i => !string.IsNullOrEmpty(i)).ToList();
+            var request = new UploadRequest { PosConnectorConfigurationId = proxyIdentity.PosConnectorConfigurationId, FilePath = "menu/item86List.json", FileContent = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(items)) };
+            var client = await GetClient(proxyIdentity).ConfigureAwait(false);
+            await client.UploadAsync(request).ConfigureAwait(false);
+            return items;
         }
 
         /// <inheritdoc/>

@@ -23,7 +23,7 @@ namespace Pos.Oracle.Simphony.Gen1.Integrations
     /// Menu integration that reads point-of-sale exports from blob storage, from one of two sources
     /// chosen per call by IsAgentV2 in the integration configuration.
     /// </summary>
-    public class SimphonyMenuIntegration : IMenuPosIntegration
+    public class SimphonyMenuIntegration : IMenuPosIntegration, IPosIntegrationConfigInteractor
     {
         private readonly IPosSdkBlobStorageService posSdkBlobStorageService;
 
@@ -457,6 +457,49 @@ namespace Pos.Oracle.Simphony.Gen1.Integrations
         }
 
         public Task<RawFile> GetFilteredMenuRaw(PosIntegrationConfig posIntegrationConfig)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// This point-of-sale has no logic for the config interactor calls, so all are unsupported.
+        /// </summary>
+        public Task<CheckConfigurationReply> CheckIntegrationConfiguration(PosIntegrationConfig posIntegrationConfig)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<IntegrationManifest> GetIntegrationManifest()
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<GetHealthStatusResponse> GetHealthStatus(PosIntegrationConfig posIntegrationConfig)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<SubscribeToWebhooksReply> SubscribeToWebhooks(PosIntegrationConfig posIntegrationConfig)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<UnsubscribeToWebhooksReply> UnsubscribeToWebhooks(PosIntegrationConfig posIntegrationConfig)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<GetLogFilesReply> GetLogFileList(PosIntegrationConfig posIntegrationConfig, DateTime startDate, DateTime endDate, int maxCount)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<GetLogFileReply> GetLogFile(PosIntegrationConfig posIntegrationConfig, string id)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<GetServiceHealthResponse> GetServiceHealthStatus()
         {
             throw new NotSupportedException();
         }
