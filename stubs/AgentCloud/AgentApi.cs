@@ -1,16 +1,20 @@
 // Stand-in for the cloud "agent" HTTP API (POST {host}/agent/*). It issues registration codes and
 // tokens, serves the proxy configurations kept in {DataFolder}/configurations.json (an object keyed
-// by posConnectorConfigurationId), stores uploaded files under {DataFolder}/uploads and records
-// every other call, which GET /agent/recorded returns.
+// by posConnectorConfigurationId), stores uploaded files under {DataFolder}/uploads (and, given a blob
+// service, in the location's blobConfig container as {locationId}/{filePath}, readable without a key,
+// and in the agent container as {posConnectorConfigurationId}/{filePath}) and records every other
+// call, which GET /agent/recorded returns.
 using System.Collections.Concurrent;
 using System.IdentityModel.Tokens.Jwt;
 using System.Security.Claims;
 using System.Text.Json.Nodes;
+using Azure.Storage.Blobs;
+using Azure.Storage.Blobs.Models;
 using Microsoft.IdentityModel.Tokens;
 
 namespace AgentCloud;
 
-public class AgentApi(string dataFolder)
+public class AgentApi(string dataFolder, BlobServiceClient blobs = null, string agentBlobContainer = null)
 {
     private static readonly SymmetricSecurityKey SigningKey = new(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32));
     private readonly ConcurrentDictionary<string, string> codes = new();
@@ -57,7 +61,17 @@ public class AgentApi(string dataFolder)
             if (!path.StartsWith(Path.GetFullPath(Path.Combine(dataFolder, "uploads"))))
                 return Problem(400, "Invalid filePath");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            await File.WriteAllBytesAsync(path, Convert.FromBase64String((string)body["fileContent"] ?? ""));
+            var content = Convert.FromBase64String((string)body["fileContent"] ?? "");
+            await File.WriteAllBytesAsync(path, content);
+            var configuration = blobs == null ? null : ReadConfiguration((string)body["posConnectorConfigurationId"]);
+            if (configuration != null)
+                foreach (var (container, name, access) in new[] { ((string)configuration["blobConfig"]?["container"], $"{configuration["locationId"]}/{body["filePath"]}", PublicAccessType.BlobContainer),
+                    (agentBlobContainer, $"{body["posConnectorConfigurationId"]}/{body["filePath"]}", PublicAccessType.None) })
+                {
+                    var client = blobs.GetBlobContainerClient(container);
+                    await client.CreateIfNotExistsAsync(access);
+                    await client.GetBlobClient(name).UploadAsync(new BinaryData(content), overwrite: true);
+                }
             Record("upload", new JsonObject { ["posConnectorConfigurationId"] = body["posConnectorConfigurationId"]?.DeepClone(), ["filePath"] = body["filePath"]?.DeepClone() }, request);
             return Results.Json(new JsonObject { ["success"] = true });
         });
