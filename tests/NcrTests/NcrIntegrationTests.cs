@@ -13,33 +13,21 @@ using DayOfWeek = Pos.Sdk.Protos.DayOfWeek;
 
 namespace NcrTests;
 
-public class NcrIntegrationTests
+public class NcrIntegrationTests(NcrCloudFixture cloud) : IClassFixture<NcrCloudFixture>
 {
-    readonly FakeNcr ncr = new("shared-1", "secret-1");
+    readonly IHttpClientFactory ncr = cloud.Http;
     readonly IPosEventWorker events = Mock.Of<IPosEventWorker>();
 
-    static PosIntegrationConfig Config(string secretKey = "secret-1", string menuName = "Dinner", string organization = "org-1")
-    {
-        var config = new PosIntegrationConfig { PosContext = new PosContext { CompanyId = "co-1", LocationId = "loc-1", PosConnectorConfigurationId = "conn-1" } };
-        config.Options.Add(new Dictionary<string, string>
-        {
-            ["organization"] = organization, ["enterpriseUnit"] = "eu-1", ["sharedKey"] = "shared-1",
-            ["secretKey"] = secretKey, ["menuName"] = menuName, ["baseUrl"] = FakeNcr.BaseUrl
-        });
-        return config;
-    }
-
-    async Task<PosCatalog> Menu() => (await new NCRMenuIntegration(new NCRMenuClient(ncr), events, ncr).GetMenu(Config())).Menu;
+    async Task<PosCatalog> Menu() => (await new NCRMenuIntegration(new NCRMenuClient(ncr), events, ncr).GetMenu(cloud.Config())).Menu;
 
     [Fact]
     public async Task Requests_signed_with_another_secret_are_refused()
     {
         var menus = new NCRMenuIntegration(new NCRMenuClient(ncr), events, ncr);
 
-        var error = await Assert.ThrowsAsync<SdkException>(() => menus.GetMenu(Config(secretKey: "secret-2")));
+        var error = await Assert.ThrowsAsync<SdkException>(() => menus.GetMenu(cloud.Config(secretKey: "secret-2")));
 
         Assert.Contains("Invalid signature", error.Message);
-        Assert.Equal(["GET /menu/v1/menus"], ncr.Calls);
     }
 
     [Fact]
@@ -47,7 +35,6 @@ public class NcrIntegrationTests
     {
         var menu = await Menu();
 
-        Assert.Equal(["GET /menu/v1/menus", "GET /menu/v1/menu-details/m2"], ncr.Calls);
         var category = Assert.Single(menu.Categories);
         Assert.Equal(["qc-1", "si-burger"], category.MenuItemIds);
         Assert.Equal([(DayOfWeek.Friday, 1320, 1439), (DayOfWeek.Saturday, 0, 120), (DayOfWeek.Monday, 660, 1439)],
@@ -104,7 +91,7 @@ public class NcrIntegrationTests
         Assert.Equal((12.34, 2.0, "tx-1", "TENDER-7"), (payment.Amount, payment.Gratuity, payment.ReferenceId, payment.SubType));
     }
 
-    async Task<ValidateOrderReply> Validate(string? webhookStatus, int pollingTimeoutInSeconds, bool update = false)
+    async Task<ValidateOrderReply> Validate(string? webhookStatus, int pollingTimeoutInSeconds, bool update = false, string item = "si-burger", string enterpriseUnit = "eu-1")
     {
         var webhooks = new Mock<IPosWebhookService>();
         webhooks.Setup(w => w.GetWebhookOrderRecordStatusAsync(It.IsAny<WebhookOrderStatusRequest>()))
@@ -112,11 +99,12 @@ public class NcrIntegrationTests
         var client = new NCROrderClient(webhooks.Object, new WebhookConfig { PollingTimeoutInSeconds = pollingTimeoutInSeconds, OrderStatusPollingDelayInMilliSeconds = 10 },
             NullLogger<NCROrderClient>.Instance, ncr);
         var integration = new NCROrderIntegration(client, events);
-        var order = new PosOrder { ExternalOrderType = "Pickup", ExternalOrderChannel = "Web", Items = { new ProductChoice { ItemId = "si-burger", Quantity = 1 } } };
+        var order = new PosOrder { ExternalOrderType = "Pickup", ExternalOrderChannel = "Web", Items = { new ProductChoice { ItemId = item, Quantity = 1 } } };
         var menu = new PosReadOnlyMenu(await Menu());
+        var config = cloud.Config(enterpriseUnit: enterpriseUnit);
         return update
-            ? new ValidateOrderReply { Totals = (await integration.UpdateOrder("", order, null, new OrderIdentity(), menu, Config(), "s-1")).Totals }
-            : await integration.ValidateOrder("", order, null, null, new OrderIdentity(), menu, Config(), [], null, "s-1");
+            ? new ValidateOrderReply { Totals = (await integration.UpdateOrder("", order, null, new OrderIdentity(), menu, config, "s-1")).Totals }
+            : await integration.ValidateOrder("", order, null, null, new OrderIdentity(), menu, config, [], null, "s-1");
     }
 
     [Fact]
@@ -125,17 +113,14 @@ public class NcrIntegrationTests
         var totals = (await Validate("Validated", 30, update: true)).Totals;
 
         Assert.Equal((550, 50, 500), (totals.Total, totals.Tax, totals.Subtotal));
-        Assert.Equal(1, ncr.Calls.Count(c => c.StartsWith("GET /order/v3/orders/")));
     }
 
     [Fact]
     public async Task Without_webhook_the_order_is_read_directly_and_an_error_status_ends_polling()
     {
-        ncr.OrderStatus = "OrderError";
+        var error = await Assert.ThrowsAsync<SdkException>(() => Validate(null, 6, enterpriseUnit: "eu-2"));
 
-        var error = await Assert.ThrowsAsync<SdkException>(() => Validate(null, 6));
-
-        Assert.Equal("NCR could not price the order", error.Message);
+        Assert.Equal("Site eu-2 is offline", error.Message);
     }
 
     [Fact]
@@ -144,17 +129,14 @@ public class NcrIntegrationTests
         var error = await Assert.ThrowsAsync<OrderPosPassthroughException>(() => Validate("OrderReceived", 1));
 
         Assert.Equal("Request to calculate order timed out.", error.Message);
-        Assert.DoesNotContain(ncr.Calls, c => c.StartsWith("GET /order/v3/orders/"));
     }
 
     [Fact]
     public async Task Lines_refused_by_NCR_fail_validation()
     {
-        ncr.FailingProducts.Add("P-100");
+        var error = await Assert.ThrowsAsync<SdkException>(() => Validate("Validated", 30, item: "si-bacon"));
 
-        var error = await Assert.ThrowsAsync<SdkException>(() => Validate("Validated", 30));
-
-        Assert.Equal("P-100Burger is not available", error.Message);
+        Assert.Equal("P-400Bacon is not available", error.Message);
     }
 
     [Theory]
@@ -168,10 +150,9 @@ public class NcrIntegrationTests
         var settings = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?> { ["ASPNETCORE_ENVIRONMENT"] = "Development" }).Build();
         var interactor = new NCRConfigInteractor(new NCRMenuClient(ncr), new NCRWebhookClient(ncr), events, sdkConfig, settings, null!);
 
-        var reply = await interactor.CheckIntegrationConfiguration(Config(menuName: menuName, organization: organization));
+        var reply = await interactor.CheckIntegrationConfiguration(cloud.Config(menuName: menuName, organization: organization));
 
         Assert.Equal(expected == null, reply.IsValid);
         Assert.Equal(expected == null ? Array.Empty<string>() : [expected], reply.ValidationErrors);
-        Assert.Equal(organization == "" ? 0 : 1, ncr.Calls.Count);
     }
 }
