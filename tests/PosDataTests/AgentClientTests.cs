@@ -3,6 +3,7 @@ using Eldatec.Pos.Agent.Client;
 using Eldatec.Pos.Agent.Client.Exceptions;
 using Eldatec.Pos.Data;
 using Eldatec.Pos.Data.Exceptions;
+using ConnectorTests;
 
 namespace PosDataTests;
 
@@ -11,14 +12,14 @@ public class AgentClientTests
     [Fact]
     public async Task Upload_posts_base64_content_with_bearer_token()
     {
-        using var server = new LocalHttpServer(_ => (200, "{\"success\":true}"));
-        using var client = new PosServiceAgentClient(server.BaseUri, "token-1");
+        using var server = new FakePosServer(_ => (200, "{\"success\":true}"));
+        using var client = new PosServiceAgentClient(new Uri(server.BaseUrl + "/api/"), "token-1");
 
         var reply = await client.UploadAsync(new UploadRequest { FileContent = "hi"u8.ToArray(), PosConnectorConfigurationId = "pc1", FilePath = "logs/a.txt" });
 
         Assert.True(reply.Success);
         var request = Assert.Single(server.Requests);
-        Assert.Equal(("POST", "/api/upload", "Bearer token-1"), (request.Method, request.Path, request.Authorization));
+        Assert.Equal(("POST", "/api/upload", "Bearer token-1"), (request.Method, request.PathAndQuery, request.Headers["Authorization"]));
         var body = JsonDocument.Parse(request.Body).RootElement;
         Assert.Equal("aGk=", body.GetProperty("fileContent").GetString());
         Assert.Equal("pc1", body.GetProperty("posConnectorConfigurationId").GetString());
@@ -33,14 +34,14 @@ public class AgentClientTests
              "menuSyncConfig":{"syncTimes":[{"scheduleHour":3,"scheduleHourQuarter":15,"daysOfWeek":[1]}]},
              "proxySyncConfig":{"syncInterval":60000,"syncVersion":"v2","pusherAppKey":"k","pusherCluster":"eu"}}}
             """;
-        using var server = new LocalHttpServer(_ => (200, reply));
-        using var client = new PosServiceAgentClient(server.BaseUri);
+        using var server = new FakePosServer(_ => (200, reply));
+        using var client = new PosServiceAgentClient(new Uri(server.BaseUrl + "/api/"));
 
         var config = (await client.GetProxyConfigurationAsync(new ProxyConfigRequest { SyncVersion = "v1", PosConnectorConfigurationId = "pc1" })).ProxyConfiguration;
 
         var request = Assert.Single(server.Requests);
-        Assert.Equal("/api/proxy-configuration", request.Path);
-        Assert.Null(request.Authorization);
+        Assert.Equal("/api/proxy-configuration", request.PathAndQuery);
+        Assert.Null(request.Headers["Authorization"]);
         Assert.Equal("v1", JsonDocument.Parse(request.Body).RootElement.GetProperty("syncVersion").GetString());
         Assert.Equal(PosType.PixelPoint, config.PosType);
         Assert.Equal("http://127.0.0.1/sas", config.BlobConfig.SasUri);
@@ -56,8 +57,8 @@ public class AgentClientTests
         {
             ["PosConnectorExceptionType"] = nameof(ItemSoldOutException), ["item_id"] = "i1,i2", ["combo_id"] = "c1"
         });
-        using var server = new LocalHttpServer(_ => (409, JsonSerializer.Serialize(new { title = "PosConnectorException", status = 409, detail })));
-        using var client = new PosServiceAgentClient(server.BaseUri, "t");
+        using var server = new FakePosServer(_ => (409, JsonSerializer.Serialize(new { title = "PosConnectorException", status = 409, detail })));
+        using var client = new PosServiceAgentClient(new Uri(server.BaseUrl + "/api/"), "t");
 
         var ex = await Assert.ThrowsAsync<ItemSoldOutException>(() => client.SyncPosAsync(new PosProxyRequest { PosConnectorConfigurationId = "pc1" }));
 
@@ -71,8 +72,8 @@ public class AgentClientTests
     [InlineData("{\"title\":\"PosConnectorException\",\"detail\":\"{\\\"PosConnectorExceptionType\\\":\\\"Other\\\"}\"}", 500, "{\"PosConnectorExceptionType\":\"Other\"}")]
     public async Task Other_problem_details_become_PosServiceApiException(string body, int status, string message)
     {
-        using var server = new LocalHttpServer(_ => (400, body));
-        using var client = new PosServiceAgentClient(server.BaseUri);
+        using var server = new FakePosServer(_ => (400, body));
+        using var client = new PosServiceAgentClient(new Uri(server.BaseUrl + "/api/"));
 
         var ex = await Assert.ThrowsAsync<PosServiceApiException>(() => client.MenuSyncFinishedAsync(new PosProxyRequest()));
 
@@ -83,8 +84,8 @@ public class AgentClientTests
     [Fact]
     public async Task A_non_json_error_body_becomes_HttpRequestException()
     {
-        using var server = new LocalHttpServer(_ => (502, "upstream down"));
-        using var client = new PosServiceAgentClient(server.BaseUri);
+        using var server = new FakePosServer(_ => (502, "upstream down"));
+        using var client = new PosServiceAgentClient(new Uri(server.BaseUrl + "/api/"));
 
         var ex = await Assert.ThrowsAsync<HttpRequestException>(() => client.RegisterAgentAsync(new RegisterProxyRequest { Code = "c" }));
 

@@ -3,13 +3,14 @@ using Eldatec.Pos.Client.DependencyInjection;
 using Eldatec.Pos.Data;
 using Eldatec.Pos.Service.Client;
 using Microsoft.Extensions.DependencyInjection;
+using ConnectorTests;
 
 namespace PosDataTests;
 
 public class PosServiceClientsTests
 {
-    private static ServiceProvider Clients(LocalHttpServer server) =>
-        new ServiceCollection().AddPosServiceClients(new PosServiceClientsSettings(server.BaseUri, server.BaseUri, server.BaseUri, "fk")).BuildServiceProvider();
+    private static ServiceProvider Clients(FakePosServer server) =>
+        new ServiceCollection().AddPosServiceClients(new PosServiceClientsSettings(new Uri(server.BaseUrl + "/api/"), new Uri(server.BaseUrl + "/api/"), new Uri(server.BaseUrl + "/api/"), "fk")).BuildServiceProvider();
 
     [Fact]
     public async Task Config_client_reads_and_updates_a_connector_configuration()
@@ -18,7 +19,7 @@ public class PosServiceClientsTests
             {"id":"pc1","integrationDefinitionId":"ncr","companyId":"6f9619ff-8b86-d011-b42d-00cf4fc964ff",
              "configFields":{"menuSyncTimer":"00:15:00"},"proxyConfig":{"blobSasTokenUri":"http://127.0.0.1/sas"}}
             """;
-        using var server = new LocalHttpServer(_ => (200, configuration));
+        using var server = new FakePosServer(_ => (200, configuration));
         using var services = Clients(server);
         var client = services.GetRequiredService<IPosServiceConfigClient>();
 
@@ -30,8 +31,8 @@ public class PosServiceClientsTests
         Assert.Equal(Guid.Parse("6f9619ff-8b86-d011-b42d-00cf4fc964ff"), config.CompanyId);
         Assert.Equal("00:15:00", config.ConfigFields["menuSyncTimer"]!.ToString());
         Assert.Equal(new[] { ("GET", "/api/pos-connector-configuration/pc1/get"), ("PUT", "/api/pos-connector-configuration/update") },
-            server.Requests.Select(r => (r.Method, r.Path)));
-        Assert.All(server.Requests, r => Assert.Equal("fk", r.FunctionKey));
+            server.Requests.Select(r => (r.Method, r.PathAndQuery)));
+        Assert.All(server.Requests, r => Assert.Equal("fk", r.Headers["x-functions-key"]));
         var update = JsonDocument.Parse(server.Requests[1].Body).RootElement;
         Assert.Equal("pc1", update.GetProperty("id").GetString());
         Assert.Equal("2026-01-02T03:04:05Z", update.GetProperty("webhookNextSyncTime").GetString());
@@ -40,7 +41,7 @@ public class PosServiceClientsTests
     [Fact]
     public async Task Orders_client_posts_to_the_connector_route()
     {
-        using var server = new LocalHttpServer(_ => (200, "{\"orderId\":\"o-9\",\"posOrderToken\":\"tok\"}"));
+        using var server = new FakePosServer(_ => (200, "{\"orderId\":\"o-9\",\"posOrderToken\":\"tok\"}"));
         using var services = Clients(server);
 
         var reply = await services.GetRequiredService<IPosServiceOrdersClient>()
@@ -48,7 +49,7 @@ public class PosServiceClientsTests
 
         Assert.Equal("tok", reply!.PosOrderToken);
         var request = Assert.Single(server.Requests);
-        Assert.Equal(("POST", "/api/integration/pc1/SubmitOrder"), (request.Method, request.Path));
+        Assert.Equal(("POST", "/api/integration/pc1/SubmitOrder"), (request.Method, request.PathAndQuery));
         Assert.Equal("s1", JsonDocument.Parse(request.Body).RootElement.GetProperty("sessionId").GetString());
     }
 
@@ -60,12 +61,12 @@ public class PosServiceClientsTests
             id = "a1", blobPath = "g1/tenders.json",
             snapshot = "{\"Id\":\"old\",\"PaymentTenders\":[{\"Id\":\"t1\",\"Name\":\"Cash\"}]}"
         });
-        using var server = new LocalHttpServer(_ => (200, artifact));
+        using var server = new FakePosServer(_ => (200, artifact));
         using var services = Clients(server);
 
         var tenders = (await services.GetRequiredService<IPosServiceSnapshotsClient>().GetLatestTendersArtifactAsync("pc1"))!.Value;
 
-        Assert.Equal("/api/pos-connector-configuration/pc1/latest-tenders", Assert.Single(server.Requests).Path);
+        Assert.Equal("/api/pos-connector-configuration/pc1/latest-tenders", Assert.Single(server.Requests).PathAndQuery);
         Assert.Equal(("a1", "pc1", "g1"), (tenders.Id, tenders.PosConnectorConfigurationId, tenders.PosSnapshotGroupId));
         Assert.Equal("Cash", Assert.Single(tenders.PaymentTenders).Name);
     }
@@ -73,7 +74,7 @@ public class PosServiceClientsTests
     [Fact]
     public async Task A_failed_artifact_read_gives_an_empty_artifact_with_the_error()
     {
-        using var server = new LocalHttpServer(_ => (404, "missing"));
+        using var server = new FakePosServer(_ => (404, "missing"));
         using var services = Clients(server);
 
         var orderTypes = await services.GetRequiredService<IPosServiceSnapshotsClient>().GetLatestOrderTypesArtifactAsync("pc1");
