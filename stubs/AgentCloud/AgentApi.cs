@@ -69,7 +69,8 @@ public class AgentApi(string dataFolder, BlobServiceClient blobs = null, string 
                     (agentBlobContainer, $"{body["posConnectorConfigurationId"]}/{body["filePath"]}", PublicAccessType.None) })
                 {
                     var client = blobs.GetBlobContainerClient(container);
-                    await client.CreateIfNotExistsAsync(access);
+                    if (await client.CreateIfNotExistsAsync(access) == null)
+                        await client.SetAccessPolicyAsync(access);
                     await client.GetBlobClient(name).UploadAsync(new BinaryData(content), overwrite: true);
                 }
             Record("upload", new JsonObject { ["posConnectorConfigurationId"] = body["posConnectorConfigurationId"]?.DeepClone(), ["filePath"] = body["filePath"]?.DeepClone() }, request);

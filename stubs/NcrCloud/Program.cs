@@ -24,7 +24,7 @@ public static class NcrCloudHost
     {
         var app = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory }).Build();
         var settings = app.Configuration;
-        var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, settings["DataFile"] ?? "data.json")))!;
+        var data = JsonNode.Parse(File.ReadAllText(settings["DataFile"] ?? Path.Combine(AppContext.BaseDirectory, "data.json")))!;
         var sites = data["sites"]!.AsArray();
         var menus = data["details"]!.AsObject().Select(m => m.Value!).ToList();
         var products = menus.SelectMany(m => m["salesItems"]?.AsArray() ?? []).GroupBy(s => (string)s!["productId"]!).ToDictionary(g => g.Key, g => g.First()!);

@@ -19,7 +19,7 @@ using System.Text.Json.Nodes;
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 var app = builder.Build();
 var settings = app.Configuration;
-var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, settings["DataFile"] ?? "data.json")))!;
+var data = JsonNode.Parse(File.ReadAllText(settings["DataFile"] ?? Path.Combine(AppContext.BaseDirectory, "data.json")))!;
 var checks = new Dictionary<string, JsonObject>();
 var nextCheckId = (long)data["firstCheckId"]!;
 

@@ -21,7 +21,7 @@ builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.Converters.Ad
 var app = builder.Build();
 
 var json = new JsonSerializerOptions(JsonSerializerDefaults.Web) { Converters = { new JsonStringEnumConverter() } };
-var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, app.Configuration["DataFile"]!)))!;
+var data = JsonNode.Parse(File.ReadAllText(app.Configuration["DataFile"] ?? Path.Combine(AppContext.BaseDirectory, "data.json")))!;
 T? Read<T>(string section, string key) => data[section]?[key] is JsonNode node ? node.Deserialize<T>(json) : default;
 var events = new ConcurrentQueue<Event>();
 var outbox = new ConcurrentQueue<Email>();

@@ -6,7 +6,7 @@
 // from the definition's items and tax rate in data.json. Snapshot API: a snapshot request stores a group with
 // one artifact per requested type, taken from the definition's snapshot content in data.json. Every request
 // must carry the configured FunctionKey in x-functions-key, as the function apps require. Run:
-//   dotnet run --project stubs/PosService -- --urls http://127.0.0.1:5099
+//   dotnet run --project stubs/PosService -- --urls http://127.0.0.1:5099 [--DataFile data.json]
 using System.Collections.Concurrent;
 using System.Text.Json.Nodes;
 using Eldatec.Pos.Data;
@@ -14,7 +14,7 @@ using Eldatec.Pos.Service.Client.Models;
 
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 var app = builder.Build();
-var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, app.Configuration["DataFile"]!)))!;
+var data = JsonNode.Parse(File.ReadAllText(app.Configuration["DataFile"] ?? Path.Combine(AppContext.BaseDirectory, "data.json")))!;
 var orderRecords = new ConcurrentDictionary<string, JsonObject>();
 var configurations = new ConcurrentDictionary<string, PosConnectorConfigurationDto>();
 var orders = new ConcurrentDictionary<string, Order>();

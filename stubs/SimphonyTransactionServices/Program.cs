@@ -10,7 +10,7 @@ using System.Text.Json.Nodes;
 
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
 var app = builder.Build();
-var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, app.Configuration["DataFile"] ?? "data.json")))!;
+var data = JsonNode.Parse(File.ReadAllText(app.Configuration["DataFile"] ?? Path.Combine(AppContext.BaseDirectory, "data.json")))!;
 var checks = new List<StoredCheck>();
 var nextCheckNumber = 1;
 

@@ -14,7 +14,7 @@ using System.Text;
 using System.Text.Json.Nodes;
 
 string Arg(string name, string fallback) => Array.IndexOf(args, "--" + name) is var i and >= 0 && i + 1 < args.Length ? args[i + 1] : fallback;
-var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, Arg("DataFile", "data.json"))))!;
+var data = JsonNode.Parse(File.ReadAllText(Arg("DataFile", Path.Combine(AppContext.BaseDirectory, "data.json"))))!;
 var rsa = RSA.Create(2048);
 var publicKey = Convert.ToBase64String(rsa.ExportSubjectPublicKeyInfo());
 var signingKey = RandomNumberGenerator.GetBytes(32);
