@@ -1,13 +1,22 @@
 // Stand-in for the POS service HTTP APIs that 023 Pos.Sdk (IPosServiceWebhookApiClient) and the 008 clients
 // (IPosServiceConfigClient, IPosServiceOrdersClient, IPosServiceSnapshotsClient) call, all under /api/.
 // Webhook API: order webhook records are kept in memory as they are sent (pos-webhook-info/{id}/update) and
-// found again by their webhook order id. Config API: connector configurations are kept in memory under issued
-// ids, for the integration definitions in data.json. Orders API: orders are kept under issued ids and priced
-// from the definition's items and tax rate in data.json. Snapshot API: a snapshot request stores a group with
-// one artifact per requested type, taken from the definition's snapshot content in data.json. Every request
-// must carry the configured FunctionKey in x-functions-key, as the function apps require. Run:
+// found again by their webhook order id; configurations are searched by POS name (integration definition id)
+// and their posMerchantId config field; webhooks-unique/create answers 201 for a new deduplication key and
+// 409 after; webhook infos and event logs are logged; menu-snapshot and menu-discount-snapshot answer the
+// configuration's latest Menu and Discounts artifacts. Config API: connector configurations are kept in memory,
+// those of data.json and those created under issued ids, for the integration definitions in data.json; update
+// replaces one whole (webhookNextSyncTime with it), update-pos-credentials its credentials; menu-mapping comes
+// from data.json. Orders API: orders are kept under issued ids and priced from the definition's items and tax
+// rate in data.json. Snapshot API: a snapshot request stores a group with one artifact per requested type, taken
+// from the definition's snapshot content in data.json; a configuration's "snapshot" in data.json is a group
+// taken before start; filtered-menu-raw is the live menu (the definition's items), create-success stores a group
+// holding it and stored-filtered-menu-raw answers the latest one stored (404 before any). Every request must
+// carry the configured FunctionKey in x-functions-key, as the function apps require. Run:
 //   dotnet run --project stubs/PosService -- --urls http://127.0.0.1:5099 [--DataFile data.json]
 using System.Collections.Concurrent;
+using System.Text;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 using Eldatec.Pos.Data;
 using Eldatec.Pos.Service.Client.Models;
@@ -19,7 +28,9 @@ var orderRecords = new ConcurrentDictionary<string, JsonObject>();
 var configurations = new ConcurrentDictionary<string, PosConnectorConfigurationDto>();
 var orders = new ConcurrentDictionary<string, Order>();
 var snapshotGroups = new ConcurrentQueue<SnapshotGroupFullDto>();
+var webhookEvents = new ConcurrentDictionary<string, PosWebhookEventDto>();
 var checkNumber = 1000;
+const string FilteredMenu = "FilteredMenu";
 
 app.Use(async (context, next) =>
 {
@@ -55,6 +66,27 @@ app.MapPost("/api/pos-webhook-order-record/search", (OrderRecordSearch body) =>
             ? Results.Text(record.ToJsonString(), "application/json") : Results.NoContent();
 });
 
+app.MapPost("/api/pos-connector-configuration/search", (ConfigurationSearch body) => new JsonObject(configurations.Values
+    .Where(c => c.IntegrationDefinitionId == body.posName && c.ConfigFields.GetValueOrDefault("posMerchantId")?.ToString() == body.posMerchantId)
+    .Select(c => KeyValuePair.Create(c.Id, (JsonNode?)IntegrationConfig(c)))));
+app.MapPost("/api/pos-webhook-info/{id}/create", (string id, PosWebhookInfoDto body) =>
+{
+    app.Logger.LogInformation("Webhook info for {Id}: {EventType} {MenuItemId} at {CreatedOn:O}", id, body.EventType, body.MenuItemId, body.CreatedOn);
+    return Results.Ok();
+});
+app.MapPost("/api/webhooks-unique/create", (PosWebhookEventDto body) =>
+    webhookEvents.TryAdd(body.DeduplicationKey, body) ? Results.Created() : Results.Conflict());
+app.MapPost("/api/event-logs", (EventLogRequest body) =>
+{
+    foreach (var e in body.Events)
+        app.Logger.LogInformation("Event log {Category}/{Type} ({Severity}) for location {LocationId}: {Summary}", e.Category, e.Type, e.Severity, body.LocationId, e.Summary);
+    return Results.Ok();
+});
+app.MapGet("/api/pos-connector-configuration/{pccId}/menu-snapshot", (string pccId) =>
+    LatestArtifact(pccId, nameof(PosSnapshotType.Menu)) is { } artifact ? Results.Text(artifact.Snapshot, "application/json") : Results.NotFound());
+app.MapGet("/api/pos-connector-configuration/{pccId}/menu-discount-snapshot", (string pccId) =>
+    LatestArtifact(pccId, nameof(PosSnapshotType.Discounts)) is { } artifact ? Results.Text(artifact.Snapshot, "application/json") : Results.NotFound());
+
 // Config API: connector configurations of the integration definitions in data.json.
 JsonNode Definition(string id) => data["integrationDefinitions"]?[id] ?? throw new ArgumentException($"Unknown integration definition '{id}'.");
 app.MapPost("/api/pos-connector-configuration/create", (PosConnectorConfigurationCreateDto body) =>
@@ -71,6 +103,37 @@ app.MapGet("/api/pos-connector-configuration/{id}/get", (string id) =>
     configurations.TryGetValue(id, out var configuration) ? Results.Ok(configuration) : Results.NotFound());
 app.MapGet("/api/pos-connector-configuration/list", (string? integrationDefinitionId) =>
     configurations.Values.Where(c => integrationDefinitionId is null || c.IntegrationDefinitionId == integrationDefinitionId).OrderBy(c => c.ConfigurationName));
+
+app.MapPut("/api/pos-connector-configuration/update", (PosConnectorConfigurationDto body) =>
+    configurations.ContainsKey(body.Id) ? Results.Ok(configurations[body.Id] = body) : Results.NotFound());
+app.MapPut("/api/pos-connector-configuration/update-pos-credentials", (PosAcquiredCredentialsInputDto body) =>
+{
+    if (!configurations.TryGetValue(body.Id, out var configuration)) return Results.NotFound();
+    configuration.PosCredentials = body.PosCredentials;
+    return Results.Ok();
+});
+app.MapGet("/api/pos-connector-configuration/{pccId}/menu-mapping", (string pccId) => !configurations.ContainsKey(pccId) ? Results.NotFound()
+    : Results.Ok(ConfigurationData(pccId)?["menuMapping"] is { } mapping ? new GetMenuMappingResponse { Success = true, MenuMapping = mapping }
+        : new GetMenuMappingResponse { Message = $"No menu mapping for configuration {pccId}." }));
+// The configurations in data.json are there from the start, with a snapshot group if one was taken.
+JsonNode? ConfigurationData(string id) => data["configurations"]?.AsArray().FirstOrDefault(c => (string?)c!["id"] == id);
+JsonNode? Token(PosAcquiredTokenDto? token) => token?.TokenValue is null ? null : new JsonObject
+    { ["tokenValue"] = token.TokenValue, ["expirationTime"] = new JsonObject { ["seconds"] = new DateTimeOffset(token.ExpirationTime).ToUnixTimeSeconds() } };
+// A configuration as the PosIntegrationConfig message (protobuf strings take no null).
+JsonObject IntegrationConfig(PosConnectorConfigurationDto c) => new()
+{
+    ["posTypeName"] = c.IntegrationDefinitionId,
+    ["posContext"] = new JsonObject { ["companyId"] = c.CompanyId?.ToString() ?? "", ["locationId"] = c.LocationId?.ToString() ?? "",
+        ["posConnectorConfigurationId"] = c.Id, ["posConnectorConfigurationName"] = c.ConfigurationName, ["blobSasTokenUri"] = c.ProxyConfig?.BlobSasTokenUri ?? "" },
+    ["options"] = new JsonObject(c.ConfigFields.Select(f => KeyValuePair.Create(f.Key, (JsonNode?)(f.Value?.ToString() ?? "")))),
+    ["posCredentials"] = c.PosCredentials is { } credentials ? new JsonObject { ["accessToken"] = Token(credentials.PosAccessToken),
+        ["refreshToken"] = Token(credentials.PosRefreshToken), ["posCredentialMetadata"] = credentials.PosCredentialMetadata ?? "" } : null
+};
+foreach (var node in data["configurations"]?.AsArray() ?? [])
+{
+    var configuration = configurations[(string)node!["id"]!] = node.Deserialize<PosConnectorConfigurationDto>(JsonSerializerOptions.Web)!;
+    if (node["snapshot"] is JsonObject snapshot) Snapshot(configuration.Id, snapshot);
+}
 
 // Orders API: InitiateOrder issues the id, CreateOrder prices the cart, SubmitOrder places it (once) when paid.
 (JsonNode Definition, int TaxPercent) Pricing(string pccId)
@@ -155,6 +218,31 @@ app.MapPost("/api/pos-connector-configuration/{pccId}/snapshots/create-request",
     snapshotGroups.Enqueue(group);
     return Results.Ok(group);
 });
+// A success group stores the live filtered menu (the definition's items), which stored-filtered-menu-raw then answers.
+app.MapGet("/api/pos-connector-configuration/{pccId}/snapshots/filtered-menu-raw", (string pccId) => configurations.TryGetValue(pccId, out var configuration)
+    ? Results.Ok(RawFile($"{pccId}/filtered-menu-raw.json", LiveMenu(configuration).ToJsonString())) : Results.NotFound());
+app.MapGet("/api/pos-connector-configuration/{pccId}/snapshots/stored-filtered-menu-raw", (string pccId) =>
+    LatestArtifact(pccId, FilteredMenu) is { } artifact ? Results.Ok(RawFile(artifact.BlobPath, artifact.Snapshot!)) : Results.NotFound());
+app.MapPost("/api/pos-connector-configuration/{pccId}/snapshots/create-success", (string pccId, SuccessSnapshot body) =>
+{
+    if (!configurations.TryGetValue(pccId, out var configuration)) return Results.NotFound();
+    var group = Snapshot(pccId, [KeyValuePair.Create(FilteredMenu, (JsonNode?)LiveMenu(configuration))]);
+    group.SnapshotTypes = body.SnapshotTypes ?? group.SnapshotTypes;
+    app.Logger.LogInformation("Success snapshot group {GroupId} for {Id}: {Message}", group.Id, pccId, body.Message);
+    return Results.Ok(group);
+});
+JsonNode LiveMenu(PosConnectorConfigurationDto configuration) => Definition(configuration.IntegrationDefinitionId)["items"]!;
+JsonObject RawFile(string fileName, string content) => new() { ["fileName"] = fileName, ["data"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(content)) };
+SnapshotArtifactDto? LatestArtifact(string pccId, string name) => snapshotGroups.Where(g => g.PosConnectorConfigurationId == pccId)
+    .SelectMany(g => g.Snapshots).LastOrDefault(s => s.BlobPath.EndsWith($"/{name}.json"));
+SnapshotGroupFullDto Snapshot(string pccId, IEnumerable<KeyValuePair<string, JsonNode?>> content)
+{
+    var group = new SnapshotGroupFullDto { Id = Guid.NewGuid().ToString(), PosConnectorConfigurationId = pccId, Status = SnapshotStatus.Success, CreatedOn = DateTime.UtcNow,
+        SnapshotTypes = content.Select(p => Enum.TryParse<PosSnapshotType>(p.Key, out var type) ? type : (PosSnapshotType?)null).OfType<PosSnapshotType>().ToList() };
+    group.Snapshots = content.Select(p => new SnapshotArtifactDto { Id = Guid.NewGuid().ToString(), BlobPath = $"{group.Id}/{p.Key}.json", Snapshot = p.Value!.ToJsonString() }).ToList();
+    snapshotGroups.Enqueue(group);
+    return group;
+}
 app.MapGet("/api/pos-connector-configuration/{pccId}/snapshots/latest", (string pccId) =>
     snapshotGroups.LastOrDefault(g => g.PosConnectorConfigurationId == pccId) is { } group ? Results.Ok(group) : Results.NotFound());
 app.MapGet("/api/pos-connector-configuration/{pccId}/latest-channels", (string pccId) =>
@@ -164,6 +252,8 @@ app.MapGet("/api/pos-connector-configuration/{pccId}/latest-channels", (string p
 app.Run();
 
 record UpdateOrderWebhookRecord(string? WebhookOrderId, string? ReferenceId, string? PosTypeId, Dictionary<string, string>? Attributes);
+record ConfigurationSearch(string? posName, string? posMerchantId);
+record SuccessSnapshot(List<PosSnapshotType>? SnapshotTypes, string? Message);
 record OrderRecordSearch(string? webhookOrderId, string? posConnectorConfigurationId, string? posTypeId);
 record Order(string PccId, string? SessionId)
 {
