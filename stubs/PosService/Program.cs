@@ -43,7 +43,7 @@ app.Use(async (context, next) =>
     catch (ArgumentException e) { await Results.Problem(e.Message, statusCode: StatusCodes.Status400BadRequest).ExecuteAsync(context); }
 });
 
-// Webhook API: an order's webhook record (its status attributes), as the order path polls it.
+// Webhook API: an order's webhook record (its status attributes, its configuration's location), as the order path polls it.
 app.MapPost("/api/pos-webhook-info/{id}/update", (string id, UpdateOrderWebhookRecord body) =>
 {
     if (string.IsNullOrEmpty(body.WebhookOrderId)) return Results.BadRequest();
@@ -52,6 +52,7 @@ app.MapPost("/api/pos-webhook-info/{id}/update", (string id, UpdateOrderWebhookR
     {
         record["webhookOrderId"] = body.WebhookOrderId;
         record["posConnectorConfigurationId"] = id;
+        record["locationId"] = configurations.TryGetValue(id, out var configuration) ? configuration.LocationId?.ToString() : null;
         record["posTypeId"] = body.PosTypeId;
         foreach (var (key, value) in body.Attributes ?? []) record["attributes"]![key] = value;
     }
@@ -113,7 +114,7 @@ app.MapPut("/api/pos-connector-configuration/update-pos-credentials", (PosAcquir
     return Results.Ok();
 });
 app.MapGet("/api/pos-connector-configuration/{pccId}/menu-mapping", (string pccId) => !configurations.ContainsKey(pccId) ? Results.NotFound()
-    : Results.Ok(ConfigurationData(pccId)?["menuMapping"] is { } mapping ? new GetMenuMappingResponse { Success = true, MenuMapping = mapping }
+    : Results.Ok(ConfigurationData(pccId)?["menuMapping"] is { } mapping ? new GetMenuMappingResponse { Success = true, Message = $"Menu mapping of configuration {pccId}.", MenuMapping = mapping }
         : new GetMenuMappingResponse { Message = $"No menu mapping for configuration {pccId}." }));
 // The configurations in data.json are there from the start, with a snapshot group if one was taken.
 JsonNode? ConfigurationData(string id) => data["configurations"]?.AsArray().FirstOrDefault(c => (string?)c!["id"] == id);
