@@ -67,6 +67,8 @@ app.MapPost("/api/pos-webhook-order-record/search", (OrderRecordSearch body) =>
             ? Results.Text(record.ToJsonString(), "application/json") : Results.NoContent();
 });
 
+// Webhook API for 023's webhook service: configuration search, webhook infos, unique webhook events, event logs,
+// and the latest menu and discount snapshots.
 app.MapPost("/api/pos-connector-configuration/search", (ConfigurationSearch body) => new JsonObject(configurations.Values
     .Where(c => c.IntegrationDefinitionId == body.posName && c.ConfigFields.GetValueOrDefault("posMerchantId")?.ToString() == body.posMerchantId)
     .Select(c => KeyValuePair.Create(c.Id, (JsonNode?)IntegrationConfig(c)))));
