@@ -158,12 +158,12 @@ public class GemEventBackgroundService : BackgroundService {
 	}
 
 	/// <summary>
-	/// Disposes resources owned by the service (the hard-stop CTS).
+	/// Fires the hard stop, ending any workers and the telemetry loop still running.
 	/// </summary>
 	public override void Dispose() {
-		// This runs after StopAsync has cancelled the source; disposing it earlier would make the
-		// Cancel call in StopAsync throw.
-		hardStop.Dispose();
+		// The source is cancelled, not disposed: a host stopped from outside while it runs (a test
+		// host) can dispose the service before an ongoing StopAsync reaches its own Cancel call.
+		hardStop.Cancel();
 		base.Dispose();
 	}
 	#endregion
