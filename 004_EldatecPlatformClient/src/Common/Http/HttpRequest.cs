@@ -205,7 +205,7 @@ internal class HttpRequest
     /// </summary>
     private static bool IsSuccess(HttpResponseMessage response) => HttpStatusCode.OK <= response.StatusCode && response.StatusCode <= HttpStatusCode.Accepted;
 
-    private static bool IsUserCancellation(TaskCanceledException ex) => ex.CancellationToken.IsCancellationRequested;
+    private static bool IsUserCancellation(TaskCanceledException ex) => ex.InnerException is not TimeoutException && ex.CancellationToken.IsCancellationRequested;
 
     private static Result<T> AsTimeoutError<T>(Exception ex) => Result<T>.AsError("The request timed out before a response was received.", ErrorType.GeneralError, ex);
 
