@@ -50,9 +50,24 @@ internal class HttpRequestBuilder
     }
 
     /// <summary>
-    /// The enum name, e.g. ContentType or UserAgent, is used as the header name as written.
+    /// The enum name, e.g. ContentType or UserAgent, is sent hyphenated, e.g. Content-Type or User-Agent.
     /// </summary>
-    public virtual HttpRequestBuilder WithHeader(HttpRequestHeader headerName, string headerValue) => WithHeader(headerName.ToString(), headerValue);
+    public virtual HttpRequestBuilder WithHeader(HttpRequestHeader headerName, string headerValue) => WithHeader(ToHeaderName(headerName), headerValue);
+
+    private static string ToHeaderName(HttpRequestHeader header)
+    {
+        string name = header.ToString();
+        var builder = new System.Text.StringBuilder(name.Length + 4);
+        for (int i = 0; i < name.Length; i++)
+        {
+            if (i > 0 && char.IsUpper(name[i]))
+            {
+                builder.Append('-');
+            }
+            builder.Append(name[i]);
+        }
+        return builder.ToString();
+    }
 
     public virtual HttpRequestBuilder WithHeader(string headerName, string headerValue)
     {
