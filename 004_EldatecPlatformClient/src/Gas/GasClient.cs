@@ -41,7 +41,7 @@ public class GasClient : IGasClient
         // The organization id is put into the location path segment.
         var httpRequest = new HttpRequestBuilder()
             .WithClient(httpClient)
-            .WithEndpoint($"/api/ItemSurveySummary/location/{organizationId}?startDate={startDate}&endDate={endDate}")
+            .WithEndpoint($"/api/ItemSurveySummary/location/{organizationId}?startDate={Uri.EscapeDataString(startDate)}&endDate={Uri.EscapeDataString(endDate)}")
             .Build();
 
         // The Result from the request is returned as-is, so failures are neither logged nor thrown
@@ -61,7 +61,7 @@ public class GasClient : IGasClient
     {
         var httpRequest = new HttpRequestBuilder()
             .WithClient(httpClient)
-            .WithEndpoint($"/api/ItemSurveySummaryByDate?startDate={startDate}&endDate={endDate}")
+            .WithEndpoint($"/api/ItemSurveySummaryByDate?startDate={Uri.EscapeDataString(startDate)}&endDate={Uri.EscapeDataString(endDate)}")
             .Build();
 
         return await httpRequest.GetAsync<ItemSentimentSurveySummaryRes>().ConfigureAwait(false);
