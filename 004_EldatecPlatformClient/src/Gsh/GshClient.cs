@@ -200,7 +200,38 @@ internal class GshClient : IGshClient
         // The timing covers only the GET round trip. The body read on failure is outside the
         // measured span.
         var stopwatch = Stopwatch.StartNew();
-        var response = await request.HttpClient.GetAsync(request.Endpoint);
+        HttpResponseMessage response;
+        try
+        {
+            response = await request.HttpClient.GetAsync(request.Endpoint);
+        }
+        catch (Exception ex) when (ex is HttpRequestException || ex is TaskCanceledException)
+        {
+            stopwatch.Stop();
+            this.logger.LogWarning(ex, "GSH health request failed.");
+            var failedEntry = new HealthReportEntry(
+                status: HealthStatus.Unhealthy,
+                description: "GSH Client is unhealthy.",
+                duration: stopwatch.Elapsed,
+                exception: null,
+                data: new Dictionary<string, object>
+                {
+                    { "error", ex.Message }
+                }
+            );
+
+            return new HealthCheckResponse
+            {
+                HealthReport = new HealthReport(
+                    entries: new Dictionary<string, HealthReportEntry>
+                    {
+                        { "GSH Client", failedEntry }
+                    },
+                    status: failedEntry.Status,
+                    totalDuration: failedEntry.Duration
+                )
+            };
+        }
         stopwatch.Stop();
 
         if (response.IsSuccessStatusCode)
