@@ -496,7 +496,8 @@ namespace Eldatec.Platform.Client
                     Items = collections.Where(x => x.Exception == null)
                         .Select(x => x.Result)
                         .SelectMany(x => x)
-                        .ToDictionary(x => x.Key, x => x.Value)
+                        .GroupBy(x => x.Key)
+                        .ToDictionary(g => g.Key, g => g.First().Value)
                 }
             };
         }
