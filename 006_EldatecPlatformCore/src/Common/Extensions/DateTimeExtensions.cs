@@ -5,7 +5,7 @@ namespace Eldatec.Platform.Core.Common.Extensions
     public static class DateTimeExtensions
     {
         //https://en.wikipedia.org/wiki/ISO_8601
-        public static string ToIso8601(this DateTime value) => value.ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
+        public static string ToIso8601(this DateTime value) => (value.Kind == DateTimeKind.Local ? value.ToUniversalTime() : value).ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
         /// <summary>
         /// The offset is ignored: a value at +02:00 is printed with its local clock time and "Z".
         /// </summary>
