@@ -148,7 +148,7 @@ namespace Eldatec.Platform.Core.Common.Extensions
             }
 
             // Collections are compared as a whole
-            if (!oldCollection.Equals(newCollection))
+            if (!((System.Collections.IEnumerable)oldCollection).Cast<object>().SequenceEqual(((System.Collections.IEnumerable)newCollection).Cast<object>()))
             {
                 deltas.Add(new DeltaDetails
                 {
