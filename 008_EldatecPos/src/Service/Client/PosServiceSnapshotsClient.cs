@@ -98,7 +98,7 @@ namespace Eldatec.Pos.Service.Client
                 Id = dto.Id,
                 PosConnectorConfigurationId = posConnectorConfigurationId,
                 PosSnapshotGroupId = dto.BlobPath.Substring(0, dto.BlobPath.IndexOf('/')),
-                OrderTypes = JsonSerializer.Deserialize<List<OrderType>>(dto.Snapshot ?? string.Empty) ?? new List<OrderType>()
+                OrderTypes = dto.Snapshot is null ? new List<OrderType>() : JsonSerializer.Deserialize<List<OrderType>>(dto.Snapshot) ?? new List<OrderType>()
             };
         }
 
@@ -122,7 +122,7 @@ namespace Eldatec.Pos.Service.Client
                 Id = dto.Id,
                 PosConnectorConfigurationId = posConnectorConfigurationId,
                 PosSnapshotGroupId = dto.BlobPath.Substring(0, dto.BlobPath.IndexOf('/')),
-                Channels = JsonSerializer.Deserialize<List<Channel>>(dto.Snapshot ?? string.Empty) ?? new List<Channel>()
+                Channels = dto.Snapshot is null ? new List<Channel>() : JsonSerializer.Deserialize<List<Channel>>(dto.Snapshot) ?? new List<Channel>()
             };
         }
 
@@ -143,7 +143,7 @@ namespace Eldatec.Pos.Service.Client
 
             // Unlike the other artifacts, the snapshot holds the whole tenders artifact, not just
             // a list; any exception from this parse is not caught.
-            TendersArtifact? tendersArtifact = JsonSerializer.Deserialize<TendersArtifact>(dto.Snapshot ?? string.Empty);
+            TendersArtifact? tendersArtifact = dto.Snapshot is null ? null : JsonSerializer.Deserialize<TendersArtifact>(dto.Snapshot);
             if (tendersArtifact is null)
                 return TendersArtifact.Empty(posConnectorConfigurationId, "Failed to deserialize tenders artifact.");
 
@@ -177,7 +177,7 @@ namespace Eldatec.Pos.Service.Client
                 Id = dto.Id,
                 PosConnectorConfigurationId = posConnectorConfigurationId,
                 PosSnapshotGroupId = dto.BlobPath.Substring(0, dto.BlobPath.IndexOf('/')),
-                CustomFields = JsonSerializer.Deserialize<List<CustomField>>(dto.Snapshot ?? string.Empty) ?? new List<CustomField>()
+                CustomFields = dto.Snapshot is null ? new List<CustomField>() : JsonSerializer.Deserialize<List<CustomField>>(dto.Snapshot) ?? new List<CustomField>()
             };
         }
 
@@ -201,7 +201,7 @@ namespace Eldatec.Pos.Service.Client
                 Id = dto.Id,
                 PosConnectorConfigurationId = posConnectorConfigurationId,
                 PosSnapshotGroupId = dto.BlobPath.Substring(0, dto.BlobPath.IndexOf('/')),
-                MenuItemDefinitions = JsonSerializer.Deserialize<List<MenuItemDefinition>>(dto.Snapshot ?? string.Empty) ?? new List<MenuItemDefinition>()
+                MenuItemDefinitions = dto.Snapshot is null ? new List<MenuItemDefinition>() : JsonSerializer.Deserialize<List<MenuItemDefinition>>(dto.Snapshot) ?? new List<MenuItemDefinition>()
             };
         }
 
