@@ -8,7 +8,8 @@ namespace Eldatec.Pos.Data;
 ///     This includes conditions for when a discount is allowed to be applied or
 ///     not.
 /// </summary>
-[JsonPolymorphic(IgnoreUnrecognizedTypeDiscriminators = true)]
+[JsonPolymorphic(IgnoreUnrecognizedTypeDiscriminators = true,
+    UnknownDerivedTypeHandling = JsonUnknownDerivedTypeHandling.FallBackToBaseType)]
 [JsonDerivedType(typeof(DiscountCartIncludesItemConditionDto), "CartIncludesItem")]
 [JsonDerivedType(typeof(DiscountCartIncludesDiscountConditionDto), "CartIncludesDiscount")]
 [JsonDerivedType(typeof(DiscountMinimumSubtotalConditionDto), "MinimumSubtotal")]
