@@ -20,11 +20,11 @@ public partial class ItemSoldOutException : PosConnectorException, IPosConnector
     }
 
     public static new IPosConnectorException CreateFromData(Dictionary<string, string> data) {
-        // An empty stored value splits into one empty string, not an empty array; a missing key
+        // An empty stored value or a missing key
         // gives an empty array.
-        string[] itemIds = data.TryGetValue("item_id", out var itemIdString) ? itemIdString.Split(',') : [];
-        string[] modifierIds = data.TryGetValue("modifier_id", out var modifierIdString) ? modifierIdString.Split(',') : [];
-        string[] comboIds = data.TryGetValue("combo_id", out var comboIdString) ? comboIdString.Split(',') : [];
+        string[] itemIds = data.TryGetValue("item_id", out var itemIdString) && itemIdString.Length > 0 ? itemIdString.Split(',') : [];
+        string[] modifierIds = data.TryGetValue("modifier_id", out var modifierIdString) && modifierIdString.Length > 0 ? modifierIdString.Split(',') : [];
+        string[] comboIds = data.TryGetValue("combo_id", out var comboIdString) && comboIdString.Length > 0 ? comboIdString.Split(',') : [];
 
         // The message is not serialized; a fixed one is used.
         return new ItemSoldOutException("Item sold out", itemIds, modifierIds, comboIds);
