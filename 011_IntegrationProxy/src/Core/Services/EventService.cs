@@ -150,9 +150,10 @@ namespace IntegrationProxy.Core.Services
 
         /// <summary>
         /// Severity passes through two mappings, EventSeverity to the proto level and then to the
-        /// data level; an unknown value falls back to Information at each step.
+        /// data level; an unknown value falls back to Information at each step. A failed send is
+        /// logged, not thrown, and gives false.
         /// </summary>
-        public async Task SendEventAsync(EventCategory category, EventType type, string summary, EventSeverity severity, object data, string sessionId = "")
+        public async Task<bool> SendEventAsync(EventCategory category, EventType type, string summary, EventSeverity severity, object data, string sessionId = "")
         {
             try
             {
@@ -176,10 +177,12 @@ namespace IntegrationProxy.Core.Services
 
                 var client = await _actionService.GetClient();
                 await client.EventLogsAsync(request);
+                return true;
             }
             catch (Exception ex)
             {
                 HandleSendFailure(ex);
+                return false;
             }
         }
 

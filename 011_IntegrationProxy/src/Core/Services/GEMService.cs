@@ -33,20 +33,22 @@ namespace IntegrationProxy.Core.Services
                 {
                     Log.Logger.Information($"Enqueue event initiated.");
 
-                    // Send event immediately if online
-                    await _eventService.SendEventAsync(
+                    // Send event immediately if online; a failed send queues it for later processing.
+                    if (!await _eventService.SendEventAsync(
                         eventData.Category,
                         eventData.Type,
                         eventData.Message,
                         eventData.Severity,
                         eventData.Data,
                         eventData.SessionId
-                    );
+                    ))
+                        eventQueue.Enqueue(eventData);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    // A transient failure drops the event instead of queueing it.
+                    // A failed send queues the event for later processing.
+                    eventQueue.Enqueue(eventData);
                     if (NetworkErrors.IsTransient(ex))
                     {
                         Log.Logger.Warning(ex, "Transient network failure sending event in EnqueueEventAsync.");
@@ -109,18 +111,23 @@ namespace IntegrationProxy.Core.Services
                         Log.Logger.Information($"Queue contains {eventQueue.Count} event(s) for processing.");
 
                         // Check if the internet is available before processing events
-                        if (await IsInternetAvailable() && eventQueue.TryDequeue(out var eventData))
+                        if (await IsInternetAvailable() && eventQueue.TryPeek(out var eventData))
                         {
                             Log.Logger.Information($"Processing event : {eventData.Category} - {eventData.Type} - {eventData.Message} - {eventData.SessionId}");
-                            // SendEventAsync swallows its own errors, so an event dequeued here is
-                            // gone even when delivery fails.
-                            await _eventService.SendEventAsync(
+                            // The event leaves the queue only once it is delivered; a failed send
+                            // is tried again after the offline delay.
+                            if (!await _eventService.SendEventAsync(
                                 eventData.Category,
                                 eventData.Type,
                                 eventData.Message,
                                 eventData.Severity,
                                 eventData.Data,
-                                eventData.SessionId);
+                                eventData.SessionId))
+                            {
+                                await Task.Delay(5000, cts.Token);
+                                continue;
+                            }
+                            eventQueue.TryDequeue(out _);
                             Log.Logger.Information($"Event successfully processed : {eventData.Category} - {eventData.Type} - {eventData.Message} - {eventData.SessionId}");
 
                         }
