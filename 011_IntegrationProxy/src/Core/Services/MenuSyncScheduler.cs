@@ -35,6 +35,11 @@ public class MenuSyncScheduler : IMenuSyncScheduler
 
         foreach (var menuSyncTime in syncTimes)
         {
+            if (!menuSyncTime.DaysOfWeek.Any())
+            {
+                continue;
+            }
+
             var nextRunTime = this.GetSyncNextRunTime(menuSyncTime, now);
             nextRunAtTimes.Add(nextRunTime);
         }
