@@ -428,6 +428,7 @@ namespace IntegrationProxy.Core.Services
 
                 Stop(stopConfigTimer: false);
 
+                actionService.UnauthorizedEvent += HandleUnauthorizedEvent;
                 await start();
 
                 notificationService.RaiseConfigChanged();
