@@ -468,7 +468,7 @@ namespace IntegrationProxy.Proto.Protos
             }
             // Entries from other go into this map. Keys and values are strings and need no
             // cloning.
-            posConfig_.Add(other.posConfig_);
+            posConfig_.MergeFrom(other.posConfig_);
             if (other.CompanyId.Length != 0)
             {
                 CompanyId = other.CompanyId;
