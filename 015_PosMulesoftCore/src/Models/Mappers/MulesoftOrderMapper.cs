@@ -11,6 +11,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 {
 	public static class MulesoftOrderMapper
 	{
+		[ThreadStatic]
 		private static int PriceSeq;
 		private const int DefaultDefinitionSequence = 1;
 
@@ -215,7 +216,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 			foreach (ProductChoice item in items)
 			{
 				List<SimphonyPosData> posDataList = ParsePosData(item.PosData);
-				if (posDataList == null || posDataList.Count == 0)
+				if (posDataList == null || !posDataList.Any(p => !string.IsNullOrEmpty(p.MenuItemRef)))
 				{
 					continue;
 				}
