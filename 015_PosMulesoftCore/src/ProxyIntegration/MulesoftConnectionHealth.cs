@@ -57,10 +57,9 @@ public class MulesoftConnectionHealth : IHealthProxyIntegration
                     return ConnectionHealthResult.HealthyResult();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any exception ends the check at once, so later addresses are not tried.
-                return ConnectionHealthResult.UnHealthyResult(ex.Message);
+                // An exception moves on to the next address instead of failing.
             }
         }
 
