@@ -11,6 +11,7 @@ using Pos.Sdk.Protos;
 using PosProxy.Config.Protos;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -227,7 +228,7 @@ namespace Pos.Mulesoft.Core.ProxyIntegration
                 // retried submission whose first attempt already reached the POS is found here
                 // instead of being entered a second time.
                 var lookupUrl =
-                    $"{urlFound}/checks?includeClosed=true&sinceTime={DateTime.UtcNow.AddMinutes(-10)}";
+                    $"{urlFound}/checks?includeClosed=true&sinceTime={Uri.EscapeDataString(DateTime.UtcNow.AddMinutes(-10).ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", CultureInfo.InvariantCulture))}";
 
                 var existingChecks = await baseClient.SendRequest<List<MulesoftOrderResponse>>(
                         HttpMethod.Get,
@@ -406,17 +407,14 @@ namespace Pos.Mulesoft.Core.ProxyIntegration
                         return (true, baseUrl);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // An exception from any candidate stops the search at once. The later URLs are
-                    // not tried, and the caller gets an OrderPosPassthroughException that wraps
-                    // the cause.
-                    throw new OrderPosPassthroughException(
-                        $"Health check failed for Simphony Gen2 endpoint: {baseUrl}", ex);
+                    // An exception on a candidate counts as unreachable, so the search moves on
+                    // to the next URL, the same as a false result.
                 }
             }
 
-            // Reached when there are no non-blank URLs or every probe returned false.
+            // Reached when there are no non-blank URLs or every probe returned false or failed.
             return (false, null);
         }
     }
