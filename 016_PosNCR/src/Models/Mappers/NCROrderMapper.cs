@@ -342,12 +342,13 @@ namespace Pos.NCR.Models.Mappers
             if (payments.Count == 0)
                 return null;
             var ncrPayments = new List<NCRPayment>();
+            int? orderTipAmount = orderTip?.Amount;
             foreach (var orderPayments in payments)
             {
                 NCRPayment ncrPayment = new()
                 {
                     Amount = SetPrice(orderPayments?.PreTipTotal),
-                    Gratuity = GetTip(orderTip?.Amount, orderPayments?.Tip),
+                    Gratuity = GetTip(orderTipAmount, orderPayments?.Tip),
                     ReferenceId = orderPayments.TransactionId,
                     Status = "Paid",
                     SubType = string.IsNullOrEmpty(ExternalTenderID) ? "Prepaid" : ExternalTenderID,
@@ -358,6 +359,9 @@ namespace Pos.NCR.Models.Mappers
                     expiration = null
                 };
                 ncrPayments.Add(ncrPayment);
+                // The order-level tip is carried by the first prepaid payment only.
+                if (orderTipAmount != null)
+                    orderTipAmount = 0;
             }
             return ncrPayments.Select(i => i).ToArray();
         }
