@@ -193,7 +193,7 @@ public class NCRBaseClient
         string content = "application/json";
         DateTime now = DateTime.UtcNow;
         // Day names come from the DayOfWeek enum, so "Monday" becomes "Mon" regardless of culture.
-        var semail_time = now.DayOfWeek.ToString().Substring(0, 3) + ", " + now.ToString("dd MMM yyyy HH:mm:ss") + " GMT";
+        var semail_time = now.DayOfWeek.ToString().Substring(0, 3) + ", " + now.ToString("dd MMM yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + " GMT";
 
         string dateAndTimeVal = now.ToString("yyyy-MM-ddTHH:mm:ss");
 
@@ -228,7 +228,7 @@ public class NCRBaseClient
 
     internal async Task<T> _sendRequest<T>(Uri uri, HttpMethod method, NCRIntegrationConfiguration ncrCredentials, Object body,string apiName = "")
     {
-        string requestBody = null;
+        string requestBody = string.Empty;
         if (body != null)
         {
             requestBody = JsonConvert.SerializeObject(body);
