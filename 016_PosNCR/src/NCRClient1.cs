@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
 using Pos.NCR.Models;
@@ -22,7 +23,7 @@ namespace Pos.NCR
 
         /// <summary>
         /// Delay in milliseconds between status polls. No retry cap applies, so polling lasts until
-        /// the status is in the list or contains "Error".
+        /// the status is in the list, contains "Error" or is "Canceled".
         /// </summary>
         private const int NCR_ORDER_STATUS_POLLING_DELAY = 200;
 
@@ -124,7 +125,7 @@ namespace Pos.NCR
 
                 resp = await send<NCROrderRequest>(request);
 
-                if (resp!.Status.Contains("Error"))
+                if (resp!.Status.Contains("Error") || resp.Status == "Canceled")
                 {
                     return resp;
                 }
@@ -181,7 +182,7 @@ namespace Pos.NCR
 
                 resp = await send<NCROrderRequest>(request);
 
-                if (resp!.Status.Contains("Error"))
+                if (resp!.Status.Contains("Error") || resp.Status == "Canceled")
                 {
                     return resp;
                 }
@@ -332,8 +333,8 @@ namespace Pos.NCR
 
             DateTime now = DateTime.UtcNow;
             // The RFC 1123 form is built by hand from the English day name. The format string uses
-            // current-culture month names, so a non-English culture would change "MMM".
-            string date = (now.DayOfWeek.ToString().Substring(0, 3)) + ", " + now.ToString("dd MMM yyyy HH:mm:ss") + " GMT"; //Wed, 05 Feb 2020 11:05:39 GMT
+            // invariant-culture month names, so the current culture does not change "MMM".
+            string date = (now.DayOfWeek.ToString().Substring(0, 3)) + ", " + now.ToString("dd MMM yyyy HH:mm:ss", CultureInfo.InvariantCulture) + " GMT"; //Wed, 05 Feb 2020 11:05:39 GMT
 
             var dateFormatted = now.ToString("yyyy-MM-ddTHH:mm:ss"); //2020-02-05T11:05:38
 
