@@ -559,16 +559,23 @@ namespace Pos.NCR
         #region GEM EventTransferService
         /// <summary>
         /// async void: callers do not wait for the send, and an exception from the send is not
-        /// delivered to the caller. PosContext must be non-null, or the method throws before its
-        /// first await.
+        /// delivered to the caller. Failures, including a missing PosContext, are caught and
+        /// dropped, since event logging is best effort.
         /// </summary>
         private async void EventLogForGEM(string category, string type, object Data, string summary, string sessionId, EventLogLevel severity, PosIntegrationConfig integrationConfig)
         {
-            var msg = new PosEvents.Generic(category, type, Data, summary, sessionId, severity);
-            msg.Device = integrationConfig.PosContext.DeviceId;
-            msg.DeviceName = integrationConfig.PosContext.DeviceName;
-            await eventWorker.Send(posCompanyID: integrationConfig.PosContext.CompanyId,
-                                              posConfigID: integrationConfig.PosContext.LocationId, msg);
+            try
+            {
+                var msg = new PosEvents.Generic(category, type, Data, summary, sessionId, severity);
+                msg.Device = integrationConfig.PosContext.DeviceId;
+                msg.DeviceName = integrationConfig.PosContext.DeviceName;
+                await eventWorker.Send(posCompanyID: integrationConfig.PosContext.CompanyId,
+                                                  posConfigID: integrationConfig.PosContext.LocationId, msg);
+            }
+            catch (Exception)
+            {
+                // Event logging must never take down the caller or the process.
+            }
         }
 
         /// <summary>
