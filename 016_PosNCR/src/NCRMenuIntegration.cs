@@ -485,11 +485,12 @@ public class NCRMenuIntegration(NCRMenuClient menuClient, IPosEventWorker eventW
     }
     static IEnumerable<string> GetMenuItemIds(NCRMenuDetailsRoot subMenus, SubMenu category)
     {
-        // Keyed by each menu item's default sales item id, so two menu items in the category that
-        // share a default sales item throw on ToDictionary instead of being merged.
+        // Keyed by each menu item's default sales item id; when two menu items in the category
+        // share a default sales item, the first one is kept.
         var menuItemIdMap = subMenus.MenuItems
             .Where(x => category.MenuItemIds.Contains(x.Id) && x.Type != "QUICK_COMBO")
-            .ToDictionary(x => x.DefaultSalesItemId, x => x.Id);
+            .GroupBy(x => x.DefaultSalesItemId)
+            .ToDictionary(g => g.Key, g => g.First().Id);
 
         var salesItemsIds = subMenus.SalesItems
             .Where(s => menuItemIdMap.ContainsKey(s.Id))
@@ -1123,8 +1124,8 @@ public class NCRMenuIntegration(NCRMenuClient menuClient, IPosEventWorker eventW
     }
 
     /// <summary>
-    /// Because this is async void, callers cannot await it, and a failure in Send cannot be caught
-    /// by their try blocks.
+    /// Because this is async void, callers cannot await it, so a failure in Send is caught here
+    /// and not passed on to them.
     /// </summary>
     private async void EventLogForGEM(string category, string type, object Data, string summary, string sessionId,
         EventLogLevel severity, PosIntegrationConfig integrationConfig)
@@ -1132,7 +1133,14 @@ public class NCRMenuIntegration(NCRMenuClient menuClient, IPosEventWorker eventW
         var genericEvent = new Generic(category, type, Data, summary, sessionId, severity);
         genericEvent.Device = integrationConfig.PosContext.DeviceId;
         genericEvent.DeviceName = integrationConfig.PosContext.DeviceName;
-        await eventWorker.Send(integrationConfig.PosContext.CompanyId, integrationConfig.PosContext.LocationId, genericEvent);
+        try
+        {
+            await eventWorker.Send(integrationConfig.PosContext.CompanyId, integrationConfig.PosContext.LocationId, genericEvent);
+        }
+        catch (Exception)
+        {
+            // Event logging is best effort and must not affect the caller.
+        }
 
     }
 }
