@@ -158,12 +158,11 @@ namespace Pos.NCR
                         }
                         return discountAmount;
                     }
-                    else if (orderCalculate?.Promotions?.Count() == 0)
+                    else
                     {
                         EventLogForGEM("Order", "OrderValidateResponse", new { ErrorData = ErrorData, FinalData = cart, ValidatedData = orderCalculate }, $"{Prefix} Order Validate Response Error", sessionId, EventLogLevel.Error, integrationConfig);
                         throw new SdkException(ErrorData);
                     }
-                    return 0;
                 }
             }
             catch (SdkException exception)
@@ -315,7 +314,14 @@ namespace Pos.NCR
                  string summary, string sessionId, Pos.Interface.GEM.EventLogLevel severity, PosIntegrationConfig integrationConfig)
         {
             var gemEvent = new Pos.Interface.GEM.PosEvents.Generic(category, type, Data, summary, sessionId, severity) { Device = integrationConfig.PosContext.DeviceId, DeviceName = integrationConfig.PosContext.DeviceName };
-            await posEventWorker.Send(integrationConfig.PosContext.CompanyId, integrationConfig.PosContext.LocationId, gemEvent);
+            try
+            {
+                await posEventWorker.Send(integrationConfig.PosContext.CompanyId, integrationConfig.PosContext.LocationId, gemEvent);
+            }
+            catch (Exception)
+            {
+                // Event logging is best effort and must not affect the caller.
+            }
         }
     }
 }
