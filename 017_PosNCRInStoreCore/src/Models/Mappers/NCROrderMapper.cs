@@ -340,12 +340,13 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
             if (payments.Count == 0)
                 return null;
 
+            int? orderTipAmount = orderTip?.Amount;
             foreach (var payment in payments)
             {
                 var paymentDetail = new NCRPayment()
                 {
                     Amount = SetPrice(payment?.PreTipTotal),
-                    Gratuity = GetTip(orderTip?.Amount, payment?.Tip),
+                    Gratuity = GetTip(orderTipAmount, payment?.Tip),
                     ReferenceId = payment.TransactionId,
                     Status = "Paid",
                     SubType = string.IsNullOrEmpty(ExternalTenderID) ? "Prepaid" : ExternalTenderID,
@@ -356,6 +357,9 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
                     expiration = null
                 };
                 PaymentNcrResponse.Add(paymentDetail);
+                // The order-level tip is carried by the first prepaid payment only.
+                if (orderTipAmount != null)
+                    orderTipAmount = 0;
             }
             return PaymentNcrResponse.Select(i => i).ToArray();
         }
