@@ -78,6 +78,7 @@ namespace Pos.NCR.InStore.Core.Services
                         var consumeResult = consumer.Consume(cancellationTokenSource.Token);
                         Log.Logger.Information("Kafka Received message: " + consumeResult.Message.Value);
                         await ProcessKafkaMessageAsync(consumeResult.Message.Value);
+                        consumer.StoreOffset(consumeResult);
                     }
                     catch (ConsumeException ex)
                     {
