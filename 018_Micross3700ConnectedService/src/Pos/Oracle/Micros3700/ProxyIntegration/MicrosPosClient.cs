@@ -101,10 +101,11 @@ public class MicrosPosClient
     }
 
     /// <summary>
-    /// Succeeds only if the ODBC connection opens; the opened connection is not closed or returned.
+    /// Succeeds only if the ODBC connection opens; the opened connection is then closed and not returned.
     /// </summary>
-    public Task CheckPosConnection()
+    public async Task CheckPosConnection()
     {
-        return GetMicros3700OdbcConnection(micros3700AgentConfig).OpenAsync();
+        using var odbcConnection = GetMicros3700OdbcConnection(micros3700AgentConfig);
+        await odbcConnection.OpenAsync();
     }
 }
