@@ -4,6 +4,7 @@ using Pos.Oracle.Simphony.Gen1.ProxyIntegrations;
 using Pos.Sdk.Protos;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -235,8 +236,8 @@ namespace Pos.Oracle.Simphony.Gen1.Integrations
                 return null;
             }
 
-            // Parsed with the current culture, so the decimal separator depends on the machine.
-            return decimal.Parse(priceToUse.Price);
+            // Parsed with the invariant culture, so the decimal separator is always a dot.
+            return decimal.Parse(priceToUse.Price, CultureInfo.InvariantCulture);
 
         }
 
