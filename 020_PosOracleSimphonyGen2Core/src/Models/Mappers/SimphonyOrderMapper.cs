@@ -9,6 +9,7 @@ namespace Pos.Oracle.Simphony.Gen2.Core.Models.Mappers;
 
 public static class SimphonyOrderMapper
 {
+    [ThreadStatic]
     private static int PriceSeq;
     private const int DefaultDefinitionSequence = 1;
 
