@@ -60,6 +60,7 @@ namespace Pos.Oracle.Simphony.Gen2.Core.ProxyIntegration
 
             // One client is shared across every URL tried in this call.
             var baseClient = new SimphonyGen2BaseClient(_eventsWorker);
+            string lastError = null;
 
             foreach (var baseUrl in urls)
             {
@@ -85,14 +86,13 @@ namespace Pos.Oracle.Simphony.Gen2.Core.ProxyIntegration
                 }
                 catch (Exception e)
                 {
-                    // The first exception ends the check at once, so any URLs later in the list
-                    // are never tried; only a false result moves on to the next one.
-                    return ConnectionHealthResult.UnHealthyResult(e.Message);
+                    // An exception is remembered and the next URL in the list is tried.
+                    lastError = e.Message;
                 }
             }
 
-            // Reached when every configured URL answered unhealthy without throwing.
-            return ConnectionHealthResult.UnHealthyResult("No working Simphony Gen 2 endpoint found.");
+            // Reached when no configured URL answered healthy.
+            return ConnectionHealthResult.UnHealthyResult(lastError ?? "No working Simphony Gen 2 endpoint found.");
         }
     }
 }
