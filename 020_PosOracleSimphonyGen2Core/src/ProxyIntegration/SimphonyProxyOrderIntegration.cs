@@ -145,7 +145,7 @@ public class SimphonyProxyOrderIntegration : IOrderProxyIntegration
             // Before posting, closed and open checks from the last ten minutes are fetched. This
             // lets a retried submit find the check it already created instead of posting the order
             // twice.
-            var checksUrl = $"{endPoint}/checks?includeClosed=true&sinceTime={DateTime.UtcNow.AddMinutes(-10)}";
+            var checksUrl = $"{endPoint}/checks?includeClosed=true&sinceTime={Uri.EscapeDataString(DateTime.UtcNow.AddMinutes(-10).ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", System.Globalization.CultureInfo.InvariantCulture))}";
             var headers = await baseClient.SendRequest<List<SimphonyOrderResponse>>(HttpMethod.Get, checksUrl, config.PosAccessToken, cart, config1);
 
             if (headers?.Count > 0)
@@ -226,15 +226,14 @@ public class SimphonyProxyOrderIntegration : IOrderProxyIntegration
                     return (true, baseUrl);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // An exception on any endpoint stops the probe at once, so later fallbacks are not
-                // tried. Only a false result moves on to the next URL.
-                throw new OrderPosPassthroughException("Failed for " + baseUrl, ex);
+                // An exception on an endpoint counts as unreachable, so the probe moves on to the
+                // next URL, the same as a false result.
             }
         }
 
-        // Reached when every configured URL is blank or every probe returned false.
+        // Reached when every configured URL is blank or every probe returned false or failed.
         return (false, null);
     }
 }
