@@ -65,7 +65,7 @@ internal class PixelPointBaseClient(IHttpClientFactory httpClientFactory)
             serializedBody = shouldSerialize ? JsonConvert.SerializeObject(body) : body;
         }
         
-        var request = createRequest(uri, method, serializedBody!);
+        var request = createRequest(uri, method, serializedBody ?? string.Empty);
 
         return await send<T>(request);
     }
