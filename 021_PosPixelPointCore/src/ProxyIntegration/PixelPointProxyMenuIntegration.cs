@@ -122,9 +122,9 @@ namespace Pos.PixelPoint.Core.ProxyIntegration
                 var productModifierIds = productCountResponse?.Products?.Product.Where(product => product.CountDown <= 0)
                                 .Select(product => $"mod-{product.Id.ToString()}");
 
-                // Only the modifier set gets an empty default, so a response with no Products
-                // leaves productIds null and prodCount null. In that case "null" is uploaded and
-                // null is returned.
+                // Both sets get an empty default, so a response with no Products uploads and
+                // returns an empty set.
+                productIds ??= Enumerable.Empty<string>();
                 productModifierIds ??= Enumerable.Empty<string>();
                 // Union removes duplicate strings, so repeated products in the response produce
                 // each ID once.
