@@ -583,8 +583,9 @@ namespace POS.VallaRen.Models.Mappers
             {
                 var modifierMnemonicCodes = modifiersSelectedInGroup.Select(modifierdata => GetModifierMnemonicCode(modifierdata, padLength)).OfType<string>();
 
-                // First() throws if none of the selected options yields a code.
-                return modifierMnemonicCodes.First();
+                // When none of the selected options yields a code, the default base is used.
+                var firstCode = modifierMnemonicCodes.FirstOrDefault();
+                if (firstCode != null) return firstCode;
             }
 
             var posData = JsonSerializer.Deserialize<SyreBexMenuItemPosData>(orderItem.PosData);
@@ -612,7 +613,8 @@ namespace POS.VallaRen.Models.Mappers
             {
                 var modifierMnemonicCodes = modifiersSelectedInGroup.Select(modifierdata => GetModifierMnemonicCode(modifierdata, padLength)).OfType<string>();
 
-                return modifierMnemonicCodes.First();
+                var firstCode = modifierMnemonicCodes.FirstOrDefault();
+                if (firstCode != null) return firstCode;
             }
 
             var posData = JsonSerializer.Deserialize<SyreBexMenuItemPosData>(orderItem.PosData);
