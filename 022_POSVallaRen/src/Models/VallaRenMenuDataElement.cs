@@ -151,12 +151,12 @@ public class VallaRenMPRCRecord
     public string? RuleSequenceID { get; set; }
 
     /// <summary>
-    /// Converts the price to whole cents, e.g. 4.5 gives 450. The cast truncates toward zero, so a
-    /// double slightly below the exact cent value loses one cent.
+    /// Converts the price to whole cents, e.g. 4.5 gives 450. The value is rounded to the nearest
+    /// cent, so a double slightly below the exact cent value still gives that cent.
     /// </summary>
     internal int GetMenuPrice()
     {
-        return (int)(Price * 100);
+        return (int)System.Math.Round(Price * 100, System.MidpointRounding.AwayFromZero);
     }
 }
 
