@@ -488,7 +488,8 @@ namespace POS.VallaRen.Services
 
                     additionalChargeAgnotostic = GetMinimumAdditionalToppingChargeAgnosticOfBaseAndSize(
                         itemGroup.ClassCode,
-                        itemGroup.NumFreeTopps ?? 0,
+                        itemGroup.NumFreeTopps ?? CMBORecord.Count(z => z.ClassCode == item.ClassId && z.ProdId == item.ProductCode
+                            && !sauceAndCheeseToppingCodes.Contains(z.ToppCode) && ValidToppingRecordCodeIds.Contains(z.ToppCode)),
                         item,
                         sizeIds,
                         baseIds);
