@@ -377,9 +377,9 @@ namespace POS.VallaRen.Services
             // filtered list.
             productRecords.RemoveAll(x => x.Type == 4 || CNSTRecord.Exists(z => z.RefTable == "PROD" && z.Value == x.ProdID && !overridedItemIds.Contains(z.Value)));
 
-            // Products are grouped by ClassId without trimming. The loop below indexes this
-            // dictionary by each category's ClassId, so a category with no products throws
-            // KeyNotFoundException.
+            // Products are grouped by ClassId without trimming. The loop below looks up this
+            // dictionary by each category's ClassId, and a category with no products gets no
+            // items.
             var groupedData = NormalizeItems(productRecords, sizeRecords, baseRecords, toppingRecords, mprcRecords, cmboRecords, defaultAddOnProductId).GroupBy(x => x.ProductRecord.ClassId).ToDictionary(x => x.Key, x => x.ToList());
 
             foreach (var category in categoryRecords)
@@ -399,7 +399,7 @@ namespace POS.VallaRen.Services
                 // the crust, size, sauce, cheese and topping tree.
                 if (category.ClassId != "001")
                 {
-                    foreach (var data1 in groupedData[category.ClassId])
+                    foreach (var data1 in groupedData.GetValueOrDefault(category.ClassId, new List<SusMenuItem>()))
                     {
                         var menuItem = MapItem(data1.ProductRecord, category, mprcRecords);
                         // Add throws on a duplicate RecordId, so each product must appear once
@@ -562,7 +562,7 @@ namespace POS.VallaRen.Services
                 }
                 else if (category.ClassId == "001")
                 {
-                    foreach (var data1 in groupedData[category.ClassId])
+                    foreach (var data1 in groupedData.GetValueOrDefault(category.ClassId, new List<SusMenuItem>()))
                     {
                         var addBaseGroup = new List<SusBaseOption>();
                         var crustProduct = data1.ProductRecord;
