@@ -55,7 +55,7 @@ public class SusMessageParser
         $"Sorry, we were unable to send the order to the POS system. The POS system returned an unexpected message: {message}");
     }
 
-    var responseMessage = message.Substring(7 + expectedMessageName.Length);
+    var responseMessage = message.Substring(8 + expectedMessageName.Length);
 
     var currentToken = string.Empty;
     var results = new List<SusResponseMessageElement>();
