@@ -59,7 +59,7 @@ public class SusOrderTransportService : ISusOrderTransportService
         
         try
         {
-            response = await reader.ReadLineAsync();
+            response = reader.ReadLine();
         }
         catch (Exception ex)
         {
