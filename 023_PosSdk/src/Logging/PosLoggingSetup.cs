@@ -37,6 +37,12 @@ namespace Pos.Sdk.Logging
         {
             LoggerConfiguration logConfig = new LoggerConfiguration();
 
+            // Lower the logger's global minimum so sinks with lower limits receive debug/verbose events.
+            if (loggingConfig.MinimumLevel.Default < LogEventLevel.Information)
+            {
+                logConfig.MinimumLevel.Is(loggingConfig.MinimumLevel.Default);
+            }
+
             // A null Override dictionary throws here; an empty one adds no overrides.
             foreach (var keyValue in loggingConfig.MinimumLevel.Override)
             {
