@@ -14,8 +14,7 @@ public class MenuBuilder
     private readonly Dictionary<string, MenuItem> menuItems;
     private readonly Dictionary<string, ModifierGroup> modifierGroups;
     /// <summary>
-    /// No price book is ever added here, so AddItemPrice and GetItemPrice throw
-    /// KeyNotFoundException unless one is present.
+    /// A price book is added here by AddItemPrice the first time its id is used.
     /// </summary>
     private readonly Dictionary<string, PriceBook> pricebooks;
 
@@ -56,8 +55,8 @@ public class MenuBuilder
     }
 
     /// <summary>
-    /// Reads from the internal catalog rather than the builder's modifierGroups dictionary, so
-    /// modifiers added through AddModifier are not found here.
+    /// Reads from the builder's modifierGroups dictionary, so
+    /// modifiers added through AddModifier are found here.
     /// </summary>
     public Modifier? GetModifier(string modifierGroupId, string modifierId)
     {
@@ -65,7 +64,7 @@ public class MenuBuilder
             return null;
         
         // ToDictionary throws if two modifiers in the group share a MenuItemId.
-        var modifiers = menu.ModifierGroups
+        var modifiers = modifierGroups.Values
             .Where(g => g.Id == modifierGroupId)
             .SelectMany(m => m.Modifiers)
             .ToDictionary(k => k.MenuItemId, v => v);
@@ -147,6 +146,8 @@ public class MenuBuilder
     
     public void AddItemPrice(string menuId, int price, string priceBookId = "default")
     {
+        if (!pricebooks.ContainsKey(priceBookId))
+            pricebooks[priceBookId] = new PriceBook();
         // Dictionary.Add throws if the item already has a price in that book.
         pricebooks[priceBookId].ItemPrices.Add(menuId, price);
     }
@@ -155,7 +156,7 @@ public class MenuBuilder
     {
         // The indexer throws for a missing item rather than yielding null, so the 0 fallback is
         // reached only when the lookup gives no value.
-        var price = pricebooks[priceBookId]?.ItemPrices[itemId];
+        var price = pricebooks.GetValueOrDefault(priceBookId)?.ItemPrices[itemId];
         if (!price.HasValue)
             return 0;
         return price.Value;
