@@ -99,14 +99,21 @@ namespace Pos.Sdk
             response.EnsureSuccessStatusCode();
 
             var data = JsonConvert.DeserializeObject<OrderWebhookRecordDto>(await response.Content.ReadAsStringAsync(), serializerOptions);
+            if (data == null)
+            {
+                return null;
+            }
             // Null string fields become "" because protobuf string fields reject null.
             var webHook = new WebhookOrderStatusReply
             {
                 WebhookOrderId = data.webhookOrderId ?? "",
                 LocationId = data.locationId ?? "",
-                PosTypeId = data.posTypeId ?? "",
-                Attributes = { data.attributes }
+                PosTypeId = data.posTypeId ?? ""
             };
+            if (data.attributes != null)
+            {
+                webHook.Attributes.Add(data.attributes);
+            }
 
             return webHook;
         }
