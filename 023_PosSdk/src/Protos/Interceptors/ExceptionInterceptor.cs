@@ -31,7 +31,7 @@ internal class ExceptionInterceptor : Interceptor
             logger.LogError(sdkException, "An SdkException has been thrown. Message: {message}", sdkException.Message);
             throw sdkException.ToRpcException();
         }
-        catch (Exception exception)
+        catch (Exception exception) when (exception is not RpcException)
         {
             logger.LogError(exception, "System Exception.");
             // Every other exception still becomes an RpcException, with status Unknown unless the
