@@ -80,6 +80,20 @@ public class SimphonyTests
     }
 
     [Fact]
+    public async Task Mulesoft_validate_sends_an_item_with_combo_pos_data_but_no_menu_item_ref_once()
+    {
+        using var server = Server("{}");
+        var order = new PosOrder { ExternalOrderType = "3" };
+        order.Items.Add(new ProductChoice { ItemId = "101", Quantity = 1, PosData = "[{\"ComboMealId\":\"900\"}]", FinalPrice = 1100 });
+
+        await new MulesoftProxyOrderIntegration(new RecordingEventWorker())
+            .ValidateOrder(order, new OrderIdentity(), Config(server.BaseUrl), [], "s1");
+
+        var cart = JObject.Parse(server.Requests.Single(r => r.PathAndQuery == "/checks/calculator").Body);
+        Assert.Equal(101, (int)Assert.Single(cart["MenuItems"]!)["MenuItemId"]!);
+    }
+
+    [Fact]
     public async Task Gen2_validate_maps_the_cart_cuts_the_check_name_and_sums_taxes()
     {
         using var server = Server("{}");
@@ -126,6 +140,22 @@ public class SimphonyTests
                 .ValidateOrder(Order(), new OrderIdentity(), Config(server.BaseUrl), [], "s1"));
 
         Assert.Contains("menu item 101 not found", error.Message);
+    }
+
+    [Fact]
+    public async Task Gen2_validate_moves_on_to_the_secondary_url_when_the_primary_refuses_the_connection()
+    {
+        using var server = Server("{}");
+        var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        closed.Start();
+        var closedUrl = $"http://127.0.0.1:{((System.Net.IPEndPoint)closed.LocalEndpoint).Port}";
+        closed.Stop();
+
+        var reply = await new SimphonyProxyOrderIntegration(new RecordingEventWorker())
+            .ValidateOrder(Order(), new OrderIdentity(), Config(closedUrl, ("SecondaryLocalOrderBaseUrl", server.BaseUrl)), [], "s1");
+
+        Assert.Equal(1234, reply.Totals.Total);
+        Assert.Contains(server.Requests, r => r.PathAndQuery == "/checks/calculator");
     }
 
     [Theory]

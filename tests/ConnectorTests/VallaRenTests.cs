@@ -46,9 +46,9 @@ public class VallaRenTests
         return order;
     }
 
-    private static Task<ValidateOrderReply> Validate(ScriptedTransport transport) =>
+    private static Task<ValidateOrderReply> Validate(ScriptedTransport transport, PosOrder? order = null) =>
         new SusOrderService(new RecordingEventWorker(), transport, new FixedMetadata())
-            .CreateOrder(new VallaRenIntegrationConfiguration { StoreID = "S1" }, GarlicBread(), new OrderTip(),
+            .CreateOrder(new VallaRenIntegrationConfiguration { StoreID = "S1" }, order ?? GarlicBread(), new OrderTip(),
                 new OrderIdentity { TableTent = "12" }, [], null, "s1");
 
     [Fact]
@@ -73,6 +73,21 @@ public class VallaRenTests
         Assert.Equal(reply, Encoding.UTF8.GetString(Convert.FromBase64String(result.OrderId)));
     }
 
+    [Fact]
+    public async Task Price_order_uses_the_default_size_when_the_selected_size_is_the_default_option()
+    {
+        var order = GarlicBread();
+        var sizePosData = new SyreBexModifierPosData(null, null, new VallaRenSizeRecord { Description = "Large" },
+            [new VallaRenModifierRecord { ModifierGroupId = "size-002-PROD020001", ModifierId = "SIZE01001", IsDefault = true }]);
+        order.Items[0].OptionChoices.Add(new OptionChoice { ItemId = "SIZE01001", OptionGroupId = "size-002-PROD020001", Quantity = 1, PosData = JsonSerializer.Serialize(sizePosData) });
+        var transport = new ScriptedTransport(PricedOrder("1099"));
+
+        await Validate(transport, order);
+
+        var item = VallaRenOrderResponseMapper.ParseItem(new SusMessageParser().Parse(Assert.Single(transport.Sent), "PriceOrder").elements[2].values);
+        Assert.Equal("L ", item.Size);
+    }
+
     [Theory]
     [InlineData("-1", "Invalid item")]
     [InlineData(null, "unexpected message")]
@@ -83,5 +98,17 @@ public class VallaRenTests
         var thrown = await Assert.ThrowsAnyAsync<Exception>(() => Validate(new ScriptedTransport(reply)));
 
         Assert.Contains(error, thrown.Message);
+    }
+
+    [Fact]
+    public void Menu_price_keeps_the_cent_of_a_price_stored_just_below_it()
+    {
+        var catalog = new MenuParserService([
+            "A||CLSS002||002||SIDES|2|Y|Y|S|Y|N|Sides|Sides",
+            "A||PROD020001|002|||GARLIC BREAD|3|2|0|0|N|Y||Garlic bread|Garlic Bread",
+            "A||MPRC0004|||||002|000|020|000|000||01||||||4.35|N||1",
+        ]).ParseMenu();
+
+        Assert.Equal(435, catalog.MenuItems.Single(i => i.Id == "PROD020001").Price);
     }
 }
