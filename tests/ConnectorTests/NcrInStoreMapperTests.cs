@@ -56,6 +56,20 @@ public class NcrInStoreMapperTests
     }
 
     [Fact]
+    public void Order_tip_is_carried_once_over_several_payments()
+    {
+        var payments = new[]
+        {
+            new OrderPayment { PaymentIntegrationId = "card", PreTipTotal = 1000, TransactionId = "T1" },
+            new OrderPayment { PaymentIntegrationId = "card", PreTipTotal = 500, TransactionId = "T2" },
+        };
+
+        var mapped = NCROrderMapper.OrderPayments(payments, new OrderTip { Amount = 300 }, "");
+
+        Assert.Equal(3.0, mapped.Sum(p => p.Gratuity));
+    }
+
+    [Fact]
     public async Task Validate_posts_a_signed_order_and_counts_matched_discounts_apart_from_rewards()
     {
         using var server = new FakePosServer(_ => (200,

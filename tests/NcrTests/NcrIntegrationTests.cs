@@ -91,6 +91,15 @@ public class NcrIntegrationTests(NcrCloudFixture cloud) : IClassFixture<NcrCloud
         Assert.Equal((12.34, 2.0, "tx-1", "TENDER-7"), (payment.Amount, payment.Gratuity, payment.ReferenceId, payment.SubType));
     }
 
+    [Fact]
+    public void Order_tip_is_carried_once_over_several_payments()
+    {
+        var payments = NCROrderMapper.OrderPayments([new OrderPayment { PaymentIntegrationId = "card", PreTipTotal = 1000, TransactionId = "tx-1" },
+            new OrderPayment { PaymentIntegrationId = "card", PreTipTotal = 500, TransactionId = "tx-2" }], new OrderTip { Amount = 300 }, "");
+
+        Assert.Equal(3.0, payments.Sum(p => p.Gratuity));
+    }
+
     async Task<ValidateOrderReply> Validate(string? webhookStatus, int pollingTimeoutInSeconds, bool update = false, string item = "si-burger", string enterpriseUnit = "eu-1")
     {
         var webhooks = new Mock<IPosWebhookService>();
