@@ -1,11 +1,13 @@
 using System.Net;
 using System.Text;
 using Eldatec.Platform.Client;
+using Eldatec.Platform.Client.Common.Http;
 using Eldatec.Platform.Client.Configuration;
 using Eldatec.Platform.Contracts.Common;
 using Gem.Data;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using ConnectorTests;
 
 namespace PlatformTests;
 
@@ -37,6 +39,17 @@ public class PlatformClientTests
         Assert.Equal("http://127.0.0.1:5095/api/device/loc-1/kiosk-9", handler.Uri);
         Assert.Equal(ErrorType.ResourceNotFound, result.Error?.ErrorType);
         Assert.Equal("Device kiosk-9 is not enrolled.", result.Error?.Message);
+    }
+
+    [Fact]
+    public async Task A_response_slower_than_the_client_timeout_becomes_a_timeout_error()
+    {
+        using var server = new FakePosServer(_ => { Thread.Sleep(1000); return (200, "\"late\""); });
+        using var http = new HttpClient { Timeout = TimeSpan.FromMilliseconds(200) };
+
+        var result = await new HttpRequestBuilder().WithClient(http).WithBaseAddress(server.BaseUrl).WithEndpoint("api/slow").Build().GetAsync<string>();
+
+        Assert.Equal("The request timed out before a response was received.", result.Error?.Message);
     }
 
     static IPlatformClient Client(Handler handler)
