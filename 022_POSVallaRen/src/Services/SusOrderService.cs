@@ -53,7 +53,7 @@ namespace POS.VallaRen.Services
 
             Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(parsedMessage));
 
-            var orderRessponse = new VallaRenOrderElement();
+            var orderResponse = new VallaRenOrderElement();
             var orderDigSignature = new VallaRenOrderDigSignatureElement();
             var orderItemList = new List<VallaRenOrderItemElement>();
 
@@ -64,7 +64,7 @@ namespace POS.VallaRen.Services
                 {
                     case "ORDER":
                         {
-                            orderRessponse = VallaRenOrderResponseMapper.ParseOrder(item.values);
+                            orderResponse = VallaRenOrderResponseMapper.ParseOrder(item.values);
                             break;
                         }
                     case "DIGSIGNATURE":
@@ -81,7 +81,7 @@ namespace POS.VallaRen.Services
                 }
             }
 
-            var taxAmount = VallaRenOrderMapper.CalculateTax(orderRessponse.Tax1, orderRessponse.Tax2, orderRessponse.Tax3, orderRessponse.Tax4, orderRessponse.Tax5, orderRessponse.Tax6);
+            var taxAmount = VallaRenOrderMapper.CalculateTax(orderResponse.Tax1, orderResponse.Tax2, orderResponse.Tax3, orderResponse.Tax4, orderResponse.Tax5, orderResponse.Tax6);
 
             if (orderItemList.Any(x => x.Price == "-1"))
             {
@@ -114,7 +114,7 @@ namespace POS.VallaRen.Services
             var orderIdDecoded = VallaRenOrderMapper.Base64Decode(orderId);
 
             var parsedMessage = messageParser.Parse(orderIdDecoded, "PricedOrder");
-            var orderRessponse = new VallaRenOrderElement();
+            var orderResponse = new VallaRenOrderElement();
             var orderDigSignature = new VallaRen.Models.VallaRenOrderDigSignatureElement();
             var orderItemList = new List<VallaRenOrderItemElement>();
 
@@ -124,7 +124,7 @@ namespace POS.VallaRen.Services
                 {
                     case "ORDER":
                         {
-                            orderRessponse = VallaRenOrderResponseMapper.ParseOrder(item.values);
+                            orderResponse = VallaRenOrderResponseMapper.ParseOrder(item.values);
                             break;
                         }
                     case "DIGSIGNATURE":
@@ -141,7 +141,7 @@ namespace POS.VallaRen.Services
                 }
             }
 
-            var susAddOrderMessage = VallaRenOrderMapper.MapAddOrderCart(integrationConfig.StoreID, orderRessponse, orderDigSignature, orderItemList, payments, identity, pubKey);
+            var susAddOrderMessage = VallaRenOrderMapper.MapAddOrderCart(integrationConfig.StoreID, orderResponse, orderDigSignature, orderItemList, payments, identity, pubKey);
 
             if (payments?.FirstOrDefault()?.PaymentIntegrationId == "payment-integration-pay-counter")
             {
@@ -154,7 +154,7 @@ namespace POS.VallaRen.Services
 
             var message = susAddOrderMessage.GetMessage();
 
-            var response = await this.susOrderTransportService.SendMessage(integrationConfig, message, "Order Submit", sessionId, orderRessponse.TicketGUID);
+            var response = await this.susOrderTransportService.SendMessage(integrationConfig, message, "Order Submit", sessionId, orderResponse.TicketGUID);
             Console.WriteLine("Response: " + response);
 
             var parsedResponseMessage = messageParser.Parse(response, "Status");
@@ -186,15 +186,15 @@ namespace POS.VallaRen.Services
                 throw new Exception(string.Join("\n", orderErrorlst.Select(x => x.ErrorText)));
             }
 
-            var message1 = new VallaRen.Models.VallaRenGetSingleOrderDetail(integrationConfig.StoreID, orderRessponse.TicketGUID).GetMessage();
-            var message1Response = await this.susOrderTransportService.SendMessage(integrationConfig, message1, "Get Single Order Detail", sessionId, orderId);
-            var message1ParsedResponse = messageParser.Parse(message1Response, "SingleOrderDetail");
+            var orderDetailMessage = new VallaRen.Models.VallaRenGetSingleOrderDetail(integrationConfig.StoreID, orderResponse.TicketGUID).GetMessage();
+            var orderDetailResponse = await this.susOrderTransportService.SendMessage(integrationConfig, orderDetailMessage, "Get Single Order Detail", sessionId, orderId);
+            var parsedOrderDetail = messageParser.Parse(orderDetailResponse, "SingleOrderDetail");
 
-            Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(message1ParsedResponse));
+            Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(parsedOrderDetail));
 
             var openOrderElement = new VallaRenOpenOrderElement();
 
-            foreach (var item in message1ParsedResponse.elements)
+            foreach (var item in parsedOrderDetail.elements)
             {
                 switch (item.label)
                 {
@@ -208,11 +208,11 @@ namespace POS.VallaRen.Services
 
             return new PayForOrderReply
             {
-                OrderId = orderRessponse.TicketGUID,
+                OrderId = orderResponse.TicketGUID,
                 PosOrderToken = openOrderElement.SUSTicketSeq,
                 Eta = new OrderEta
                 {
-                    EstimatedEta = orderRessponse.DueTime,
+                    EstimatedEta = orderResponse.DueTime,
                 }
             };
         }
@@ -312,7 +312,7 @@ namespace POS.VallaRen.Services
 
                 Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(parsedMessage));
 
-                var orderRessponse = new VallaRenOrderElement();
+                var orderResponse = new VallaRenOrderElement();
                 var orderItemList = new List<VallaRenOrderItemElement>();
                 var orderStatus = new VallaRenOrderStatusElement();
                 var orderErrorlst = new List<VallaRenOrderErrorElement>();
@@ -323,7 +323,7 @@ namespace POS.VallaRen.Services
                     {
                         case "ORDER":
                             {
-                                orderRessponse = VallaRenOrderResponseMapper.ParseOrder(item.values);
+                                orderResponse = VallaRenOrderResponseMapper.ParseOrder(item.values);
                                 break;
                             }
                         case "ITEM":
@@ -358,16 +358,16 @@ namespace POS.VallaRen.Services
                     Time = "31",
                 };
 
-                var message1 = VallaRenOrderMapper.MapUpdateOrder(integrationConfig.StoreID, orderRessponse , orderDigSignature, orderItemList, payments, identity, pubKey).GetMessage();
-                var message1Response = await this.susOrderTransportService.SendMessage(integrationConfig, message1, "Update Order", sessionId, orderId);
-                var message1ParsedResponse = messageParser.Parse(message1Response, "Status");
+                var updateOrderMessage = VallaRenOrderMapper.MapUpdateOrder(integrationConfig.StoreID, orderResponse , orderDigSignature, orderItemList, payments, identity, pubKey).GetMessage();
+                var updateOrderResponse = await this.susOrderTransportService.SendMessage(integrationConfig, updateOrderMessage, "Update Order", sessionId, orderId);
+                var parsedUpdateOrderResponse = messageParser.Parse(updateOrderResponse, "Status");
 
-                Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(message1ParsedResponse));
+                Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(parsedUpdateOrderResponse));
 
                 orderStatus = new VallaRenOrderStatusElement();
                 orderErrorlst = new List<VallaRenOrderErrorElement>();
 
-                foreach (var item in message1ParsedResponse.elements)
+                foreach (var item in parsedUpdateOrderResponse.elements)
                 {
                     switch (item.label)
                     {
@@ -395,20 +395,20 @@ namespace POS.VallaRen.Services
                     throw new Exception(string.Join("\n", orderErrorlst.Select(x => x.ErrorText)));
                 }
 
-                var message2 = VallaRenOrderMapper.MapOrderStatus(integrationConfig.StoreID, orderId).GetMessage();
-                var message2Response = await this.susOrderTransportService.SendMessage(integrationConfig, message2, "Check In User", sessionId, orderId);
-                var message2ParsedResponse = messageParser.Parse(message2Response, "Status");
+                var checkInMessage = VallaRenOrderMapper.MapOrderStatus(integrationConfig.StoreID, orderId).GetMessage();
+                var checkInResponse = await this.susOrderTransportService.SendMessage(integrationConfig, checkInMessage, "Check In User", sessionId, orderId);
+                var parsedCheckInResponse = messageParser.Parse(checkInResponse, "Status");
 
-                Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(message2ParsedResponse));
+                Console.WriteLine("Parsed message: " + JsonSerializer.Serialize(parsedCheckInResponse));
 
-                if (message2ParsedResponse != null)
+                if (parsedCheckInResponse != null)
                 {
                     await posEventWorker.Send("", "", new Pos.Interface.GEM.PosEvents.Generic("UpdateOrder", "CheckIn", new
                     {
                         Order = orderId,
                     }, "The 'Check in' request to SUS succeeded", "", Pos.Interface.GEM.EventLogLevel.Information));
 
-                    foreach (var item in message2ParsedResponse.elements)
+                    foreach (var item in parsedCheckInResponse.elements)
                     {
                         switch (item.label)
                         {
