@@ -380,7 +380,7 @@ namespace POS.VallaRen.Services
             // Products are grouped by ClassId without trimming. The loop below looks up this
             // dictionary by each category's ClassId, and a category with no products gets no
             // items.
-            var groupedData = NormalizeItems(productRecords, sizeRecords, baseRecords, toppingRecords, mprcRecords, cmboRecords, defaultAddOnProductId).GroupBy(x => x.ProductRecord.ClassId).ToDictionary(x => x.Key, x => x.ToList());
+            var susMenuItemsByClassId = NormalizeItems(productRecords, sizeRecords, baseRecords, toppingRecords, mprcRecords, cmboRecords, defaultAddOnProductId).GroupBy(x => x.ProductRecord.ClassId).ToDictionary(x => x.Key, x => x.ToList());
 
             foreach (var category in categoryRecords)
             {
@@ -399,26 +399,26 @@ namespace POS.VallaRen.Services
                 // the crust, size, sauce, cheese and topping tree.
                 if (category.ClassId != "001")
                 {
-                    foreach (var data1 in groupedData.GetValueOrDefault(category.ClassId, new List<SusMenuItem>()))
+                    foreach (var susMenuItem in susMenuItemsByClassId.GetValueOrDefault(category.ClassId, new List<SusMenuItem>()))
                     {
-                        var menuItem = MapItem(data1.ProductRecord, category, mprcRecords);
+                        var menuItem = MapItem(susMenuItem.ProductRecord, category, mprcRecords);
                         // Add throws on a duplicate RecordId, so each product must appear once
                         // across all categories. The mapping is later read by menuItem.Id, which
                         // equals this RecordId.
-                        ItemModifierGroupMapping.Add(data1.ProductRecord.RecordId, new ItemBaseSizeToppingModifierGroupMapping());
+                        ItemModifierGroupMapping.Add(susMenuItem.ProductRecord.RecordId, new ItemBaseSizeToppingModifierGroupMapping());
 
                         menuItemCategory.MenuItemIds.Add(menuItem.Id);
                         menuBuilder.AddItem(menuItem);
-                        string ProdId = data1.ProductRecord.RecordId;
+                        string ProdId = susMenuItem.ProductRecord.RecordId;
 
-                        if (data1.Bases.Count > 0)
+                        if (susMenuItem.Bases.Count > 0)
                         {
                             var modifiers = new List<Modifier>();
 
                             // single base with no toppings
-                            if (data1.Bases.Where(z => z.Sizes.Count > 0).Count() == 1)
+                            if (susMenuItem.Bases.Where(z => z.Sizes.Count > 0).Count() == 1)
                             {
-                                var baseOption = data1.Bases.FirstOrDefault(z => z.Sizes.Count > 0)!;
+                                var baseOption = susMenuItem.Bases.FirstOrDefault(z => z.Sizes.Count > 0)!;
 
                                 // single base with no toppings so there's no point in crating modifier groups
                                 if (baseOption.Sizes.Count == 1 && baseOption.Sizes.FirstOrDefault()?.Toppings.Count == 0)
@@ -445,7 +445,7 @@ namespace POS.VallaRen.Services
                                         MaxSelectionCount = 0,
                                         MinSelectionCount = 0,
                                     };
-                                    sizeModifierGroup.Modifiers.AddRange(CreateSizeOptions(baseOption.Sizes, data1, menuBuilder, category, ProdId));
+                                    sizeModifierGroup.Modifiers.AddRange(CreateSizeOptions(baseOption.Sizes, susMenuItem, menuBuilder, category, ProdId));
 
                                     menuBuilder.AddModifierGroup(sizeModifierGroup);
                                     menuItem.ModifierGroupIds.Add(sizeModifierGroup.Id);
@@ -464,7 +464,7 @@ namespace POS.VallaRen.Services
                             }
                             else
                             {
-                                foreach (var baseOption in data1.Bases)
+                                foreach (var baseOption in susMenuItem.Bases)
                                 {
                                     if (baseOption.Sizes.Count > 0)
                                     {
@@ -509,7 +509,7 @@ namespace POS.VallaRen.Services
                                             ItemModifierGroupMapping[menuItem.Id].SizeModifierGroupIds.Add(sizeModifierGroup.Id);
                                             modifier.ModifierGroupIds.Add(sizeModifierGroup.Id);
                                             menuBuilder.AddModifierGroup(sizeModifierGroup);
-                                            sizeModifierGroup.Modifiers.AddRange(CreateSizeOptions(baseOption.Sizes, data1, menuBuilder, category, ProdId));
+                                            sizeModifierGroup.Modifiers.AddRange(CreateSizeOptions(baseOption.Sizes, susMenuItem, menuBuilder, category, ProdId));
                                             menuBuilder.AddItem(modifier);
                                             modifiers.Add(new Modifier
                                             {
@@ -541,7 +541,7 @@ namespace POS.VallaRen.Services
                         }
 
                         // sizes without base
-                        if (data1.Sizes.Count() > 0)
+                        if (susMenuItem.Sizes.Count() > 0)
                         {
                             var sizeGroup = new ModifierGroup
                             {
@@ -554,7 +554,7 @@ namespace POS.VallaRen.Services
                             };
                             ItemModifierGroupMapping[menuItem.Id].SizeModifierGroupIds.Add(sizeGroup.Id);
                             
-                            sizeGroup.Modifiers.AddRange(CreateSizeOptions(data1.Sizes, data1, menuBuilder, category, ProdId));
+                            sizeGroup.Modifiers.AddRange(CreateSizeOptions(susMenuItem.Sizes, susMenuItem, menuBuilder, category, ProdId));
                             menuBuilder.AddModifierGroup(sizeGroup);
                             menuItem.ModifierGroupIds.Add(sizeGroup.Id);
                         }
@@ -562,17 +562,17 @@ namespace POS.VallaRen.Services
                 }
                 else if (category.ClassId == "001")
                 {
-                    foreach (var data1 in groupedData.GetValueOrDefault(category.ClassId, new List<SusMenuItem>()))
+                    foreach (var susMenuItem in susMenuItemsByClassId.GetValueOrDefault(category.ClassId, new List<SusMenuItem>()))
                     {
                         var addBaseGroup = new List<SusBaseOption>();
-                        var crustProduct = data1.ProductRecord;
-                        var menuItem = MapItem(data1.ProductRecord, category, mprcRecords);
-                        ItemModifierGroupMapping.Add(data1.ProductRecord.RecordId, new ItemBaseSizeToppingModifierGroupMapping());
+                        var crustProduct = susMenuItem.ProductRecord;
+                        var menuItem = MapItem(susMenuItem.ProductRecord, category, mprcRecords);
+                        ItemModifierGroupMapping.Add(susMenuItem.ProductRecord.RecordId, new ItemBaseSizeToppingModifierGroupMapping());
                         var ProdId = crustProduct.ProdID;
                         // For "melt" products, sauce, cheese and topping groups are skipped; only
                         // crust and size are offered.
                         bool isMelt = menuItem.Name.Contains("melt", StringComparison.OrdinalIgnoreCase);
-                        foreach (var baseOption in data1.Bases.Where(z => z.BaseRecord.DisplayInOE == "Y"))
+                        foreach (var baseOption in susMenuItem.Bases.Where(z => z.BaseRecord.DisplayInOE == "Y"))
                         {
                             if (baseOption.Sizes.Count > 0)
                             {
