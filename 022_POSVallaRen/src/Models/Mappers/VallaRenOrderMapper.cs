@@ -352,14 +352,14 @@ namespace POS.VallaRen.Models.Mappers
                 var removedFromTheLeftHalf = rightCoverageSelections.Select(x => GetNegativeModifierMnemonicCode(x.OptionChoice, 4)).OfType<string>();
                 var removedFromTheRightHalf = leftCoverageSelections.Select(x => GetNegativeModifierMnemonicCode(x.OptionChoice, 4)).OfType<string>();
 
-                var topping1 = string.Join("", onTheLeftHalf);
-                var topping2 = string.Join("", onTheRightHalf);
-                topping1 = topping1 + string.Join("", removedFromTheLeftHalf);
-                topping2 = topping2 + string.Join("", removedFromTheRightHalf);
+                var leftHalfToppings = string.Join("", onTheLeftHalf);
+                var rightHalfToppings = string.Join("", onTheRightHalf);
+                leftHalfToppings = leftHalfToppings + string.Join("", removedFromTheLeftHalf);
+                rightHalfToppings = rightHalfToppings + string.Join("", removedFromTheRightHalf);
 
 
-                var halfLogic = productMnemonicCode + topping1;
-                susRequiredOrderBoardString = productMnemonicCode + topping1 + productMnemonicCode + topping2;
+                var halfLogic = productMnemonicCode + leftHalfToppings;
+                susRequiredOrderBoardString = productMnemonicCode + leftHalfToppings + productMnemonicCode + rightHalfToppings;
 
                 // On pizzas, cheese and sauce are repeated after each half's toppings. They are
                 // taken from the flattened options, independent of coverage.
@@ -369,12 +369,12 @@ namespace POS.VallaRen.Models.Mappers
                     var cheeses = GetModifiersMnemonicCode("cheese", item, modifiers, 2);
                     // The two trailing spaces pad the 2-character cheese code out to a 4-character
                     // slot. They are added only when at least one cheese exists.
-                    var cheeeseString = string.Join("", cheeses) + (cheeses.Count > 0 ? "  " : "");
+                    var cheeseString = string.Join("", cheeses) + (cheeses.Count > 0 ? "  " : "");
                     var sauce = GetModifiersMnemonicCode("sauce", item, modifiers, 2);
                     var sauceString = string.Join("", sauce) + (sauce.Count > 0 ? "  " : "");
 
-                    halfLogic = productMnemonicCode + topping1 + cheeeseString + sauceString;
-                    susRequiredOrderBoardString = productMnemonicCode + topping1 + cheeeseString + sauceString + productMnemonicCode + topping2 + cheeeseString + sauceString;
+                    halfLogic = productMnemonicCode + leftHalfToppings + cheeseString + sauceString;
+                    susRequiredOrderBoardString = productMnemonicCode + leftHalfToppings + cheeseString + sauceString + productMnemonicCode + rightHalfToppings + cheeseString + sauceString;
                 }
 
                 // BIdx is the length of the left half in 4-character slots, which marks where the
@@ -392,12 +392,12 @@ namespace POS.VallaRen.Models.Mappers
                 {
                     //separate cheese and sauce to make sure half and half cheese does not get duplicated
                     var cheeses = GetModifiersMnemonicCode("cheese", item, modifiers, 2);
-                    var cheeeseString = string.Join("", cheeses) + (cheeses.Count > 0 ? "  " : "");
+                    var cheeseString = string.Join("", cheeses) + (cheeses.Count > 0 ? "  " : "");
                     var sauce = GetModifiersMnemonicCode("sauce", item, modifiers, 2);
                     var sauceString = string.Join("", sauce) + (sauce.Count > 0 ? "  " : "");
 
 
-                    toppingsString = toppingsString + cheeeseString + sauceString;
+                    toppingsString = toppingsString + cheeseString + sauceString;
                 }
                 // Whole items carry an empty BIdx because there is no second half.
                 susRequiredOrderBoardIndex = "";
@@ -719,9 +719,9 @@ namespace POS.VallaRen.Models.Mappers
             var maskedCardNumber = cardInfo.MaskedCardNumber;
             var expiryMonth = cardInfo.ExpirationMonth;
             // The year is expected as two digits. The four-digit form is made by prefixing "20".
-            var expiryYear20 = $"20{cardInfo.ExpirationYear}";
+            var expiryYearFourDigits = $"20{cardInfo.ExpirationYear}";
             var expiryYear = cardInfo.ExpirationYear;
-            var paymentData = $"{maskedCardNumber}|{expiryMonth}{expiryYear20}|{expiryYear}|";
+            var paymentData = $"{maskedCardNumber}|{expiryMonth}{expiryYearFourDigits}|{expiryYear}|";
 
             byte[] dataToEncrypt = Encoding.UTF8.GetBytes(paymentData);
 
