@@ -718,17 +718,17 @@ public class NCRMenuIntegration(NCRMenuClient menuClient, IPosEventWorker eventW
                     .ToList();
                 foreach (var linkitem in linkItems)
                 {
-                    var item1 = SubMenus?.SalesItems?.FirstOrDefault(z => z.Id == linkitem.Id);
-                    var price = GetPrice(item1);
+                    var linkedSalesItem = SubMenus?.SalesItems?.FirstOrDefault(z => z.Id == linkitem.Id);
+                    var price = GetPrice(linkedSalesItem);
                     // An override is made only for priced modifiers with an ItemFactor above 1.
                     // The price is divided by that factor and truncated, for example 300 cents
                     // with a factor of 2 gives 150.
-                    if (item1 != null && price > 0 && linkitem.ItemFactor > 1)
+                    if (linkedSalesItem != null && price > 0 && linkitem.ItemFactor > 1)
                     {
                         var overrideitems = new MenuComboItemModifierOverride()
                         {
                             MenuItemId = item,
-                            ModifierId = item1.Id,
+                            ModifierId = linkedSalesItem.Id,
                             OverridePrice = (int)(((decimal)price) / (decimal)linkitem.ItemFactor),
                             IsInvisible = true,
                             IsDefault = false,
