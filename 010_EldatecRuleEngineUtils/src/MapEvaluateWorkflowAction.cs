@@ -87,22 +87,22 @@ namespace Eldatec.RuleEngineUtils {
                 ruleParams.Add(new RuleParameter("input", input));
 
                 // Run the workflow, throwing if we get a rule result with a failure
-                var results2 = await _ruleEngine.ExecuteAllRulesAsync(
+                var ruleResults = await _ruleEngine.ExecuteAllRulesAsync(
                     workflowName,
                      ruleParams.ToArray()
                 );
 
                 // Any rule result with a non-empty exception message aborts the whole mapping and
                 // names that rule and element index.
-                var timeoutExceptionResult = results2.Find(x => !string.IsNullOrEmpty(x.ExceptionMessage));
-                if (timeoutExceptionResult != null) {
-                    throw new Exception($"Failed in rule \"{timeoutExceptionResult.Rule.RuleName}\" at element {i}: {timeoutExceptionResult.ExceptionMessage}");
+                var failedRuleResult = ruleResults.Find(x => !string.IsNullOrEmpty(x.ExceptionMessage));
+                if (failedRuleResult != null) {
+                    throw new Exception($"Failed in rule \"{failedRuleResult.Rule.RuleName}\" at element {i}: {failedRuleResult.ExceptionMessage}");
                 }
 
                 // Only the last rule's result is collected; elements whose last rule fails add
                 // nothing, so result positions can drift from input positions. Last() throws if
                 // the workflow returned no results.
-                var workflowResult = results2.Last();
+                var workflowResult = ruleResults.Last();
                 if (workflowResult.IsSuccess) {
                     results.Add(workflowResult.ActionResult.Output);
                 }
