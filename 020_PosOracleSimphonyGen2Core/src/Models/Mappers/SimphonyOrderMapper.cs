@@ -271,8 +271,8 @@ public static class SimphonyOrderMapper
                 }
                 else
                 {
-                    var orderCondimit = MapItemCondiments(option, item.Quantity, definition.For(option.PosData));
-                    orderItem.Condiments?.Add(orderCondimit);
+                    var orderCondiment = MapItemCondiments(option, item.Quantity, definition.For(option.PosData));
+                    orderItem.Condiments?.Add(orderCondiment);
                 }
             }
 
