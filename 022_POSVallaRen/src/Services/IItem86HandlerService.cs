@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using Itme86Outage = POS.VallaRen.Models.Item86MessageOutageMessage;
+using Item86Outage = POS.VallaRen.Models.Item86MessageOutageMessage;
 
 namespace POS.VallaRen.Services
 {
@@ -8,6 +8,6 @@ namespace POS.VallaRen.Services
         /// <summary>
         /// Receives both the raw text and the parsed outage for an out-of-stock notice.
         /// </summary>
-        Task HandleItem86Message(string rawMessage, Itme86Outage item86Message);
+        Task HandleItem86Message(string rawMessage, Item86Outage item86Message);
     }
 }
