@@ -124,7 +124,7 @@ namespace Pos.NCR
         /// </summary>
         internal async Task<bool> FindSubscribeWebhook(NCRIntegrationConfiguration ncrCredentials, string subscribeWebhookName)
         {
-            var Issubscriptions = false;
+            var isSubscribed = false;
 
             try
             {
@@ -137,15 +137,15 @@ namespace Pos.NCR
                 // Anything else, including a null response, counts as subscribed.
                 if (respi != null && respi.StatusCode == 404)
                 {
-                    Issubscriptions = false;
+                    isSubscribed = false;
                 }
                 else if (respi != null && !string.IsNullOrEmpty(respi.Message))
                 {
-                    Issubscriptions = false;
+                    isSubscribed = false;
                 }
                 else
                 {
-                    Issubscriptions = true;
+                    isSubscribed = true;
                 }
             }
             catch (Exception e)
@@ -154,7 +154,7 @@ namespace Pos.NCR
 
             // Any exception leaves the result false, so a connection failure reads as "not
             // subscribed".
-            return Issubscriptions;
+            return isSubscribed;
         }
 
     }
