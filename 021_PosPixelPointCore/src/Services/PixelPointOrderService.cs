@@ -479,19 +479,19 @@ namespace Pos.PixelPoint.Core.Services
         /// <summary>
         /// Maps a combo item
         /// </summary>
-        private Models.Item MapComboItem(ComboComponentSelection comoboComponentSelection, int primaryItemQuantity, int parentItemIndex, ref int itemIndex)
+        private Models.Item MapComboItem(ComboComponentSelection comboComponentSelection, int primaryItemQuantity, int parentItemIndex, ref int itemIndex)
         {
             // Both PosData strings must be valid JSON. A null result would throw on the next
             // property read.
-            var itemPosData = JsonConvert.DeserializeObject<PixelPointPosData>(comoboComponentSelection.ItemSelection.PosData);
-            var comboPosData = JsonConvert.DeserializeObject<PixelPointPosData>(comoboComponentSelection.PosData);
+            var itemPosData = JsonConvert.DeserializeObject<PixelPointPosData>(comboComponentSelection.ItemSelection.PosData);
+            var comboPosData = JsonConvert.DeserializeObject<PixelPointPosData>(comboComponentSelection.PosData);
 
             var comboItem = new Models.Item
             {
-                ProdNum = Convert.ToInt32(comoboComponentSelection.ItemSelection.ItemId),
+                ProdNum = Convert.ToInt32(comboComponentSelection.ItemSelection.ItemId),
                 ItemId = itemIndex,
                 ParentId = parentItemIndex,
-                Quantity = primaryItemQuantity * comoboComponentSelection.ItemSelection.Quantity,
+                Quantity = primaryItemQuantity * comboComponentSelection.ItemSelection.Quantity,
                 ComboItemId = comboPosData.IsFixedPriceCombo ? -1 : 0,
                 AnswerId = comboPosData.IsFixedPriceCombo ? 0 : -1,
                 AnswerPrice = comboPosData.IsFixedPriceCombo ? 0 : 1,
