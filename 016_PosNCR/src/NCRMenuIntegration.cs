@@ -729,7 +729,7 @@ public class NCRMenuIntegration(NCRMenuClient menuClient, IPosEventWorker eventW
                         {
                             MenuItemId = item,
                             ModifierId = linkedSalesItem.Id,
-                            OverridePrice = (int)(((decimal)price) / (decimal)linkitem.ItemFactor),
+                            OverridePrice = (int)((decimal)price / linkitem.ItemFactor),
                             IsInvisible = true,
                             IsDefault = false,
                             ComboComponentId = comboId + '-' + component.componentId,

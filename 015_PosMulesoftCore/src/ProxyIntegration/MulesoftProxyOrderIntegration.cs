@@ -135,7 +135,7 @@ namespace Pos.Mulesoft.Core.ProxyIntegration
                     Taxes = { mappedTaxes },
                     Total = totalAmount,
                     Subtotal = (int)(calculatedSubtotal * 100),
-                    Discounts = (int)(subtotal * (int)100) + (int)(subtotalDiscount * (int)100)
+                    Discounts = (int)(subtotal * 100) + (int)(subtotalDiscount * 100)
                 }
             };
         }

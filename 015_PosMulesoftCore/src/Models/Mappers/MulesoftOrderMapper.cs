@@ -85,7 +85,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 				{
 					DiscountId = int.Parse(discount.DiscountId),
 					Name = discount.Name,
-					Total = (discount.Flat > 0 ? (double)discount.Flat / 100 : (double)((decimal)discount.Percent / (decimal)10000)),
+					Total = (discount.Flat > 0 ? (double)discount.Flat / 100 : (double)((decimal)discount.Percent / 10000)),
 				};
 				
 				checkDiscounts.Add(checkDiscount);
@@ -526,7 +526,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 				Quantity = optionChoice.Quantity * itemQty,
 				DefinitionSequence = definitionSeq,
 				PriceSequence = PriceSeq,
-				Prefixes = optionChoice.ModifierCodeSelection != null ? new List<Prefixes> { new Prefixes { PrefixId = System.Convert.ToInt32(optionChoice.ModifierCodeSelection?.ModifierCodeId) } } : null as List<Prefixes>,
+				Prefixes = optionChoice.ModifierCodeSelection != null ? new List<Prefixes> { new Prefixes { PrefixId = System.Convert.ToInt32(optionChoice.ModifierCodeSelection?.ModifierCodeId) } } : null,
 			};
 
 			return condiment;

@@ -102,7 +102,7 @@ namespace Pos.NCR.Models.Mappers
             Orderline item1 = new()
             {
                 Description = item!.Name,
-                ExtendedAmount = Convert.ToDouble((double?)item?.Price * Quantity / 100),
+                ExtendedAmount = Convert.ToDouble(item?.Price * Quantity / 100),
                 ItemType = "MENU_ITEM",
                 LineId = id,
                 ParentLineId = parentLineId,

@@ -460,7 +460,7 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
             {
                 if (tip == null)
                 {
-                    return (double)0;
+                    return 0;
                 }
                 return (double)tip / 100;
             }

@@ -75,7 +75,7 @@ public static class SimphonyOrderMapper
             {
                 DiscountId = int.Parse(discount.DiscountId),
                 Name = discount.Name,
-                Total = discount.Flat > 0 ? discount.Flat / 100d : (double)((decimal)discount.Percent / 10000M)
+                Total = discount.Flat > 0 ? discount.Flat / 100d : (double)(discount.Percent / 10000M)
             };
             discountList.Add(simphonyDiscount);
         }
