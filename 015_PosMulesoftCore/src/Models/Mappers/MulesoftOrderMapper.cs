@@ -93,7 +93,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 			
 			// This returns a new list copy. Callers can change it without affecting the list built
 			// here.
-			return checkDiscounts.Select(i => i).ToList();
+			return checkDiscounts.ToList();
 		}
 
 		public static SimphonyCheckTender SimphonyMapPayment(OrderPayment payment, OrderTip tip)
@@ -197,7 +197,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 				}
 			}
 
-			return comboMeals.Select(i => i).ToList();
+			return comboMeals.ToList();
 		}
 
 		/// <summary>
@@ -488,7 +488,7 @@ namespace Pos.Mulesoft.Core.Models.Mappers
 				}
 			}
 
-			return simphonyCheckItems.Select(i => i).ToList();
+			return simphonyCheckItems.ToList();
 		}
 
 		/// <summary>

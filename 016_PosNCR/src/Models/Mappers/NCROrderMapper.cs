@@ -297,7 +297,7 @@ namespace Pos.NCR.Models.Mappers
                     promotioncount++;
                 }
             }
-            return (Orderlines.Select(i => i).ToArray(), promotions.Select(i => i).ToArray());
+            return (Orderlines.ToArray(), promotions.ToArray());
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace Pos.NCR.Models.Mappers
                 if (orderTipAmount != null)
                     orderTipAmount = 0;
             }
-            return ncrPayments.Select(i => i).ToArray();
+            return ncrPayments.ToArray();
         }
 
         //get posdata in mapping

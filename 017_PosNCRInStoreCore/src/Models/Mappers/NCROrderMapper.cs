@@ -292,7 +292,7 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
                 }
             }
             #endregion
-            return (orderItems.Select(i => i).ToArray(), promotions.Select(i => i).ToArray());
+            return (orderItems.ToArray(), promotions.ToArray());
         }
 
 
@@ -361,7 +361,7 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
                 if (orderTipAmount != null)
                     orderTipAmount = 0;
             }
-            return PaymentNcrResponse.Select(i => i).ToArray();
+            return PaymentNcrResponse.ToArray();
         }
 
         public static string toProductID(string PosData)

@@ -79,7 +79,7 @@ public static class SimphonyOrderMapper
             };
             discountList.Add(simphonyDiscount);
         }
-        return discountList.Select(i => i).ToList(); ;
+        return discountList.ToList();
     }
 
     public static SimphonyCheckTender SimphonyMapPayment(OrderPayment payment, OrderTip tip)
@@ -238,7 +238,7 @@ public static class SimphonyOrderMapper
                     comboItem.Add(mappedcomboItem);
                 }
             }
-            return comboItem.Select(i => i).ToList(); ;
+            return comboItem.ToList();
         }
 
     private static SimphonyComboMeals? MapComboMealId(string ExternalPosId)
@@ -278,7 +278,7 @@ public static class SimphonyOrderMapper
 
             orderItems.Add(orderItem);
         }
-        return orderItems.Select(i => i).ToList();
+        return orderItems.ToList();
     }
 
     private static SimphonyCondiment MapItemCondiments(OptionChoice optionChoice, int itemQty, int definitionSeq)
