@@ -124,19 +124,18 @@ namespace Pos.EvraVik.Core.ProxyIntegration
                 ReferenceId = "",
             };
             var transactionResponse = await authenticatedClient.CreateTransaction(transactionData);
-            var transactionResponse1 = transactionResponse;
             // Without an id there is nothing to pay or complete, so the activation stops here.
-            if (!(transactionResponse1.Id.HasValue))
+            if (!(transactionResponse.Id.HasValue))
             {
                 throw new Exception("Transaction creation failed");
             }
-            var transactionId = transactionResponse1.Id.GetValueOrDefault();
+            var transactionId = transactionResponse.Id.GetValueOrDefault();
             // The payment amount is taken from the net amount the card system calculated, not from
             // the order's own payments, so the card system's total is always paid in full.
             var paymentRequest = new PaymentDTO
             {
                 Type = "Cash",
-                Amount = transactionResponse1.NetAmount.Value,
+                Amount = transactionResponse.NetAmount.Value,
                 PaymentId = -1,
                 PaymentDate = "",
                 Remarks = "payment succesful"
@@ -149,7 +148,7 @@ namespace Pos.EvraVik.Core.ProxyIntegration
             var cardDetails = await authenticatedClient.GetCardBalance(cardNumber);
             return new ActivateCardReply()
             {
-                TransactionId = transactionResponse1.Id!.ToString() ?? "",
+                TransactionId = transactionResponse.Id!.ToString() ?? "",
                 CardDetails = new GetCardDetailsReply
                 {
                     CardId = cardDetails?.CardId.ToString() ?? "",

@@ -617,7 +617,6 @@ namespace Pos.NCR
             {
                 HealthReport = await healthCheck.CheckHealthAsync().ConfigureAwait(false)
             };
-            var out1 = resp;
 
             var options = new JsonSerializerOptions
             {
@@ -626,7 +625,7 @@ namespace Pos.NCR
             options.Converters.Add(new JsonStringEnumConverter());
             return new GetServiceHealthResponse
             {
-                ServiceHealth = System.Text.Json.JsonSerializer.Serialize(out1, options)
+                ServiceHealth = System.Text.Json.JsonSerializer.Serialize(resp, options)
             };
         }
 

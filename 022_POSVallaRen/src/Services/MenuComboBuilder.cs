@@ -334,8 +334,7 @@ namespace POS.VallaRen.Services
                     {
                         var modifierItem = menuBuilder.posMenuItems.TryGetValue(x.MenuItemId, out var value) ? value : null;
                         var menuPosData = modifierItem?.PosData is null ? null : JsonSerializer.Deserialize<SyreBexModifierPosData>(modifierItem.PosData);
-                        var what = menuPosData.BaseRecord?.RecordIdCode == item.BaseCode;
-                        return what;
+                        return menuPosData.BaseRecord?.RecordIdCode == item.BaseCode;
                     }).FirstOrDefault();
 
                     if (modifier != null)

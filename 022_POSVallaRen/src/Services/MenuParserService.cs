@@ -221,10 +221,8 @@ namespace POS.VallaRen.Services
             var sizeRecords = susRecords.SizeRecord;
             var baseRecords = susRecords.BaseRecord;
             var toppingRecords = susRecords.ToppRecord;
-            var modifierRecords = susRecords.PgrpRecord;
             var mprcRecords = susRecords.MPRC;
             var cmboRecords = susRecords.CmboRecord;
-            var mealRecords = susRecords.MealRecord;
             string defaultAddOnProductId = GetAddonProduct(susRecords.CNSTRecord);
 
             var normalizedJsonData = JsonSerializer.Serialize(NormalizeItems(productRecords, sizeRecords, baseRecords, toppingRecords, mprcRecords, cmboRecords, defaultAddOnProductId), new JsonSerializerOptions { WriteIndented = true });
@@ -266,7 +264,6 @@ namespace POS.VallaRen.Services
 
         public PosCatalog ParseMenu()
         {
-            var data = menuFileLines;
             var susRecords = ParseRecords();
             var productRecords = susRecords.PROD;
             var sizeRecords = susRecords.SizeRecord;
@@ -659,8 +656,7 @@ namespace POS.VallaRen.Services
                                                             // A topping is marked default when a CMBO row links
                                                             // this class, product and topping code.
                                                             var isDefaultCmboRecord = cmboRecords.Exists(z => z.ClassCode == category.ClassId && z.ProdId == ProdId && z.ToppCode == ToppId);
-                                                            var susPrice = susTopping.Price;
-                                                            var toppingPrice = susPrice;
+                                                            var toppingPrice = susTopping.Price;
 
                                                             if (susTopping.ToppingRecord.Category == "S")
                                                             {
@@ -854,8 +850,7 @@ namespace POS.VallaRen.Services
                                                             // RecordIdCode.
                                                             var ToppId = susTopping.ToppingRecord.RecordId.Remove(susTopping.ToppingRecord.RecordId.Length - 3).Replace("TOPP", "");
                                                             var isDefaultComboRecord = cmboRecords.Exists(z => z.ClassCode == category.ClassId && z.ProdId == ProdId && z.ToppCode == ToppId);
-                                                            var susPrice = susTopping.Price;
-                                                            var toppingPrice = susPrice;
+                                                            var toppingPrice = susTopping.Price;
                                                             // The "Well Done" topping goes to Special
                                                             // Instruction and other cut options to Cut Options,
                                                             // both matched by exact text or flag. Everything

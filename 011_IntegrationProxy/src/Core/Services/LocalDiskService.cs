@@ -15,7 +15,7 @@ public class LocalDiskService
 
     public LocalDiskService()
     {
-        var directory = Directory.CreateDirectory(ProxyConstants.ROOT_FOLDER);
+        Directory.CreateDirectory(ProxyConstants.ROOT_FOLDER);
     }
 
     private string GetFinalPath(string path)

@@ -245,11 +245,10 @@ public static class SimphonyOrderMapper
     {
         // The combo meal id must be numeric text. The long result is narrowed to int and loses
         // high bits beyond int range.
-        var newComboMealId = new SimphonyComboMeals
+        return new SimphonyComboMeals
         {
             ComboMealId = (int)Convert.ToInt64(ExternalPosId)
         };
-        return newComboMealId;
     }
 
     private static List<SimphonyMenuItem> CreateOrderItems(
@@ -297,7 +296,7 @@ public static class SimphonyOrderMapper
     }
         private static SimphonyMenuItem MapItem(string ExternalPosId, double Quantity, string specialRequests, int definitionSeq)
         {
-            var newItemId = new SimphonyMenuItem
+            return new SimphonyMenuItem
             {
                 MenuItemId = (int)Convert.ToInt64(ExternalPosId),
                 Quantity = Quantity,
@@ -307,12 +306,11 @@ public static class SimphonyOrderMapper
                 Condiments = [],
                 ItemDiscounts = []
             };
-            return newItemId;
         }
 
         private static SimphonyMenuItem MapComboItem(string ExternalPosId, double Quantity, int definitionSeq)
         {
-            var newItemId = new SimphonyMenuItem
+            return new SimphonyMenuItem
             {
                 MenuItemId = (int)Convert.ToInt64(ExternalPosId),
                 Quantity = Quantity,
@@ -322,7 +320,6 @@ public static class SimphonyOrderMapper
                 Condiments = [],
                 ItemDiscounts = []
             };
-            return newItemId;
         }
 
         private static Header CreateOrderHeader(
@@ -356,7 +353,6 @@ public static class SimphonyOrderMapper
             {
                 return "";
             }
-            var orderIdPrefix = identity.OrderIdPrefix;
 
             var checkNameList = new List<string>();
             if (!string.IsNullOrEmpty(identity.OrderToken))

@@ -233,7 +233,6 @@ namespace Pos.Oracle.Simphony.Gen1.Integrations
                 menuItemClasses = blobs.FirstOrDefault(b => b.Name.EndsWith("DbMenuItemClass.xml"));
                 majorGroups = blobs.FirstOrDefault(b => b.Name.EndsWith("DbMajorGroup.xml"));
                 familyGroups = blobs.FirstOrDefault(b => b.Name.EndsWith("DbFamilyGroup.xml"));
-                var simphonyConfig = config;
                 var dbMenuItems = config.IsAgentV2 == true ?
                     await posSdkBlobStorageService.DeserializeAgentXmlAsync<DbMenuItemMasterRoot>(posIntegrationConfig.PosContext.PosConnectorConfigurationId, "menu", menuItemMasters.Name) :
                     await blobClient.DeserializeXmlBlobItem<DbMenuItemMasterRoot>(menuItemMasters.Name);
@@ -261,7 +260,7 @@ namespace Pos.Oracle.Simphony.Gen1.Integrations
                 // The mapper needs all six exports. A failure in any single download fails the
                 // whole menu.
                 var mapper = new OracleMapper(
-                    simphonyConfig,
+                    config,
                     dbMenuItems,
                     modItems,
                     menuItemPricesRoot,
