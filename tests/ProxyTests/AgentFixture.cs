@@ -2,6 +2,7 @@ using AgentCloud;
 using Google.Protobuf;
 using Grpc.Core;
 using Grpc.Net.Client;
+using IntegrationProxy.Proto.Protos;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server;
@@ -47,14 +48,14 @@ public sealed class AgentFixture : IDisposable
     public T Get<T>() where T : notnull => Agent.Services.GetRequiredService<T>();
 
     /// <summary>The configuration the stand-in serves: by default a VallaRen site, whose health connector needs no POS.</summary>
-    public void WriteConfiguration(string locationName, string syncVersion, JsonObject? posConfig = null, int posType = 3)
+    public void WriteConfiguration(string locationName, string syncVersion, JsonObject? posConfig = null, PosType posType = PosType.VallaRen)
     {
         Directory.CreateDirectory(Path.Combine(Root, "cloud"));
         File.WriteAllText(Path.Combine(Root, "cloud", "configurations.json"), new JsonObject
         {
             [ConfigurationId] = new JsonObject
             {
-                ["posType"] = posType, ["companyId"] = "company-1", ["locationId"] = "location-1", ["locationName"] = locationName, ["posAccessToken"] = "",
+                ["posType"] = (int)posType, ["companyId"] = "company-1", ["locationId"] = "location-1", ["locationName"] = locationName, ["posAccessToken"] = "",
                 ["posConnectorConfigurationId"] = ConfigurationId, ["posConfig"] = posConfig ?? new JsonObject { ["StoreID"] = "7" },
                 ["blobConfig"] = new JsonObject { ["container"] = "menus", ["folder"] = "location-1", ["sasUri"] = "http://127.0.0.1/menus" },
                 ["inventoryCheckConfig"] = new JsonObject { ["enabled"] = false, ["threshold"] = 0, ["intervalMinutes"] = 15 },

@@ -94,7 +94,7 @@ public class AgentTests(AgentFixture fixture) : IClassFixture<AgentFixture>
     [Fact]
     public async Task ExportLog_UploadsTheDaysLogFiles_ForAPosTypeWithoutAMenuConnector()
     {
-        fixture.WriteConfiguration("Main Street", "1", posType: 7); // Simphony Gen2
+        fixture.WriteConfiguration("Main Street", "1", posType: PosType.SimphonyGen2);
         try
         {
             await Register();
