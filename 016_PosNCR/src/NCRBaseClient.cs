@@ -285,7 +285,7 @@ public class NCRBaseClient
             // A body that is not JSON is passed through as the error message unchanged.
             errMessage = JsonConvert.DeserializeObject<NCRError>(resultString).Message;
         }
-        catch (Exception e)
+        catch (Exception)
         {
             errMessage = resultString;
         }

@@ -82,7 +82,7 @@ namespace Pos.NCR
                 return (respow, respi);
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return (null, null);
             }
@@ -112,7 +112,7 @@ namespace Pos.NCR
                 var respi = await send<object>(request, $"Unsubscribe Item Availability Webhook", logToGem: false);
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }
@@ -148,7 +148,7 @@ namespace Pos.NCR
                     isSubscribed = true;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
 

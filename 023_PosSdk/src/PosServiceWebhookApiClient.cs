@@ -201,7 +201,7 @@ namespace Pos.Sdk
                 requestMessage.Content = content;
                 await this.client.SendAsync(requestMessage);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -248,7 +248,7 @@ namespace Pos.Sdk
 
                 return JsonConvert.DeserializeObject<PosConnectorConfigurationDto>(await response.Content.ReadAsStringAsync(), serializerOptions);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -353,7 +353,7 @@ namespace Pos.Sdk
 
                 return JsonConvert.DeserializeObject<SnapshotRawFileDto>(await response.Content.ReadAsStringAsync(), serializerOptions);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -374,7 +374,7 @@ namespace Pos.Sdk
 
                 return JsonConvert.DeserializeObject<SnapshotRawFileDto>(await response.Content.ReadAsStringAsync(), serializerOptions);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -396,7 +396,7 @@ namespace Pos.Sdk
                 var response = await client.SendAsync(requestMessage);
                 response.EnsureSuccessStatusCode();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -431,7 +431,7 @@ namespace Pos.Sdk
                 var response = await client.SendAsync(requestMessage);
                 response.EnsureSuccessStatusCode();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
