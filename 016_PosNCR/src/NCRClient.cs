@@ -12,7 +12,7 @@ namespace Pos.NCR
     /// Wraps the POS cloud REST endpoints. Every request is signed with an HMAC built from the
     /// configured shared and secret keys.
     /// </summary>
-    internal class NCRClient1
+    internal class NCRClient
     {
         private readonly HttpClient _httpClient;
         /// <summary>
@@ -27,7 +27,7 @@ namespace Pos.NCR
         /// </summary>
         private const int NCR_ORDER_STATUS_POLLING_DELAY = 200;
 
-        public NCRClient1(IHttpClientFactory httpClientFactory)
+        public NCRClient(IHttpClientFactory httpClientFactory)
         {
             _httpClient = httpClientFactory.CreateClient();
             VALID_ORDER_STATES = new string[] { "Validated", "InFulfillment", "ReceivedForFulfillment", "ReadyForPickup", "InTransit", "Finished" };
