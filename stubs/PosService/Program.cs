@@ -229,7 +229,7 @@ app.MapGet("/api/pos-connector-configuration/{pccId}/snapshots/stored-filtered-m
 app.MapPost("/api/pos-connector-configuration/{pccId}/snapshots/create-success", (string pccId, SuccessSnapshot body) =>
 {
     if (!configurations.TryGetValue(pccId, out var configuration)) return Results.NotFound();
-    var group = Snapshot(pccId, [KeyValuePair.Create(FilteredMenu, (JsonNode?)LiveMenu(configuration))]);
+    var group = Snapshot(pccId, [KeyValuePair.Create(FilteredMenu, LiveMenu(configuration))]);
     group.SnapshotTypes = body.SnapshotTypes ?? group.SnapshotTypes;
     app.Logger.LogInformation("Success snapshot group {GroupId} for {Id}: {Message}", group.Id, pccId, body.Message);
     return Results.Ok(group);
