@@ -2,6 +2,9 @@ using Grpc.Core;
 using IntegrationProxy.Core;
 using IntegrationProxy.Core.Services;
 using IntegrationProxy.Proto.Protos;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
 using System.IdentityModel.Tokens.Jwt;
 using System.Net;
 using System.Net.Sockets;
@@ -145,6 +148,39 @@ public class AgentTests(AgentFixture fixture) : IClassFixture<AgentFixture>
         Assert.Equal("All ok", (string)report["statusMessage"]!);
         Assert.Equal(["cpu", "memory", "memory-shared-working-set-in-mb", "device-time-utc", "os-version", "os-is-64bits", "os-clr-version"],
             report["telemetry"]!.AsArray().Select(t => (string)t!["telemetry"]!));
+    }
+
+    [Fact]
+    public async Task GemEvent_WhoseSendFails_IsQueued_AndDeliveredByTheQueueOnceTheCloudAnswers()
+    {
+        await Register();
+        var posts = 0;
+        var builder = WebApplication.CreateBuilder();
+        builder.WebHost.UseUrls("http://127.0.0.1:0");
+        await using var cloud = builder.Build();
+        cloud.MapPost("/agent/event-logs", () => Interlocked.Increment(ref posts) == 1 ? Results.StatusCode(500) : Results.Json(new { }));
+        await cloud.StartAsync();
+        var identityService = fixture.Get<IdentityService>();
+        var identity = identityService.Read();
+        var failing = ProxyIdentity.FromHost(cloud.Urls.First(), identity.EldatecNgeHost);
+        (failing.AccessToken, failing.RefreshToken, failing.PosConnectorConfigurationId) = (identity.AccessToken, identity.RefreshToken, identity.PosConnectorConfigurationId);
+        identityService.Write(failing);
+        var gem = new GEMService(fixture.Get<EventService>(), identityService);
+        try
+        {
+            await gem.EnqueueEventAsync(new IntegrationProxy.Core.Models.EventData { Message = "menu sent" });
+            var processing = gem.ProcessQueueAsync();
+            await WaitFor(() => Task.FromResult(posts >= 2));
+            gem.StopProcessing();
+            await processing;
+
+            Assert.Equal(2, posts);
+        }
+        finally
+        {
+            gem.StopProcessing();
+            identityService.Write(identity);
+        }
     }
 
     [Fact]
