@@ -1,5 +1,5 @@
 // Stand-in for the Oracle Simphony Gen1 EGateway service (SimphonyPosAPIWeb): implements the generated
-// SimphonyPosApiWeb.SimphonyPosAPIWebSoap contract of 019_Pos over the XML record sets in the data folder (one file
+// SimphonyPosApiWeb.SimphonyPosAPIWebSoap contract of Pos over the XML record sets in the data folder (one file
 // per configuration type, named after its record element, e.g. DbMenuItemPrice.xml). Checks live in memory.
 using System.Globalization;
 using System.Xml.Linq;
