@@ -1,4 +1,5 @@
-// Example for the menu transform engine (002) and the order transform engine (003):
+// Example for the menu transform engine (EldatecMenuTransformEngine) and the order transform engine
+// (EldatecOrderTransformEngine):
 // runs workflow.json over menu.json, prints each rule's action result and the transformed menu,
 // then finds the root item of an order built from the transformed menu.
 using System.Text.Json;

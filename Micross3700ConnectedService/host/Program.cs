@@ -1,4 +1,4 @@
-// Hosts the Micros 3700 cloud menu integration (018) through Pos.Sdk: gRPC, gRPC-Web and JSON
+// Hosts the Micros 3700 cloud menu integration (Micross3700ConnectedService) through Pos.Sdk: gRPC, gRPC-Web and JSON
 // transcoding on the settings' URLs (appsettings.json: http://127.0.0.1:9012).
 using Pos.Oracle.Micros3700.PosIntegration;
 using Pos.Sdk.PosIntegration;

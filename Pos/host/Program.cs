@@ -1,4 +1,4 @@
-// Hosts the Simphony Gen1 cloud menu integration (019) through Pos.Sdk: gRPC, gRPC-Web and JSON
+// Hosts the Simphony Gen1 cloud menu integration (Pos) through Pos.Sdk: gRPC, gRPC-Web and JSON
 // transcoding on the settings' URLs (appsettings.json: http://127.0.0.1:9011).
 using Pos.Oracle.Simphony.Gen1.Integrations;
 using Pos.Sdk.PosIntegration;

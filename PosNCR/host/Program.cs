@@ -1,4 +1,4 @@
-// Hosts the NCR cloud integration (016) through Pos.Sdk: gRPC, gRPC-Web and JSON transcoding on the
+// Hosts the NCR cloud integration (PosNCR) through Pos.Sdk: gRPC, gRPC-Web and JSON transcoding on the
 // settings' URLs (appsettings.json: http://127.0.0.1:9010).
 var builder = WebApplication.CreateBuilder(args);
 builder.UsePosSdk("ncr"); // the log folder name inside the optional blob log container

@@ -1,4 +1,4 @@
-// Example: the services Pos.Sdk (023) offers a program that receives POS webhooks and a connector, built as such a
+// Example: the services Pos.Sdk offers a program that receives POS webhooks and a connector, built as such a
 // program builds them: UsePosSdk with settings pointing at this machine (appsettings.json: the POS service APIs on
 // the stand-in stubs/PosService), and the webhook client (IPosWebhookService) on a ServiceBusSender, here the
 // stand-in stubs/ServiceBus that keeps what is queued. Then one short run of each job: menu webhooks (snapshot taken,

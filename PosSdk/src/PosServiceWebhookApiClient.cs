@@ -55,7 +55,7 @@ namespace Pos.Sdk
             };
             this.baseApiUrl = Regex.Replace(baseApiUrl, @"/api/?$", "", RegexOptions.IgnoreCase);
             // Must already include any path prefix the config routes need; a trailing slash (which
-            // the 008 clients need on the same setting) is cut, as the routes add their own.
+            // the EldatecPos clients need on the same setting) is cut, as the routes add their own.
             this.configApiUrl = configApiUrl.TrimEnd('/');
             this.snapshotApiUrl = Regex.Replace(snapshotApiUrl, @"/api/?$", "", RegexOptions.IgnoreCase);
         }

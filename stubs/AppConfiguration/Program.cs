@@ -1,5 +1,5 @@
-// Stand-in for the Azure App Configuration key-value API, as far as the settings provider of Pos.Sdk (023,
-// Microsoft.Extensions.Configuration.AzureAppConfiguration 8.6.1 through Azure.Data.AppConfiguration) calls it
+// Stand-in for the Azure App Configuration key-value API, as far as the settings provider of Pos.Sdk
+// (Microsoft.Extensions.Configuration.AzureAppConfiguration 8.6.1 through Azure.Data.AppConfiguration) calls it
 // on load: GET /kv?key={filter}&label={label}&api-version=..., once per Select. The key filter "*" matches every
 // key, one ending in "*" the keys it starts with, any other exactly one key; the label "\0" (%00) matches the
 // settings without a label, any other that label. The key-values come from the data file: [{key, label?, value}].

@@ -1,5 +1,5 @@
 -- Stands for the Oracle Micros 3700 database (SQL Anywhere, schema "micros") that the Micros 3700
--- connector (018) reads over ODBC: the tables of Micros3700ProxyMenuIntegration's export list, with
+-- connector (Micross3700ConnectedService) reads over ODBC: the tables of Micros3700ProxyMenuIntegration's export list, with
 -- the columns Micros3700MenuMapper and the item-86 query read. Tables the connector only copies
 -- (never maps) keep a key, an object number and a name. Run by setup-db.sh as the "micros" user.
 create schema micros;

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Stands for the Oracle Micros 3700 database server (SQL Anywhere, database "micros", schema "micros")
-# that the Micros 3700 connector (018, MicrosPosClient) reads over ODBC. The SQL Anywhere ODBC driver is
-# proprietary, so this sets up PostgreSQL behind psqlODBC instead (run as root):
+# that the Micros 3700 connector (Micross3700ConnectedService, MicrosPosClient) reads over ODBC. The SQL
+# Anywhere ODBC driver is proprietary, so this sets up PostgreSQL behind psqlODBC instead (run as root):
 #   - installs postgresql, odbc-postgresql and unixodbc from Debian if missing;
 #   - creates (once) and starts its own PostgreSQL cluster "micros3700", listening on 127.0.0.1:$PORT
 #     only (other clusters are left alone), with a login role $DB_USER/$DB_PASSWORD;

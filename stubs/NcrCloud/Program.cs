@@ -1,4 +1,4 @@
-// Stand-in for the NCR cloud API that the NCR integration (016) calls at its "baseUrl" option:
+// Stand-in for the NCR cloud API that the NCR integration (PosNCR) calls at its "baseUrl" option:
 //   GET  /menu/v1/menus, /menu/v1/menu-details/{id}           the menus and menu details of the data file
 //   POST /site/sites/find-by-criteria?pageSize=N               its sites; GET /order-monitor/v1/sites/{eu}/health their health
 //   POST /order/v3/orders; GET, PUT /order/v3/orders/{id}      orders (kept in memory), priced from the data file

@@ -1,4 +1,4 @@
-// Stand-in for the NCR in-store (Aloha) API that the NCR in-store connector (017) calls:
+// Stand-in for the NCR in-store (Aloha) API that the NCR in-store connector (PosNCRInStoreCore) calls:
 //   POST /handlers/{handlerId}/token -> {token, expiration (ms since the Unix epoch), principal}
 //   POST /orders                     -> the NCRInStoreOrderRequest it was sent, priced
 // Every call must carry the nep-organization and nep-enterprise-unit headers of the settings and an

@@ -1,4 +1,4 @@
-// Stand-in for the PixelPoint bridge, the HTTP service beside a PixelPoint POS that the PixelPoint connector (021)
+// Stand-in for the PixelPoint bridge, the HTTP service beside a PixelPoint POS that the PixelPoint connector (PosPixelPointCore)
 // calls. Every answer is {StatusCode, Message, Data}. POST /api/RequestToPos takes a JSON string holding an XML
 // <Request>: Req_Status, the Req_List* menu lists (built from the database tables) and transactions, RequestType 3
 // (price) and 11 (save, numbered by an incrementing TransNumber; a repeated ReferenceId keeps its number), priced

@@ -1,4 +1,4 @@
--- Seed data of the PixelPoint bridge stand-in: the PixelPoint POS database tables that the connector (021) reads
+-- Seed data of the PixelPoint bridge stand-in: the PixelPoint POS database tables that the connector (PosPixelPointCore) reads
 -- through /api/RequestToDb and that the stand-in prices transactions from. Run once into an in-memory database
 -- attached as "dba". Prices and amounts in currency units, tax rates in percent.
 CREATE TABLE dba.Sysinfo (Company TEXT, StoreNum TEXT, TaxDes1 TEXT, TaxDes2 TEXT, TaxDes3 TEXT, TaxDes4 TEXT, TaxDes5 TEXT,

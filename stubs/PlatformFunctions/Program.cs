@@ -1,5 +1,5 @@
 // Stand-in for the Eldatec platform function apps (Ecm, Gem, Gcs, Gas, Gms, Gsh, Nge, Prinolor) that
-// 004 EldatecPlatformClient calls. It answers their routes from the data in data.json and from what it
+// EldatecPlatformClient calls. It answers their routes from the data in data.json and from what it
 // is sent (GEM events and GCS emails are kept in memory); every request must carry the configured
 // FunctionKey in x-functions-key, as the function apps require. Run:
 //   dotnet run --project stubs/PlatformFunctions -- --urls http://127.0.0.1:5095

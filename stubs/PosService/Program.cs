@@ -1,4 +1,4 @@
-// Stand-in for the POS service HTTP APIs that 023 Pos.Sdk (IPosServiceWebhookApiClient) and the 008 clients
+// Stand-in for the POS service HTTP APIs that Pos.Sdk (IPosServiceWebhookApiClient) and the EldatecPos clients
 // (IPosServiceConfigClient, IPosServiceOrdersClient, IPosServiceSnapshotsClient) call, all under /api/.
 // Webhook API: order webhook records are kept in memory as they are sent (pos-webhook-info/{id}/update) and
 // found again by their webhook order id; configurations are searched by POS name (integration definition id)
@@ -67,7 +67,7 @@ app.MapPost("/api/pos-webhook-order-record/search", (OrderRecordSearch body) =>
             ? Results.Text(record.ToJsonString(), "application/json") : Results.NoContent();
 });
 
-// Webhook API for 023's webhook service: configuration search, webhook infos, unique webhook events, event logs,
+// Webhook API for Pos.Sdk's webhook service: configuration search, webhook infos, unique webhook events, event logs,
 // and the latest menu and discount snapshots.
 app.MapPost("/api/pos-connector-configuration/search", (ConfigurationSearch body) => new JsonObject(configurations.Values
     .Where(c => c.IntegrationDefinitionId == body.posName && c.ConfigFields.GetValueOrDefault("posMerchantId")?.ToString() == body.posMerchantId)

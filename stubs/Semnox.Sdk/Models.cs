@@ -1,5 +1,5 @@
 // Stands for the Semnox.Sdk.Models DTOs of the Semnox card-system SDK (not served): only the
-// members 013 EvraVik uses.
+// members PosEvraVikCoreProxyIntegration uses.
 namespace Semnox.Sdk.Models
 {
     public class AdjustmentDTO

@@ -1,5 +1,5 @@
 // Stand-in for the Semnox card-system server, the vendor HTTP API that stubs/Semnox.Sdk calls for the
-// EvraVik connector (013). Products, operator logins and cards come from the data file it is started
+// EvraVik connector (PosEvraVikCoreProxyIntegration). Products, operator logins and cards come from the data file it is started
 // with (--DataFile, default data.json beside the program); transactions live in memory. A login issues
 // a bearer token that every other /api route requires; a transaction's net amount is the sum of its
 // products' prices times quantities; completing a fully paid transaction loads each product's credits,

@@ -1,6 +1,6 @@
 // Stand-in for an Azure Service Bus queue sender (no Service Bus or emulator can be had here): a ServiceBusSender,
 // built through the SDK type's protected constructor, that keeps every message sent, in order, for its reader
-// (Messages; a message's JSON is Body.ToString()). Only SendMessageAsync, the one member 023 Pos.Sdk's
+// (Messages; a message's JSON is Body.ToString()). Only SendMessageAsync, the one member Pos.Sdk's
 // ServiceBusPosWebhookServiceClient calls, is overridden.
 using Azure.Messaging.ServiceBus;
 

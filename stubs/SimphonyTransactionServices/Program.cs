@@ -1,5 +1,5 @@
 // Stand-in for the Oracle Simphony Gen2 Transaction Services check API (STS Gen2), which the Simphony Gen2
-// connector (020) and the Mulesoft connector (015) call with the same requests. It prices checks from a data
+// connector (PosOracleSimphonyGen2Core) and the Mulesoft connector (PosMulesoftCore) call with the same requests. It prices checks from a data
 // file (menu item and condiment prices per definition sequence, one tax rate) and from the request (check
 // discounts, service charges, tenders), and keeps the checks it creates in memory. Every call must carry
 // "Authorization: Bearer {accessToken}" and the Simphony-orgShortName/-locRef/-rvcRef headers of the data file.

@@ -1,4 +1,4 @@
-// Stand-in for the VallaRen (SyreBex) SUS in-store server that the VallaRen connector (022) talks to over TCP.
+// Stand-in for the VallaRen (SyreBex) SUS in-store server that the VallaRen connector (POSVallaRen) talks to over TCP.
 // Each connection carries one message, "MSGTYPE|<Type>!LABEL|v|v|…|!…" ended by an "END" line, and gets one line
 // back. It answers GetStatus with the public half of an RSA key pair made at start, prices PriceOrder items from
 // data.json (a product price per class/size/product code plus a price per topping slot, one tax rate), keeps the

@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stand-in for the SFTP side of the VallaRen SUS server: 022's VallaRenProxyMenuIntegration downloads
+# Stand-in for the SFTP side of the VallaRen SUS server: POSVallaRen's VallaRenProxyMenuIntegration downloads
 # /sec/fms2/menu/mmsmenu.mnu.Z from SusIp:22 as SusUsername/SusPassword. Needs root. It installs Debian's
 # openssh-server (its own service kept from starting by /etc/ssh/sshd_not_to_be_run) and ncompress, makes the
 # local user (default sus/sus, no shell), compresses mmsmenu.mnu beside this script with compress(1) into

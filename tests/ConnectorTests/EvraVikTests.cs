@@ -6,7 +6,7 @@ using PosProxy.Config.Protos;
 
 namespace ConnectorTests;
 
-/// <summary>EvraVik (013) loads products onto a card in the card system, here a local server.</summary>
+/// <summary>EvraVik (PosEvraVikCoreProxyIntegration) loads products onto a card in the card system, here a local server.</summary>
 public class EvraVikTests
 {
     private static FakePosServer CardSystem(string productsForP1) => new(r => (r.Method, r.PathAndQuery) switch

@@ -7,7 +7,7 @@ using PosProxy.Config.Protos;
 namespace ConnectorTests;
 
 /// <summary>
-/// Mulesoft (015) and Simphony Gen2 (020) speak the same check API; a local server prices the cart.
+/// Mulesoft (PosMulesoftCore) and Simphony Gen2 (PosOracleSimphonyGen2Core) speak the same check API; a local server prices the cart.
 /// </summary>
 public class SimphonyTests
 {

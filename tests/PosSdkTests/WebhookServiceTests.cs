@@ -13,7 +13,7 @@ using ServiceBus;
 namespace PosSdkTests;
 
 /// <summary>
-/// Pos.Sdk's webhook service as a caller builds it (its HTTP client, the 008 config client and a Service Bus
+/// Pos.Sdk's webhook service as a caller builds it (its HTTP client, the EldatecPos config client and a Service Bus
 /// sender) against stubs/PosService in-process (its data.json), queueing to the Service Bus stand-in.
 /// </summary>
 public sealed class WebhookServiceTests : IDisposable

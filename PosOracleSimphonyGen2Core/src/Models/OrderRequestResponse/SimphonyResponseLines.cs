@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace Pos.Oracle.Simphony.Gen2.Core.Models.OrderRequestResponse
 {
-    // Service charge, tax and tender lines of SimphonyOrderResponse (same shapes as 015's).
+    // Service charge, tax and tender lines of SimphonyOrderResponse (same shapes as PosMulesoftCore's).
     public class SimphonyServiceChargeResponse
     {
         [JsonProperty("serviceChargeId")]
