@@ -50,24 +50,10 @@ internal class HttpRequestBuilder
     }
 
     /// <summary>
-    /// The enum name, e.g. ContentType or UserAgent, is sent hyphenated, e.g. Content-Type or User-Agent.
+    /// The header is sent under its standard name, e.g. ContentType as Content-Type.
     /// </summary>
-    public virtual HttpRequestBuilder WithHeader(HttpRequestHeader headerName, string headerValue) => WithHeader(ToHeaderName(headerName), headerValue);
-
-    private static string ToHeaderName(HttpRequestHeader header)
-    {
-        string name = header.ToString();
-        var builder = new System.Text.StringBuilder(name.Length + 4);
-        for (int i = 0; i < name.Length; i++)
-        {
-            if (i > 0 && char.IsUpper(name[i]))
-            {
-                builder.Append('-');
-            }
-            builder.Append(name[i]);
-        }
-        return builder.ToString();
-    }
+    public virtual HttpRequestBuilder WithHeader(HttpRequestHeader headerName, string headerValue) =>
+        WithHeader(new WebHeaderCollection { { headerName, string.Empty } }.GetKey(0), headerValue);
 
     public virtual HttpRequestBuilder WithHeader(string headerName, string headerValue)
     {
