@@ -220,17 +220,7 @@ internal class GshClient : IGshClient
                 }
             );
 
-            return new HealthCheckResponse
-            {
-                HealthReport = new HealthReport(
-                    entries: new Dictionary<string, HealthReportEntry>
-                    {
-                        { "GSH Client", failedEntry }
-                    },
-                    status: failedEntry.Status,
-                    totalDuration: failedEntry.Duration
-                )
-            };
+            return SingleEntryResponse(failedEntry);
         }
         stopwatch.Stop();
 
@@ -244,21 +234,7 @@ internal class GshClient : IGshClient
                 data: null
             );
 
-            // The overall report has a single entry, so its status and total duration are copied
-            // straight from that entry.
-            var overallHealth = new HealthReport(
-                entries: new Dictionary<string, HealthReportEntry>
-                {
-                    { "GSH Client", healthCheckEntry }
-                },
-                status: healthCheckEntry.Status,
-                totalDuration: healthCheckEntry.Duration
-            );
-
-            return new HealthCheckResponse
-            {
-                HealthReport = overallHealth
-            };
+            return SingleEntryResponse(healthCheckEntry);
         }
         else
         {
@@ -276,19 +252,28 @@ internal class GshClient : IGshClient
                 }
             );
 
-            var overallHealth = new HealthReport(
-                entries: new Dictionary<string, HealthReportEntry>
-                {
-                    { "GSH Client", healthCheckEntry }
-                },
-                status: healthCheckEntry.Status,
-                totalDuration: healthCheckEntry.Duration
-            );
-
-            return new HealthCheckResponse
-            {
-                HealthReport = overallHealth
-            };
+            return SingleEntryResponse(healthCheckEntry);
         }
+    }
+
+    /// <summary>
+    /// The overall report has a single entry, so its status and total duration are copied
+    /// straight from that entry.
+    /// </summary>
+    private static HealthCheckResponse SingleEntryResponse(HealthReportEntry entry)
+    {
+        var overallHealth = new HealthReport(
+            entries: new Dictionary<string, HealthReportEntry>
+            {
+                { "GSH Client", entry }
+            },
+            status: entry.Status,
+            totalDuration: entry.Duration
+        );
+
+        return new HealthCheckResponse
+        {
+            HealthReport = overallHealth
+        };
     }
 }
