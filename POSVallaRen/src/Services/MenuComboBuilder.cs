@@ -170,11 +170,7 @@ namespace POS.VallaRen.Services
                 // null and the CMBO count on the next line throws.
                 var product = PROD.FirstOrDefault(z => z.RecordId == menuItemId);
 
-                // Toppings included with the product are its CMBO rows. Sauce and cheese codes and
-                // codes missing from the topping export are excluded, so only countable toppings
-                // reduce the extra-topping charge.
-                int includedToppingCount = CMBORecord.Count(z => z.ClassCode == product.ClassId && z.ProdId == product.ProductCode
-                    && !sauceAndCheeseToppingCodes.Contains(z.ToppCode) && ValidToppingRecordCodeIds.Contains(z.ToppCode));
+                int includedToppingCount = IncludedToppingCount(product);
 
                 // Only when the package price specifically determines size (IE: there is only one size available for the item) do we allow the choices within a combo to be changed.
                 var sizes = matchingPriceRecord.Select(x => x.SizeId).ToHashSet();
@@ -487,8 +483,7 @@ namespace POS.VallaRen.Services
 
                     additionalChargeAgnotostic = GetMinimumAdditionalToppingChargeAgnosticOfBaseAndSize(
                         itemGroup.ClassCode,
-                        itemGroup.NumFreeTopps ?? CMBORecord.Count(z => z.ClassCode == item.ClassId && z.ProdId == item.ProductCode
-                            && !sauceAndCheeseToppingCodes.Contains(z.ToppCode) && ValidToppingRecordCodeIds.Contains(z.ToppCode)),
+                        itemGroup.NumFreeTopps ?? IncludedToppingCount(item),
                         item,
                         sizeIds,
                         baseIds);
@@ -533,6 +528,15 @@ namespace POS.VallaRen.Services
             // Any numeric style is accepted. Text that is not an integer throws.
             return int.Parse(pgrpPriceRecord.ProductValue, System.Globalization.NumberStyles.Any);
         }
+
+        /// <summary>
+        /// Toppings included with the product are its CMBO rows. Sauce and cheese codes and codes
+        /// missing from the topping export are excluded, so only countable toppings reduce the
+        /// extra-topping charge.
+        /// </summary>
+        private int IncludedToppingCount(VallaRenPRODRecord product) =>
+            CMBORecord.Count(z => z.ClassCode == product.ClassId && z.ProdId == product.ProductCode
+                && !sauceAndCheeseToppingCodes.Contains(z.ToppCode) && ValidToppingRecordCodeIds.Contains(z.ToppCode));
 
         private int GetAdditionalToppingCharge(string classCode, string baseCode, string sizeCode,
             int includedToppingCount, VallaRenPRODRecord item)
