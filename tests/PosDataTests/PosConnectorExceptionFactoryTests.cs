@@ -11,7 +11,8 @@ public class PosConnectorExceptionFactoryTests
     [InlineData(nameof(PosUnavailableException), typeof(PosUnavailableException))]
     [InlineData(nameof(ItemSoldOutException), typeof(ItemSoldOutException))]
     [InlineData(nameof(OrderPosPassthroughException), typeof(OrderPosPassthroughException))]
-    [InlineData(nameof(ConnectorTimeoutException), null)]
+    [InlineData(nameof(PosTransientHttpException), typeof(PosTransientHttpException))]
+    [InlineData(nameof(ConnectorTimeoutException), typeof(ConnectorTimeoutException))]
     [InlineData("Unknown", null)]
     public void Type_name_selects_the_exception(string exceptionType, Type? expected)
     {

@@ -53,9 +53,9 @@ public class ExceptionMappingTests
     }
 
     [Fact]
-    public void Reading_back_gives_null_without_exception_type_or_for_an_unlisted_type()
+    public void Reading_back_gives_null_without_exception_type_and_rebuilds_a_timeout()
     {
         Assert.Null(new RpcException(new Status(StatusCode.Unknown, "x")).GetPosConnectorException());
-        Assert.Null(new ConnectorTimeoutException("slow", 10).ToRpcException().GetPosConnectorException());
+        Assert.Equal(10, Assert.IsType<ConnectorTimeoutException>(new ConnectorTimeoutException("slow", 10).ToRpcException().GetPosConnectorException()).TimeoutExceededInMilliseconds);
     }
 }

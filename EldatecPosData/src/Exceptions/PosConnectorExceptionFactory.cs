@@ -10,8 +10,7 @@ public static class PosConnectorExceptionFactory
         data.TryGetValue("message", out string errorMessage);
 
         // Keys match nameof of each class, so renaming a class breaks lookups of data serialized
-        // earlier. Unknown names, including types not listed such as ConnectorTimeoutException,
-        // give null.
+        // earlier. Unknown names give null.
         return exceptionType switch
         {
             nameof(OrderPosUnknownException) => OrderPosUnknownException.CreateFromData(data),
@@ -20,6 +19,8 @@ public static class PosConnectorExceptionFactory
             nameof(PosUnavailableException) => PosUnavailableException.CreateFromData(data),
             nameof(ItemSoldOutException) => ItemSoldOutException.CreateFromData(data),
             nameof(OrderPosPassthroughException) => OrderPosPassthroughException.CreateFromData(data),
+            nameof(PosTransientHttpException) => PosTransientHttpException.CreateFromData(data),
+            nameof(ConnectorTimeoutException) => ConnectorTimeoutException.CreateFromData(data),
             _ => null
         };
     }
