@@ -41,6 +41,17 @@ public class NcrInStoreMapperTests
     }
 
     [Fact]
+    public void An_item_without_pos_data_maps_to_a_line_without_product()
+    {
+        var order = new PosOrder { ExternalOrderType = "Pickup" };
+        order.Items.Add(new ProductChoice { ItemId = "I1", Quantity = 1, FinalPrice = 100 });
+
+        var cart = NCROrderMapper.MapNCRCart(order, "ReadyForValidation", "OPEN1", new OrderIdentity(), []);
+
+        Assert.Null(Assert.Single(cart.OrderLines).ProductId.Value);
+    }
+
+    [Fact]
     public void Payments_leave_out_cash_and_counter_and_carry_the_order_tip()
     {
         var payments = new[]

@@ -368,6 +368,8 @@ namespace Pos.NCR.Models.Mappers
 
         //get posdata in mapping
         public static string toProductID(string PosData) {
+            if (string.IsNullOrEmpty(PosData))
+                return null;
             var data = JsonConvert.DeserializeObject<NcrPosdata>(PosData);
             return data.ProductId;
         }

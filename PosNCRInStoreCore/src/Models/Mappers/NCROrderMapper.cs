@@ -366,6 +366,8 @@ namespace Pos.NCR.InStore.Core.Models.Mappers
 
         public static string toProductID(string PosData)
         {
+            if (string.IsNullOrEmpty(PosData))
+                return null;
             var productModel = JsonConvert.DeserializeObject<NcrPosdata>(PosData);
             return productModel.ProductId;
         }
