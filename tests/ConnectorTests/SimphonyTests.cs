@@ -12,7 +12,7 @@ namespace ConnectorTests;
 public class SimphonyTests
 {
     private const string CalculatorReply =
-        "{\"header\":{\"checkNumber\":0},\"menuItems\":[{\"total\":11.00},{\"total\":-2.00}]," +
+        "{\"header\":{\"checkNumber\":0},\"menuItems\":[{\"total\":11.00,\"quantity\":1.5},{\"total\":-2.00}]," +
         "\"taxes\":[{\"taxRateId\":1,\"name\":\"VAT\",\"total\":1.5}]," +
         "\"totals\":{\"subtotal\":10.00,\"subtotalDiscountTotal\":-1.00,\"totalDue\":12.345}}";
 

@@ -112,11 +112,8 @@ namespace Pos.Mulesoft.Core.Models.OrderRequestResponse
         [JsonProperty("name")]
         public string Name { get; set; }
 
-        /// <summary>
-        /// Quantity is an int here; a fractional value in the response cannot be read into it.
-        /// </summary>
         [JsonProperty("quantity")]
-        public int Quantity { get; set; }
+        public double Quantity { get; set; }
 
         [JsonProperty("unitPrice")]
         public decimal UnitPrice { get; set; }
@@ -239,7 +236,7 @@ namespace Pos.Mulesoft.Core.Models.OrderRequestResponse
         public string Name { get; set; }
 
         [JsonProperty("quantity")]
-        public int Quantity { get; set; }
+        public double Quantity { get; set; }
 
         [JsonProperty("unitPrice")]
         public decimal UnitPrice { get; set; }

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 namespace Pos.Mulesoft.Core.Models.OrderRequestResponse
 {
     /// <summary>
-    /// Condiment attached to a menu item; Quantity is a double on request, but the response reads
-    /// it as an int.
+    /// Condiment attached to a menu item.
     /// </summary>
     public class SimphonyCondiment
     {

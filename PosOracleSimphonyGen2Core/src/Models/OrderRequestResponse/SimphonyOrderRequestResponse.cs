@@ -53,10 +53,6 @@ namespace Pos.Oracle.Simphony.Gen2.Core.Models.OrderRequestResponse
     public class SimphonyMenuItem
     {
         public int MenuItemId { get; set; }
-        /// <summary>
-        /// Quantity is a double on the request but an int on the response, so fractional quantities
-        /// sent cannot round-trip through SimphonyMenuItemResponse.
-        /// </summary>
         public double Quantity { get; set; }
         public int DefinitionSequence { get; set; }
         /// <summary>
@@ -249,7 +245,7 @@ namespace Pos.Oracle.Simphony.Gen2.Core.Models.OrderRequestResponse
         public string Name { get; set; }
 
         [JsonProperty("quantity")]
-        public int Quantity { get; set; }
+        public double Quantity { get; set; }
 
         [JsonProperty("unitPrice")]
         public decimal UnitPrice { get; set; }
@@ -328,7 +324,7 @@ namespace Pos.Oracle.Simphony.Gen2.Core.Models.OrderRequestResponse
         public string Name { get; set; }
 
         [JsonProperty("quantity")]
-        public int Quantity { get; set; }
+        public double Quantity { get; set; }
 
         [JsonProperty("unitPrice")]
         public decimal UnitPrice { get; set; }
