@@ -54,6 +54,20 @@ public class PosServiceClientsTests
     }
 
     [Fact]
+    public async Task Snapshot_request_headers_go_with_their_own_request_only()
+    {
+        using var server = new FakePosServer(_ => (200, "{}"));
+        using var services = Clients(server);
+        var client = services.GetRequiredService<IPosServiceSnapshotsClient>();
+
+        await client.CreateSnapshotRequestAsync("pc1", headers: new() { ["x-session-id"] = "s1" });
+        await client.CreateSnapshotRequestAsync("pc1", headers: new() { ["x-session-id"] = "s2" });
+        await client.CreateSnapshotRequestAsync("pc1");
+
+        Assert.Equal(["s1", "s2", null], server.Requests.Select(r => r.Headers["x-session-id"]));
+    }
+
+    [Fact]
     public async Task Tenders_artifact_takes_ids_from_the_snapshot_record()
     {
         var artifact = JsonSerializer.Serialize(new

@@ -34,18 +34,15 @@ namespace Eldatec.Pos.Agent.Client.Common.Extensions
 			where TRequest : class
 			where KResponse : class
 		{
-			// Headers go onto DefaultRequestHeaders, so they persist on the client for every later
-			// request; a key already present keeps its first value.
+			// Headers go on this request only; the client's default headers stay as they are.
+			using var requestMessage = new HttpRequestMessage(HttpMethod.Post, uri);
 			foreach (var header in headers ?? new ClientRequestHeaders())
 			{
-				if (!@this.DefaultRequestHeaders.Contains(header.Key))
-				{
-					@this.DefaultRequestHeaders.Add(header.Key, header.Value);
-				}
+				requestMessage.Headers.Add(header.Key, header.Value);
 			}
 
-			var content = new StringContent(JsonSerializer.Serialize(request, JsonOptions), Encoding.UTF8, "application/json");
-			var response = await @this.PostAsync(uri, content).ConfigureAwait(false);
+			requestMessage.Content = new StringContent(JsonSerializer.Serialize(request, JsonOptions), Encoding.UTF8, "application/json");
+			var response = await @this.SendAsync(requestMessage).ConfigureAwait(false);
 
 			// Order matters: typed connector exception, then generic problem exception, then raw
 			// body, then a plain status failure for an empty body.
@@ -92,16 +89,15 @@ namespace Eldatec.Pos.Agent.Client.Common.Extensions
 		public static async Task<T> PostAsJsonAsync<T>(this HttpClient @this, Uri uri, ClientRequestHeaders? headers = null)
 			where T : class
 		{
+			// Headers go on this request only; the client's default headers stay as they are.
+			using var requestMessage = new HttpRequestMessage(HttpMethod.Post, uri);
 			foreach (var header in headers ?? new ClientRequestHeaders())
 			{
-				if (!@this.DefaultRequestHeaders.Contains(header.Key))
-				{
-					@this.DefaultRequestHeaders.Add(header.Key, header.Value);
-				}
+				requestMessage.Headers.Add(header.Key, header.Value);
 			}
 
 			// Sends an empty-bodied POST.
-			HttpResponseMessage response = await @this.PostAsync(uri, null).ConfigureAwait(false);
+			HttpResponseMessage response = await @this.SendAsync(requestMessage).ConfigureAwait(false);
 
 			if (!response.IsSuccessStatusCode)
 			{
@@ -154,18 +150,17 @@ namespace Eldatec.Pos.Agent.Client.Common.Extensions
 
 		public static async Task PostAsJsonAsync(this HttpClient @this, Uri uri, object? requestBody, ClientRequestHeaders? headers = null)
 		{
+			// Headers go on this request only; the client's default headers stay as they are.
+			using var requestMessage = new HttpRequestMessage(HttpMethod.Post, uri);
 			foreach (var header in headers ?? new ClientRequestHeaders())
 			{
-				if (!@this.DefaultRequestHeaders.Contains(header.Key))
-				{
-					@this.DefaultRequestHeaders.Add(header.Key, header.Value);
-				}
+				requestMessage.Headers.Add(header.Key, header.Value);
 			}
 
 			// Uses JsonContent's default options, not JsonOptions, so naming and null handling can
 			// differ from the typed POST.
-			var content = requestBody != null ? JsonContent.Create(requestBody) : null;
-			var response = await @this.PostAsync(uri, content).ConfigureAwait(false);
+			requestMessage.Content = requestBody != null ? JsonContent.Create(requestBody) : null;
+			var response = await @this.SendAsync(requestMessage).ConfigureAwait(false);
 			if (!response.IsSuccessStatusCode)
 			{
 				var errorResponse = await response.Content.ReadAsStringAsync();
