@@ -48,7 +48,7 @@ public sealed class AgentFixture : IDisposable
     public T Get<T>() where T : notnull => Agent.Services.GetRequiredService<T>();
 
     /// <summary>The configuration the stand-in serves: by default a VallaRen site, whose health connector needs no POS.</summary>
-    public void WriteConfiguration(string locationName, string syncVersion, JsonObject? posConfig = null, PosType posType = PosType.VallaRen)
+    public void WriteConfiguration(string locationName, string syncVersion, JsonObject? posConfig = null, PosType posType = PosType.VallaRen, JsonArray? syncTimes = null)
     {
         Directory.CreateDirectory(Path.Combine(Root, "cloud"));
         File.WriteAllText(Path.Combine(Root, "cloud", "configurations.json"), new JsonObject
@@ -59,7 +59,7 @@ public sealed class AgentFixture : IDisposable
                 ["posConnectorConfigurationId"] = ConfigurationId, ["posConfig"] = posConfig ?? new JsonObject { ["StoreID"] = "7" },
                 ["blobConfig"] = new JsonObject { ["container"] = "menus", ["folder"] = "location-1", ["sasUri"] = "http://127.0.0.1/menus" },
                 ["inventoryCheckConfig"] = new JsonObject { ["enabled"] = false, ["threshold"] = 0, ["intervalMinutes"] = 15 },
-                ["menuSyncConfig"] = new JsonObject { ["syncTimes"] = new JsonArray() },
+                ["menuSyncConfig"] = new JsonObject { ["syncTimes"] = syncTimes ?? new JsonArray() },
                 ["proxySyncConfig"] = new JsonObject { ["syncInterval"] = 900000, ["syncVersion"] = syncVersion, ["pusherAppKey"] = "app-key", ["pusherCluster"] = "local" }
             }
         }.ToJsonString());

@@ -95,6 +95,30 @@ public class AgentTests(AgentFixture fixture) : IClassFixture<AgentFixture>
     }
 
     [Fact]
+    public async Task ConfigRefresh_MovesAScheduleThatCrossesMidnightToTheLocalDay()
+    {
+        await Register();
+        var zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Pacific/Kiritimati"); // UTC+14, no daylight saving
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            fixture.WriteConfiguration("Main Street", "2", syncTimes: [new JsonObject { ["scheduleHour"] = 20, ["scheduleHourQuarter"] = 15, ["daysOfWeek"] = new JsonArray(1) }]);
+            await fixture.Call<EmptyRequest, DashboardVM>("GetNewProxyConfiguration", new EmptyRequest());
+
+            var sync = Assert.Single(fixture.Get<IConfigurationService>().Read().MenuSyncConfig.SyncTimes);
+            Assert.Equal((10, 15), (sync.ScheduleHour, sync.ScheduleHourQuarter));
+            Assert.Equal([(int)DayOfWeek.Tuesday], sync.DaysOfWeek);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+            fixture.WriteConfiguration("Main Street", "1");
+        }
+    }
+
+    [Fact]
     public async Task ExportLog_UploadsTheDaysLogFiles_ForAPosTypeWithoutAMenuConnector()
     {
         fixture.WriteConfiguration("Main Street", "1", posType: PosType.SimphonyGen2);

@@ -200,8 +200,7 @@ namespace IntegrationProxy.Core
                     {
                         // Schedule times arrive in UTC and are rewritten to local hour and minute
                         // for today. For example, 14:15 UTC at UTC+2 becomes hour 16, minute 15. A
-                        // time that crosses midnight keeps only the local hour, so the day shift
-                        // is lost.
+                        // time that crosses midnight moves its days of the week with it.
                         foreach (var sync in newConfig.ProxyConfiguration.MenuSyncConfig.SyncTimes)
                         {
                             // Convert the scheduled hour and quarter to local time for the current day
@@ -214,9 +213,11 @@ namespace IntegrationProxy.Core
                                                        DateTimeKind.Utc);
 
                             var localTime = utcTime.ToLocalTime();
+                            var dayShift = (localTime.Date - utcTime.Date).Days;
 
                             sync.ScheduleHour = localTime.Hour;
                             sync.ScheduleHourQuarter = localTime.Minute;
+                            sync.DaysOfWeek = sync.DaysOfWeek.Select(day => (DayOfWeek)(((int)day + dayShift + 7) % 7)).ToList();
                         }
                     }
 
