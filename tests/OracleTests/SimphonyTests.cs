@@ -67,7 +67,8 @@ public class SimphonyTests
             <DbMenuItemClass><ObjectNumber>2</ObjectNumber><Name><StringText>Toppings</StringText></Name><MemberOfCondiments>{Bits(3)}</MemberOfCondiments><RequiredCondiments /><AllowedCondiments /></DbMenuItemClass></root>
             """);
         var majors = Xml<DbMajorGroupRoot>("<root><DbMajorGroup><ObjectNumber>10</ObjectNumber><Name><StringText>Food</StringText></Name></DbMajorGroup></root>");
-        var families = Xml<DbFamilyGroupRoot>("<root><DbFamilyGroup><ObjectNumber>20</ObjectNumber><Name><StringText>Burgers</StringText></Name></DbFamilyGroup></root>");
+        var families = Xml<DbFamilyGroupRoot>("<root><DbFamilyGroup><ObjectNumber>20</ObjectNumber><Name><StringText>Burgers</StringText></Name></DbFamilyGroup>" +
+            "<DbFamilyGroup><ObjectNumber>10</ObjectNumber><Name><StringText>Drinks</StringText></Name></DbFamilyGroup></root>");
         var config = new SimphonyIntegrationConfiguration { DefaultMenuLevel = 2 };
 
         var catalog = new OracleMapper(config, masters, definitions, prices, classes, majors, families).MapToModel();
@@ -77,7 +78,8 @@ public class SimphonyTests
         Assert.Equal((700, false), (burger.Price, burger.IsModifier));
         Assert.Equal(new[] { "2" }, burger.ModifierGroupIds);
         Assert.Equal((50, true), (cheese.Price, cheese.IsModifier));
-        Assert.Equal(new[] { "1001" }, catalog.Categories.Single(c => c.Id == "10").MenuItemIds);
+        Assert.Equal(new[] { "1001" }, catalog.Categories.Single(c => c.Name == "Food").MenuItemIds);
+        Assert.Empty(catalog.Categories.Single(c => c.Name == "Drinks").MenuItemIds);
         Assert.Equal(new[] { "1001" }, catalog.Categories.Single(c => c.Id == "20").MenuItemIds);
         var toppings = catalog.ModifierGroups.Single();
         Assert.Equal(("2", "Toppings", 1, 1), (toppings.Id, toppings.Name, toppings.MinAggregateCount, toppings.MaxAggregateCount));

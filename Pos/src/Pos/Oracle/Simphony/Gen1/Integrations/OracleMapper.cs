@@ -257,14 +257,14 @@ namespace Pos.Oracle.Simphony.Gen1.Integrations
             {
                 if (familyGroups.TryGetValue(itm.FamGrpObjNum, out var familyGroup))
                 {
-                    foreach (var category in categories.Where(c => c.Id == familyGroup.ObjectNumber))
+                    foreach (var category in categories.Where(c => c.Id == familyGroup.ObjectNumber && c.Name == familyGroup.Name.StringText))
                     {
                         category.MenuItemIds.Add(itm.ObjectNumber);
                     }
                 }
                 if (majorGroups.TryGetValue(itm.MajGrpObjNum, out var majorGroup))
                 {
-                    foreach (var category in categories.Where(c => c.Id == majorGroup.ObjectNumber))
+                    foreach (var category in categories.Where(c => c.Id == majorGroup.ObjectNumber && c.Name == majorGroup.Name.StringText && !c.MenuItemIds.Contains(itm.ObjectNumber)))
                     {
                         category.MenuItemIds.Add(itm.ObjectNumber);
                     }
