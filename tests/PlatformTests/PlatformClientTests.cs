@@ -42,6 +42,17 @@ public class PlatformClientTests
     }
 
     [Fact]
+    public async Task Telemetry_bounds_with_an_offset_are_sent_in_utc()
+    {
+        var handler = new Handler(_ => new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("[]") });
+        var from = new DateTimeOffset(2026, 1, 2, 10, 0, 0, TimeSpan.FromHours(2));
+
+        await Client(handler).GetDeviceTelemetry("kiosk-9", "loc-1", from, from.AddHours(1));
+
+        Assert.Contains("fromTime=2026-01-02T08:00:00.000Z&toTime=2026-01-02T09:00:00.000Z", Uri.UnescapeDataString(handler.Uri!));
+    }
+
+    [Fact]
     public async Task A_response_slower_than_the_client_timeout_becomes_a_timeout_error()
     {
         using var server = new FakePosServer(_ => { Thread.Sleep(1000); return (200, "\"late\""); });

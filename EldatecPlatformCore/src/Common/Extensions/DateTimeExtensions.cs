@@ -6,9 +6,6 @@ namespace Eldatec.Platform.Core.Common.Extensions
     {
         //https://en.wikipedia.org/wiki/ISO_8601
         public static string ToIso8601(this DateTime value) => (value.Kind == DateTimeKind.Local ? value.ToUniversalTime() : value).ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
-        /// <summary>
-        /// The offset is ignored: a value at +02:00 is printed with its local clock time and "Z".
-        /// </summary>
-        public static string ToIso8601(this DateTimeOffset value) => value.ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
+        public static string ToIso8601(this DateTimeOffset value) => value.UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
     }
 }
