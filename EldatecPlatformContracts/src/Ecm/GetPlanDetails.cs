@@ -13,7 +13,7 @@ namespace Eldatec.Platform.Contracts.Ecm
         public string? Description { get; init; }
 
         /// <summary>
-        /// Gets or sets the deployment schedule type: Immediate or Scheduled.
+        /// Gets or sets the deployment schedule type: Asap or Scheduled.
         /// </summary>
         public PlanDeploymentType DeploymentScheduleType { get; init; } = PlanDeploymentType.Asap;
 
@@ -29,12 +29,12 @@ namespace Eldatec.Platform.Contracts.Ecm
 
         /// <summary>
         /// A plan built without an explicit mode is Automatic, and one without a status is
-        /// Incomplete.
+        /// Draft.
         /// </summary>
         public PlanActivationMode ActivationMode { get; init; } = PlanActivationMode.Automatic;
 
         /// <summary>
-        /// Gets or sets the status of the plan: Incomplete, Ready, Archived.
+        /// Gets or sets the status of the plan, from Draft to Activated or Archived.
         /// </summary>
         public PlanStatus Status { get; init; } = PlanStatus.Draft;
 
