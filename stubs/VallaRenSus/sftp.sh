@@ -4,7 +4,8 @@
 # openssh-server (its own service kept from starting by /etc/ssh/sshd_not_to_be_run) and ncompress, makes the
 # local user (default sus/sus, no shell), compresses mmsmenu.mnu beside this script with compress(1) into
 # /srv/vallaren-sus/sec/fms2/menu/mmsmenu.mnu.Z, and runs a private sshd in the foreground on 127.0.0.1:22 that
-# lets only that user in, for read-only SFTP chrooted to /srv/vallaren-sus. Stop it by its pid.
+# lets only that user in, for read-only SFTP chrooted to /srv/vallaren-sus. Stop it by its pid. It first prints the
+# host key's fingerprint, the value of the POS config's SusHostKeyFingerprint.
 #   bash stubs/VallaRenSus/sftp.sh [user] [password]
 set -e
 USER_NAME=${1:-sus}; PASSWORD=${2:-sus}; ROOT=/srv/vallaren-sus; CONF=/srv/vallaren-sus-sshd; HERE=$(cd "$(dirname "$0")" && pwd)
@@ -33,4 +34,5 @@ ForceCommand internal-sftp -R
 AllowTcpForwarding no
 X11Forwarding no
 EOF
+echo "SusHostKeyFingerprint: $(ssh-keygen -lf "$CONF/host_key.pub" | cut -d' ' -f2 | cut -d: -f2)"
 exec /usr/sbin/sshd -D -e -f "$CONF/sshd_config"

@@ -34,6 +34,7 @@ public class VallaRenProxyMenuIntegration : IMenuProxyIntegration
         var menuPath = "/sec/fms2/menu/mmsmenu.mnu.Z";
         
         using var sftp = new Renci.SshNet.SftpClient(host, username, password);
+        sftp.HostKeyReceived += (_, e) => e.CanTrust = e.FingerPrintSHA256 == posConfig.SusHostKeyFingerprint;
         sftp.Connect();
         using var memoryStream = new MemoryStream();
         sftp.DownloadFile(menuPath, memoryStream);
